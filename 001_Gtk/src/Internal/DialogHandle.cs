@@ -1,0 +1,12 @@
+namespace Gtk.Internal {
+	using System;
+
+
+	/// <summary>
+	/// Dialog instances are windows, so this derives from WindowHandle.
+	/// </summary>
+	public class DialogHandle : Gtk.Internal.WindowHandle {
+		public DialogHandle (IntPtr handle) : base (handle) { }
+	}
+
+}

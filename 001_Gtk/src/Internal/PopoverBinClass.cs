@@ -1,0 +1,10 @@
+namespace Gtk.Internal
+{
+    /// <summary>
+    /// Empty type whose only member is a public parameterless constructor.
+    /// </summary>
+    public class PopoverBinClass 
+    {
+        public PopoverBinClass() {}
+    }
+}

@@ -1,0 +1,44 @@
+using System;
+using static GLib.AbiStructExtension;
+using static Gtk.Module;
+
+namespace Gtk
+{
+    /// <summary>
+    /// Equality and hashing both go through Handle, so wrappers over equal handles compare equal
+    /// and hash alike.
+    /// </summary>
+    public sealed class MultiSelectionClass
+    {
+        public MultiSelectionClass(Internal.MultiSelectionClassOwnedHandle handle)
+        {
+            Handle = handle;
+        }
+
+        /// <summary>
+        /// Creates a new, unowned AbiStruct.
+        /// </summary>
+        public MultiSelectionClass() : this(Internal.MultiSelectionClassOwnedHandle.Create())
+        {
+        }
+        public Internal.MultiSelectionClassOwnedHandle Handle { get; }
+
+        public bool Equals(MultiSelectionClass? other)
+        {
+            if (other is null)
+                return false;
+            // A reference match short-circuits before handles are compared.
+            return ReferenceEquals(this, other) || Handle.Equals(other.Handle);
+        }
+
+        public override bool Equals(object? obj)
+        {
+            return ReferenceEquals(this, obj) || (obj is MultiSelectionClass other && Equals(other));
+        }
+
+        public override int GetHashCode()
+        {
+            return Handle.GetHashCode();
+        }
+    }
+}

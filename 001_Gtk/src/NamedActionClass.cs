@@ -1,0 +1,39 @@
+using System;
+using static GLib.AbiStructExtension;
+using static Gtk.Module;
+
+namespace Gtk
+{
+    /// <summary>
+    /// Equality and hashing both go through Handle, so wrappers over equal handles compare equal
+    /// and hash alike.
+    /// </summary>
+    public sealed class NamedActionClass
+    {
+        public NamedActionClass(Internal.NamedActionClassOwnedHandle handle)
+        {
+            Handle = handle;
+        }
+
+
+        public Internal.NamedActionClassOwnedHandle Handle { get; }
+
+        public bool Equals(NamedActionClass? other)
+        {
+            if (other is null)
+                return false;
+            // A reference match short-circuits before handles are compared.
+            return ReferenceEquals(this, other) || Handle.Equals(other.Handle);
+        }
+
+        public override bool Equals(object? obj)
+        {
+            return ReferenceEquals(this, obj) || (obj is NamedActionClass other && Equals(other));
+        }
+
+        public override int GetHashCode()
+        {
+            return Handle.GetHashCode();
+        }
+    }
+}

@@ -1,0 +1,14 @@
+namespace WebKit.Internal {
+	using System.Runtime.Versioning;
+	using static GLib.AbiStructExtension;
+
+	/// <summary>
+	/// Managed counterpart of the native response class structure. The platform attributes limit it
+	/// to Linux.
+	/// </summary>
+	[UnsupportedOSPlatform("OSX")]
+	[UnsupportedOSPlatform("Windows")]
+	public class URIResponseClass
+	{
+	}
+}

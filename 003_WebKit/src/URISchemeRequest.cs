@@ -1,0 +1,70 @@
+namespace WebKit {
+	using System;
+	using System.Runtime.Versioning;
+
+[UnsupportedOSPlatform("OSX")]
+[UnsupportedOSPlatform("Windows")]
+
+	public sealed class URISchemeRequest : GObject.Object, GObject.GTypeProvider {
+
+		protected internal URISchemeRequest (nint ptr, bool ownedRef) : base (ptr, ownedRef) { }
+		protected internal URISchemeRequest (bool owned, params GObject.ConstructArgument [] constructArguments) : base (owned, constructArguments) { }
+		public static GObject.Type GetGType ()
+		{
+			return (GObject.Type) WebKit.Internal.URISchemeRequest.GetGType ();
+		}
+
+		/// <summary>
+		/// contentType may be null and goes over as a null string. streamLength is passed
+		/// unchanged. The stream is cast to GObject.Object to reach its handle.
+		/// </summary>
+		public void Finish(Gio.InputStream stream, long streamLength, string contentType) {
+			using var contentType_native = GLib.Internal.NullableUtf8StringOwnedHandle.Create (contentType);
+			WebKit.Internal.URISchemeRequest.Finish(Handle, ((GObject.Object) stream).Handle, streamLength, contentType_native);
+		}
+
+		[VersionAttribute("2.2")]
+		public void FinishError(GLib.Error error) {
+			WebKit.Internal.URISchemeRequest.FinishError(Handle, error.Handle);
+		}
+
+		[VersionAttribute("2.36")]
+		public void FinishWithResponse(WebKit.URISchemeResponse response) {
+			WebKit.Internal.URISchemeRequest.FinishWithResponse(Handle, response.Handle);
+		}
+
+		[VersionAttribute("2.40")]
+		public Gio.InputStream GetHttpBody() {
+			// true: the wrapper takes ownership of the returned stream reference.
+			return GObject.Internal.ObjectWrapper.WrapHandle<Gio.InputStream>(WebKit.Internal.URISchemeRequest.GetHttpBody(Handle), true);
+		}
+
+		[VersionAttribute("2.36")]
+		public Soup.MessageHeaders GetHttpHeaders() {
+			return new Soup.MessageHeaders(((Soup.Internal.MessageHeadersHandle)WebKit.Internal.URISchemeRequest.GetHttpHeaders(Handle)).OwnedCopy());
+		}
+
+		[VersionAttribute("2.36")]
+		public string GetHttpMethod() {
+			return ((GLib.Internal.NonNullableUtf8StringHandle)WebKit.Internal.URISchemeRequest.GetHttpMethod(Handle)).ConvertToString();
+		}
+
+		public string GetPath() {
+			return ((GLib.Internal.NonNullableUtf8StringHandle)WebKit.Internal.URISchemeRequest.GetPath(Handle)).ConvertToString();
+		}
+
+		public string GetScheme() {
+			return ((GLib.Internal.NonNullableUtf8StringHandle)WebKit.Internal.URISchemeRequest.GetScheme(Handle)).ConvertToString();
+		}
+
+		public string GetUri() {
+			return ((GLib.Internal.NonNullableUtf8StringHandle)WebKit.Internal.URISchemeRequest.GetUri(Handle)).ConvertToString();
+		}
+
+		public WebKit.WebView GetWebView() {
+			// false: the web view reference is borrowed, so the wrapper takes no ownership.
+			return GObject.Internal.ObjectWrapper.WrapHandle<WebKit.WebView>(WebKit.Internal.URISchemeRequest.GetWebView(Handle), false);
+		}
+
+	}
+}

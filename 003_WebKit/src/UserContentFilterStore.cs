@@ -1,0 +1,100 @@
+namespace WebKit {
+
+	using System;
+	using System.Runtime.InteropServices;
+	using System.Runtime.Versioning;
+
+[UnsupportedOSPlatform("OSX")]
+[UnsupportedOSPlatform("Windows")]
+
+	public sealed class UserContentFilterStore : GObject.Object, GObject.GTypeProvider {
+
+		[VersionAttribute("2.24")]
+		public static WebKit.UserContentFilterStore New(string storagePath) {
+			// storagePath must not be null; its native copy is freed when New returns.
+			using var storagePath_native = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create (storagePath);
+			return new WebKit.UserContentFilterStore(WebKit.Internal.UserContentFilterStore.New(storagePath_native), true);
+		}
+
+		protected internal UserContentFilterStore (nint ptr, bool ownedRef) : base (ptr, ownedRef) { }
+		protected internal UserContentFilterStore (bool owned, params GObject.ConstructArgument [] constructArguments) : base (owned, constructArguments) { }
+		public static GObject.Type GetGType ()
+		{
+			return (GObject.Type) WebKit.Internal.UserContentFilterStore.GetGType ();
+		}
+
+		[VersionAttribute("2.24")]
+		public string[] FetchIdentifiersFinish(Gio.AsyncResult result) {
+			// A null array throws. Any other array, even an empty one, is returned as it is.
+			return ((GLib.Internal.Utf8StringArrayNullTerminatedHandle)WebKit.Internal.UserContentFilterStore.FetchIdentifiersFinish(Handle, ((GLib.IHandle) result).Handle)).ConvertToStringArray () ?? throw new System.Exception ("Unexpected null value");
+		}
+
+		[VersionAttribute("2.24")]
+		public string GetPath() {
+			return ((GLib.Internal.NonNullableUtf8StringHandle)WebKit.Internal.UserContentFilterStore.GetPath(Handle)).ConvertToString();
+		}
+
+		[VersionAttribute("2.24")]
+		public WebKit.UserContentFilter LoadFinish(Gio.AsyncResult result) {
+			// The error out-handle is checked before the result is used.
+			GLib.Internal.ErrorOwnedHandle outError;
+			var result_ = WebKit.Internal.UserContentFilterStore.LoadFinish(Handle, ((GLib.IHandle) result).Handle, out outError);
+			// A valid error handle means the native call failed. The result is then ignored, and
+			// GException is thrown around the error.
+			if (!((System.Runtime.InteropServices.SafeHandle)outError).IsInvalid) {
+				var err = new GLib.GException (outError);
+				throw err;
+			}
+			// The wrapper adopts the filter handle returned by the native call.
+			return new WebKit.UserContentFilter(result_);
+		}
+
+		[VersionAttribute("2.24")]
+		public bool RemoveFinish(Gio.AsyncResult result) {
+			GLib.Internal.ErrorOwnedHandle outError;
+			// Failure surfaces as a GException, never as a false return; the bool comes back only
+			// when no error was set.
+			var result_ = WebKit.Internal.UserContentFilterStore.RemoveFinish(Handle, ((GLib.IHandle) result).Handle, out outError);
+			if (!((System.Runtime.InteropServices.SafeHandle)outError).IsInvalid) {
+				var err = new GLib.GException (outError);
+				throw err;
+			}
+			return result_;
+		}
+
+		[VersionAttribute("2.24")]
+		public WebKit.UserContentFilter SaveFinish(Gio.AsyncResult result) {
+			GLib.Internal.ErrorOwnedHandle outError;
+			// Same error pattern as LoadFinish: the error is checked first, and the filter is
+			// wrapped only on success.
+			var result_ = WebKit.Internal.UserContentFilterStore.SaveFinish(Handle, ((GLib.IHandle) result).Handle, out outError);
+			if (!((System.Runtime.InteropServices.SafeHandle)outError).IsInvalid) {
+				var err = new GLib.GException (outError);
+				throw err;
+			}
+			return new WebKit.UserContentFilter(result_);
+		}
+
+		[VersionAttribute("2.24")]
+		public WebKit.UserContentFilter SaveFromFileFinish(Gio.AsyncResult result) {
+			GLib.Internal.ErrorOwnedHandle outError;
+			var result_ = WebKit.Internal.UserContentFilterStore.SaveFromFileFinish(Handle, ((GLib.IHandle) result).Handle, out outError);
+			if (!((System.Runtime.InteropServices.SafeHandle)outError).IsInvalid) {
+				var err = new GLib.GException (outError);
+				throw err;
+			}
+			return new WebKit.UserContentFilter(result_);
+		}
+
+		public static readonly GObject.Property<string, WebKit.UserContentFilterStore> PathPropertyDefinition = new GObject.Property<string, WebKit.UserContentFilterStore> ("path", "Path");
+		/// <summary>
+		/// Reads the GObject property "path", while GetPath calls the native getter directly.
+		/// </summary>
+		public string Path {
+			get {
+				return PathPropertyDefinition.Get (this);
+			}
+		}
+
+	}
+}
