@@ -1,0 +1,30 @@
+using System;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace Gtk
+{
+	/// <summary>
+	/// Maps the library names that this assembly's DllImports use, "Gtk" and "WebKit", to the
+	/// native libraries. It runs when the assembly loads, before the first native call.
+	/// </summary>
+	public static class Module
+	{
+		[ModuleInitializer]
+		internal static void Initialize()
+		{
+			NativeLibrary.SetDllImportResolver(typeof(Module).Assembly, Resolve);
+		}
+
+		private static IntPtr Resolve(string name, Assembly assembly, DllImportSearchPath? path)
+		{
+			return name switch
+			{
+				"Gtk" => NativeLibrary.Load("libgtk-4.so.1", assembly, path),
+				"WebKit" => NativeLibrary.Load("libwebkitgtk-6.0.so.4", assembly, path),
+				_ => IntPtr.Zero
+			};
+		}
+	}
+}

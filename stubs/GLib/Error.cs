@@ -1,0 +1,59 @@
+// Stand-in for the GLib binding package: GError handles and the exception that carries one.
+using System;
+using System.Runtime.InteropServices;
+
+namespace GLib.Internal
+{
+    /// <summary>
+    /// Points at a GError { GQuark domain; gint code; gchar *message; }.
+    /// </summary>
+    public abstract class ErrorHandle : SafeHandle
+    {
+        protected ErrorHandle(bool ownsHandle) : base(IntPtr.Zero, ownsHandle) { }
+
+        public override bool IsInvalid => handle == IntPtr.Zero;
+
+        public int Code => Marshal.ReadInt32(handle, 4);
+
+        public string Message => Marshal.PtrToStringUTF8(Marshal.ReadIntPtr(handle, 8)) ?? "";
+
+        protected override bool ReleaseHandle()
+        {
+            g_error_free(handle);
+            return true;
+        }
+
+        [DllImport("GLib")]
+        private static extern void g_error_free(IntPtr error);
+    }
+
+    public class ErrorOwnedHandle : ErrorHandle
+    {
+        public ErrorOwnedHandle() : base(true) { }
+
+        public ErrorOwnedHandle(IntPtr ptr) : base(true) { SetHandle(ptr); }
+    }
+
+    public class ErrorUnownedHandle : ErrorHandle
+    {
+        public static readonly ErrorUnownedHandle NullHandle = new();
+
+        public ErrorUnownedHandle() : base(false) { }
+
+        public ErrorUnownedHandle(IntPtr ptr) : base(false) { SetHandle(ptr); }
+    }
+}
+
+namespace GLib
+{
+    public class GException : Exception
+    {
+        public int Code { get; }
+
+        public GException(Internal.ErrorHandle error) : base(error.Message)
+        {
+            Code = error.Code;
+            error.Dispose();
+        }
+    }
+}
