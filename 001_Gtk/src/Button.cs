@@ -119,7 +119,7 @@ namespace Gtk
             GObject.Internal.InstanceCache.AddToggleRef(result);
             return result;
         }
-        [GLib.Version("4.14")]
+        [Version("4.14")]
         public void Announce(string message, Gtk.AccessibleAnnouncementPriority priority)
         {
             using var messageUtf8 = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(message);
@@ -127,13 +127,13 @@ namespace Gtk
             // call.
             Gtk.Internal.Accessible.Announce(this.Handle.DangerousGetHandle(), messageUtf8, priority);
         }
-        [GLib.Version("4.22")]
+        [Version("4.22")]
         public string GetAccessibleId()
         {
             var retval = Gtk.Internal.Accessible.GetAccessibleId(this.Handle.DangerousGetHandle());
             return retval.ConvertToString();
         }
-        [GLib.Version("4.10")]
+        [Version("4.10")]
         public Gtk.Accessible? GetAccessibleParent()
         {
             // true tells the wrapper it owns the returned reference, while GetChild passes false
@@ -146,31 +146,31 @@ namespace Gtk
             var retval = Gtk.Internal.Accessible.GetAccessibleRole(this.Handle.DangerousGetHandle());
             return retval;
         }
-        [GLib.Version("4.10")]
+        [Version("4.10")]
         public Gtk.ATContext? GetAtContext()
         {
             var retval = GObject.Internal.InstanceWrapper.WrapHandle<Gtk.ATContext>(Gtk.Internal.Accessible.GetAtContext(this.Handle.DangerousGetHandle()), true);
             return retval;
         }
-        [GLib.Version("4.10")]
+        [Version("4.10")]
         public bool GetBounds(out int x, out int y, out int width, out int height)
         {
             var retval = Gtk.Internal.Accessible.GetBounds(this.Handle.DangerousGetHandle(), out x, out y, out width, out height);
             return retval;
         }
-        [GLib.Version("4.10")]
+        [Version("4.10")]
         public Gtk.Accessible? GetFirstAccessibleChild()
         {
             var retval = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetFirstAccessibleChild(this.Handle.DangerousGetHandle()), true);
             return retval;
         }
-        [GLib.Version("4.10")]
+        [Version("4.10")]
         public Gtk.Accessible? GetNextAccessibleSibling()
         {
             var retval = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetNextAccessibleSibling(this.Handle.DangerousGetHandle()), true);
             return retval;
         }
-        [GLib.Version("4.10")]
+        [Version("4.10")]
         public bool GetPlatformState(Gtk.AccessiblePlatformState state)
         {
             var retval = Gtk.Internal.Accessible.GetPlatformState(this.Handle.DangerousGetHandle(), state);
@@ -188,19 +188,19 @@ namespace Gtk
         {
             Gtk.Internal.Accessible.ResetState(this.Handle.DangerousGetHandle(), state);
         }
-        [GLib.Version("4.10")]
+        [Version("4.10")]
         public void SetAccessibleParent(Gtk.Accessible? parent, Gtk.Accessible? nextSibling)
         {
             // A null parent or sibling becomes a null pointer. A non-null argument must be a
             // GObject.Object, or the cast throws InvalidCastException.
             Gtk.Internal.Accessible.SetAccessibleParent(this.Handle.DangerousGetHandle(), (parent == null) ? IntPtr.Zero : ((GObject.Object)parent).Handle.DangerousGetHandle(), (nextSibling == null) ? IntPtr.Zero : ((GObject.Object)nextSibling).Handle.DangerousGetHandle());
         }
-        [GLib.Version("4.10")]
+        [Version("4.10")]
         public void UpdateNextAccessibleSibling(Gtk.Accessible? newSibling)
         {
             Gtk.Internal.Accessible.UpdateNextAccessibleSibling(this.Handle.DangerousGetHandle(), (newSibling == null) ? IntPtr.Zero : ((GObject.Object)newSibling).Handle.DangerousGetHandle());
         }
-        [GLib.Version("4.18")]
+        [Version("4.18")]
         public void UpdatePlatformState(Gtk.AccessiblePlatformState state)
         {
             Gtk.Internal.Accessible.UpdatePlatformState(this.Handle.DangerousGetHandle(), state);
@@ -253,7 +253,7 @@ namespace Gtk
             get => Gtk.Actionable.ActionNamePropertyDefinition.Get(this);
             set => Gtk.Actionable.ActionNamePropertyDefinition.Set(this, value);
         }
-        [GLib.Version("4.12")]
+        [Version("4.12")]
         public bool GetCanShrink()
         {
             var retval = Gtk.Internal.Button.GetCanShrink(this.Handle.DangerousGetHandle());
@@ -285,7 +285,7 @@ namespace Gtk
             var retval = Gtk.Internal.Button.GetUseUnderline(this.Handle.DangerousGetHandle());
             return retval;
         }
-        [GLib.Version("4.12")]
+        [Version("4.12")]
         public void SetCanShrink(bool canShrink)
         {
             Gtk.Internal.Button.SetCanShrink(this.Handle.DangerousGetHandle(), canShrink);

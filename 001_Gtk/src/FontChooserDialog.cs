@@ -45,14 +45,14 @@ namespace Gtk
 			return new Gtk.FontChooserDialog (new Gtk.Internal.FontChooserDialogHandle (handle, ownsHandle));
 		}
 
-		[GLib.Version("4.14")]
+		[Version("4.14")]
 		public void Announce(System.String message, Gtk.AccessibleAnnouncementPriority priority){
 			// Message must be non-null; the UTF-8 copy is freed when the method returns.
 			using var native_message = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create (message);
 			Gtk.Internal.Accessible.Announce(Handle.DangerousGetHandle (), native_message, priority);
 		}
 
-		[GLib.Version("4.10")]
+		[Version("4.10")]
 		public Gtk.Accessible GetAccessibleParent(){
 			// true takes ownership of the returned reference; a null pointer yields null rather
 			// than a wrapper.
@@ -65,7 +65,7 @@ namespace Gtk
 			return __result;
 		}
 
-		[GLib.Version("4.10")]
+		[Version("4.10")]
 		public Gtk.ATContext GetAtContext(){
 			// Uses the non-nullable wrapper, so a null context is not expected here, unlike the
 			// accessible parent and sibling getters.
@@ -73,25 +73,25 @@ namespace Gtk
 			return __result;
 		}
 
-		[GLib.Version("4.10")]
+		[Version("4.10")]
 		public System.Boolean GetBounds(out System.Int32 x, out System.Int32 y, out System.Int32 width, out System.Int32 height){
 			var __result = (Gtk.Internal.Accessible.GetBounds(Handle.DangerousGetHandle (), out x, out y, out width, out height));
 			return __result;
 		}
 
-		[GLib.Version("4.10")]
+		[Version("4.10")]
 		public Gtk.Accessible GetFirstAccessibleChild(){
 			var __result = gi.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetFirstAccessibleChild(Handle.DangerousGetHandle ()), true);
 			return __result;
 		}
 
-		[GLib.Version("4.10")]
+		[Version("4.10")]
 		public Gtk.Accessible GetNextAccessibleSibling(){
 			var __result = gi.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetNextAccessibleSibling(Handle.DangerousGetHandle ()), true);
 			return __result;
 		}
 
-		[GLib.Version("4.10")]
+		[Version("4.10")]
 		public System.Boolean GetPlatformState(Gtk.AccessiblePlatformState state){
 			var __result = (Gtk.Internal.Accessible.GetPlatformState(Handle.DangerousGetHandle (), state));
 			return __result;
@@ -109,18 +109,18 @@ namespace Gtk
 			Gtk.Internal.Accessible.ResetState(Handle.DangerousGetHandle (), state);
 		}
 
-		[GLib.Version("4.10")]
+		[Version("4.10")]
 		public void SetAccessibleParent(Gtk.Accessible? parent, Gtk.Accessible? nextSibling){
 			// Either argument may be null and is then passed as a zero pointer.
 			Gtk.Internal.Accessible.SetAccessibleParent(Handle.DangerousGetHandle (), ((parent is null) ? IntPtr.Zero : (parent as GObject.Object).Handle.DangerousGetHandle ()), ((nextSibling is null) ? IntPtr.Zero : (nextSibling as GObject.Object).Handle.DangerousGetHandle ()));
 		}
 
-		[GLib.Version("4.10")]
+		[Version("4.10")]
 		public void UpdateNextAccessibleSibling(Gtk.Accessible? newSibling){
 			Gtk.Internal.Accessible.UpdateNextAccessibleSibling(Handle.DangerousGetHandle (), ((newSibling is null) ? IntPtr.Zero : (newSibling as GObject.Object).Handle.DangerousGetHandle ()));
 		}
 
-		[GLib.Version("4.18")]
+		[Version("4.18")]
 		public void UpdatePlatformState(Gtk.AccessiblePlatformState state){
 			Gtk.Internal.Accessible.UpdatePlatformState(Handle.DangerousGetHandle (), state);
 		}

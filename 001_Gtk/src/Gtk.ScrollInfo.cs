@@ -36,7 +36,7 @@ namespace Gtk {
 		/// <returns>
 		/// A newly-created scroll info
 		/// </returns>
-		[Gtk.Version ("4.12")]
+		[Version("4.12")]
 		public static Gtk.ScrollInfo New() {
 			return new ScrollInfo(Gtk.Internal.ScrollInfo.New());
 		}
@@ -51,7 +51,7 @@ namespace Gtk {
 		/// <returns>
 		/// <c>true</c> if scrolling in a horizontal direction is allowed
 		/// </returns>
-		[Gtk.Version ("4.12")]
+		[Version("4.12")]
 		public bool GetEnableHorizontal() {
 			bool result = Gtk.Internal.ScrollInfo.GetEnableHorizontal(Handle);
 			return result;
@@ -63,7 +63,7 @@ namespace Gtk {
 		/// <returns>
 		/// <c>true</c> if scrolling in a vertical direction is allowed
 		/// </returns>
-		[Gtk.Version ("4.12")]
+		[Version("4.12")]
 		public bool GetEnableVertical() {
 			bool result = Gtk.Internal.ScrollInfo.GetEnableVertical(Handle);
 			return result;
@@ -74,7 +74,7 @@ namespace Gtk {
 		/// <returns>
 		/// The passed in scroll info
 		/// </returns>
-		[Gtk.Version ("4.12")]
+		[Version("4.12")]
 		public Gtk.ScrollInfo Ref() {
 			// The reference count is raised and the same native record comes back in a new
 			// wrapper. Both wrappers must be disposed, because each owns one reference.
@@ -92,7 +92,7 @@ namespace Gtk {
 		/// </para>
 		/// </remarks>
 		/// <param name="horizontal">Whether to allow horizontal scrolling</param>
-		[Gtk.Version ("4.12")]
+		[Version("4.12")]
 		public void SetEnableHorizontal(bool horizontal) {
 			Gtk.Internal.ScrollInfo.SetEnableHorizontal(Handle, horizontal);
 		}
@@ -108,7 +108,7 @@ namespace Gtk {
 		/// </para>
 		/// </remarks>
 		/// <param name="vertical">Whether to allow vertical scrolling</param>
-		[Gtk.Version ("4.12")]
+		[Version("4.12")]
 		public void SetEnableVertical(bool vertical) {
 			Gtk.Internal.ScrollInfo.SetEnableVertical(Handle, vertical);
 		}
@@ -121,7 +121,7 @@ namespace Gtk {
 		/// count reaches zero, frees @info.
 		/// </para>
 		/// </remarks>
-		[Gtk.Version ("4.12")]
+		[Version("4.12")]
 		public void Unref() {
 			// This drops a native reference that the handle still counts as its own, so calling it
 			// and then disposing the wrapper releases the same reference twice.

@@ -116,7 +116,7 @@ namespace Gtk {
 		/// </remarks>
 		/// <param name="message">The string to announce</param>
 		/// <param name="priority">The priority of the announcement</param>
-		[Gtk.Version ("4.14")]
+		[Version("4.14")]
 		public void Announce(string message, Gtk.AccessibleAnnouncementPriority priority) {
 			// The using declaration keeps the owned UTF-8 copy of the message alive for the whole
 			// native call and frees it when the method returns. A null message is not accepted
@@ -135,7 +135,7 @@ namespace Gtk {
 		/// <returns>
 		/// The accessible parent
 		/// </returns>
-		[Gtk.Version ("4.10")]
+		[Version("4.10")]
 		public new Gtk.Accessible GetAccessibleParent() {
 			// The returned parent is wrapped through a helper type because it may be any object
 			// implementing the accessible interface. A toplevel yields a null native pointer,
@@ -176,7 +176,7 @@ namespace Gtk {
 		/// <returns>
 		/// the accessible context, or <c>null</c>
 		/// </returns>
-		[Gtk.Version ("4.10")]
+		[Version("4.10")]
 		public new Gtk.ATContext GetAtContext() {
 			// WrapHandle is used here instead of the nullable variant, although the documented
 			// return value can be null.
@@ -200,7 +200,7 @@ namespace Gtk {
 		/// <param name="y">the vertical integer coordinate of the bounding region</param>
 		/// <param name="width">the width of the bounding region</param>
 		/// <param name="height">the height of the bounding region</param>
-		[Gtk.Version ("4.10")]
+		[Version("4.10")]
 		public new bool GetBounds(out int x, out int y, out int width, out int height) {
 			// The out values are only meaningful when the call returns true; callers should check
 			// the result before using the coordinates.
@@ -213,7 +213,7 @@ namespace Gtk {
 		/// <returns>
 		/// the first accessible child
 		/// </returns>
-		[Gtk.Version ("4.10")]
+		[Version("4.10")]
 		public new Gtk.Accessible GetFirstAccessibleChild() {
 			// A null result means the object has no accessible children.
 			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetFirstAccessibleChild(Handle.DangerousGetHandle()), true);
@@ -224,7 +224,7 @@ namespace Gtk {
 		/// <returns>
 		/// the next accessible sibling
 		/// </returns>
-		[Gtk.Version ("4.10")]
+		[Version("4.10")]
 		public new Gtk.Accessible GetNextAccessibleSibling() {
 			// A null result means this is the last sibling.
 			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetNextAccessibleSibling(Handle.DangerousGetHandle()), true);
@@ -236,7 +236,7 @@ namespace Gtk {
 		/// <returns>
 		/// <c>true</c> if the platform state is set, and <c>false</c> otherwise
 		/// </returns>
-		[Gtk.Version ("4.10")]
+		[Version("4.10")]
 		public new bool GetPlatformState(Gtk.AccessiblePlatformState state) {
 			bool result = Gtk.Internal.Accessible.GetPlatformState(Handle.DangerousGetHandle(), state);
 			return result;
@@ -277,7 +277,7 @@ namespace Gtk {
 		/// </remarks>
 		/// <param name="parent">the parent accessible object</param>
 		/// <param name="nextSibling">the sibling accessible object after this one, or %NULL if this is the last child of @parent</param>
-		[Gtk.Version ("4.10")]
+		[Version("4.10")]
 		public new void SetAccessibleParent(Gtk.Accessible parent, Gtk.Accessible nextSibling) {
 			// A null parent or sibling is passed to native code as a zero pointer; a null sibling
 			// marks this object as the last child. Non-null arguments must be GObject-backed,
@@ -294,7 +294,7 @@ namespace Gtk {
 		/// </para>
 		/// </remarks>
 		/// <param name="newSibling">the new next accessible sibling to set</param>
-		[Gtk.Version ("4.10")]
+		[Version("4.10")]
 		public new void UpdateNextAccessibleSibling(Gtk.Accessible newSibling) {
 			// A null sibling becomes a zero pointer and clears the link. Any non-null argument
 			// must be a GObject.Object for the cast to succeed.
@@ -305,7 +305,7 @@ namespace Gtk {
 		/// the platform-specific state.
 		/// </summary>
 		/// <param name="state">a <see cref="Gtk.AccessiblePlatformState" />.</param>
-		[Gtk.Version ("4.18")]
+		[Version("4.18")]
 		public new void UpdatePlatformState(Gtk.AccessiblePlatformState state) {
 			Gtk.Internal.Accessible.UpdatePlatformState(Handle.DangerousGetHandle(), state);
 		}

@@ -57,7 +57,7 @@ namespace Gtk
 		/// This marks the minimum native library version that provides the call. Invoking it
 		/// against an older runtime fails at the native level.
 		/// </summary>
-		[global::GLib.Version("4.14")]
+		[Version("4.14")]
 		public void Announce(string message, global::Gtk.AccessibleAnnouncementPriority priority)
 		{
 			using(var message_ptr = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create (message))
@@ -66,7 +66,7 @@ namespace Gtk
 			}
 		}
 
-		[global::GLib.Version("4.10")]
+		[Version("4.10")]
 		public global::Gtk.Accessible GetAccessibleParent()
 		{
 			// Unlike the label's own getters, this passes true, so the wrapper takes over the
@@ -83,7 +83,7 @@ namespace Gtk
 			return retValue;
 		}
 
-		[global::GLib.Version("4.10")]
+		[Version("4.10")]
 		public global::Gtk.ATContext GetAtContext()
 		{
 			// ownsHandle is true, so the wrapper owns the returned context reference. WrapHandle,
@@ -92,28 +92,28 @@ namespace Gtk
 			return retValue;
 		}
 
-		[global::GLib.Version("4.10")]
+		[Version("4.10")]
 		public bool GetBounds(out int x, out int y, out int width, out int height)
 		{
 			var retValue = global::Gtk.Internal.Accessible.GetBounds(this.Handle.DangerousGetHandle(), out x, out y, out width, out height);
 			return retValue;
 		}
 
-		[global::GLib.Version("4.10")]
+		[Version("4.10")]
 		public global::Gtk.Accessible GetFirstAccessibleChild()
 		{
 			var retValue = GObject.Internal.InstanceWrapper.WrapNullableHandle<global::Gtk.AccessibleHelper>(global::Gtk.Internal.Accessible.GetFirstAccessibleChild(this.Handle.DangerousGetHandle()), true);
 			return (Accessible) retValue;
 		}
 
-		[global::GLib.Version("4.10")]
+		[Version("4.10")]
 		public global::Gtk.Accessible GetNextAccessibleSibling()
 		{
 			var retValue = GObject.Internal.InstanceWrapper.WrapNullableHandle<global::Gtk.AccessibleHelper>(global::Gtk.Internal.Accessible.GetNextAccessibleSibling(this.Handle.DangerousGetHandle()), true);
 			return (Accessible) retValue;
 		}
 
-		[global::GLib.Version("4.10")]
+		[Version("4.10")]
 		public bool GetPlatformState(AccessiblePlatformState state)
 		{
 			var retValue = global::Gtk.Internal.Accessible.GetPlatformState(this.Handle.DangerousGetHandle(), state);
@@ -135,7 +135,7 @@ namespace Gtk
 			global::Gtk.Internal.Accessible.ResetState(this.Handle.DangerousGetHandle(), state);
 		}
 
-		[global::GLib.Version("4.10")]
+		[Version("4.10")]
 		public void SetAccessibleParent(Accessible? parent, Accessible? nextSibling)
 		{
 			// Null maps to IntPtr.Zero, which clears the value. Any non-null argument must be a
@@ -143,31 +143,31 @@ namespace Gtk
 			global::Gtk.Internal.Accessible.SetAccessibleParent(this.Handle.DangerousGetHandle(), parent == null ? IntPtr.Zero : ((global::GObject.Object) parent).Handle.DangerousGetHandle(), nextSibling == null ? IntPtr.Zero : ((global::GObject.Object) nextSibling).Handle.DangerousGetHandle());
 		}
 
-		[global::GLib.Version("4.10")]
+		[Version("4.10")]
 		public void UpdateNextAccessibleSibling(Accessible? newSibling)
 		{
 			global::Gtk.Internal.Accessible.UpdateNextAccessibleSibling(this.Handle.DangerousGetHandle(), newSibling == null ? IntPtr.Zero : ((global::GObject.Object) newSibling).Handle.DangerousGetHandle());
 		}
 
-		[global::GLib.Version("4.18")]
+		[Version("4.18")]
 		public void UpdatePlatformState(AccessiblePlatformState state)
 		{
 			global::Gtk.Internal.Accessible.UpdatePlatformState(this.Handle.DangerousGetHandle(), state);
 		}
 
-		[global::GLib.Version("4.14")]
+		[Version("4.14")]
 		public void UpdateCaretPosition()
 		{
 			global::Gtk.Internal.AccessibleText.UpdateCaretPosition(this.Handle.DangerousGetHandle());
 		}
 
-		[global::GLib.Version("4.14")]
+		[Version("4.14")]
 		public void UpdateContents(global::Gtk.AccessibleTextContentChange change, uint start, uint end)
 		{
 			global::Gtk.Internal.AccessibleText.UpdateContents(this.Handle.DangerousGetHandle(), change, start, end);
 		}
 
-		[global::GLib.Version("4.14")]
+		[Version("4.14")]
 		public void UpdateSelectionBound()
 		{
 			global::Gtk.Internal.AccessibleText.UpdateSelectionBound(this.Handle.DangerousGetHandle());
@@ -515,7 +515,7 @@ namespace Gtk
 			return retValue;
 		}
 
-		[global::GLib.Version("4.6")]
+		[Version("4.6")]
 		public new global::Gtk.NaturalWrapMode GetNaturalWrapMode()
 		{
 			var retValue = global::Gtk.Internal.Label.GetNaturalWrapMode(this.Handle.DangerousGetHandle());
@@ -544,7 +544,7 @@ namespace Gtk
 			return retValue;
 		}
 
-		[global::GLib.Version("4.8")]
+		[Version("4.8")]
 		public new global::Pango.TabArray? GetTabs()
 		{
 			var _handle = global::Gtk.Internal.Label.GetTabs(this.Handle.DangerousGetHandle());
@@ -677,7 +677,7 @@ namespace Gtk
 			global::Gtk.Internal.Label.SetMnemonicWidget(this.Handle.DangerousGetHandle(), widget == null ? IntPtr.Zero : ((global::GObject.Object) widget).Handle.DangerousGetHandle());
 		}
 
-		[global::GLib.Version("4.6")]
+		[Version("4.6")]
 		public new void SetNaturalWrapMode(global::Gtk.NaturalWrapMode wrapMode)
 		{
 			global::Gtk.Internal.Label.SetNaturalWrapMode(this.Handle.DangerousGetHandle(), wrapMode);
@@ -693,7 +693,7 @@ namespace Gtk
 			global::Gtk.Internal.Label.SetSingleLineMode(this.Handle.DangerousGetHandle(), singleLineMode);
 		}
 
-		[global::GLib.Version("4.8")]
+		[Version("4.8")]
 		public new void SetTabs(global::Pango.TabArray? tabs)
 		{
 			// A null tab array is sent as the unowned null handle, which clears any custom tabs.

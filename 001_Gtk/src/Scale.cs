@@ -139,7 +139,7 @@ namespace Gtk
 		/// <param name="priority">
 		/// the priority of the announcement, as a value of the `GtkAccessibleAnnouncementPriority` enumeration
 		/// </param>
-		[global::System.Runtime.Versioning.VersionAttribute("4.14")]
+		[VersionAttribute("4.14")]
 		public void Announce(string message, global::Gtk.AccessibleAnnouncementPriority priority)
 		{
 			// The native copy of the message lives only for the duration of this call. message
@@ -162,7 +162,7 @@ namespace Gtk
 		///   the resources allocated for
 		///   this string.
 		/// </returns>
-		[global::System.Runtime.Versioning.VersionAttribute("4.22")]
+		[VersionAttribute("4.22")]
 		public string GetAccessibleId()
 		{
 			var native = global::Gtk.Internal.Accessible.GetAccessibleId(Handle.DangerousGetHandle());
@@ -178,7 +178,7 @@ namespace Gtk
 		/// <returns>
 		/// the accessible parent
 		/// </returns>
-		[global::System.Runtime.Versioning.VersionAttribute("4.10")]
+		[VersionAttribute("4.10")]
 		public global::Gtk.Accessible GetAccessibleParent()
 		{
 			var native = global::Gtk.Internal.Accessible.GetAccessibleParent(Handle.DangerousGetHandle());
@@ -212,7 +212,7 @@ namespace Gtk
 		/// <returns>
 		/// the assistive technology context.
 		/// </returns>
-		[global::System.Runtime.Versioning.VersionAttribute("4.10")]
+		[VersionAttribute("4.10")]
 		public global::Gtk.ATContext GetAtContext()
 		{
 			var native = global::Gtk.Internal.Accessible.GetAtContext(Handle.DangerousGetHandle());
@@ -250,7 +250,7 @@ namespace Gtk
 		/// It is possible for subclasses to return `TRUE` but
 		/// provide no information.
 		/// </returns>
-		[global::System.Runtime.Versioning.VersionAttribute("4.10")]
+		[VersionAttribute("4.10")]
 		public bool GetBounds(out int x, out int y, out int width, out int height)
 		{
 			// All four out values are written by the native call, even when it returns false.
@@ -264,7 +264,7 @@ namespace Gtk
 		/// <returns>
 		/// the first accessible child
 		/// </returns>
-		[global::System.Runtime.Versioning.VersionAttribute("4.10")]
+		[VersionAttribute("4.10")]
 		public global::Gtk.Accessible GetFirstAccessibleChild()
 		{
 			var native = global::Gtk.Internal.Accessible.GetFirstAccessibleChild(Handle.DangerousGetHandle());
@@ -281,7 +281,7 @@ namespace Gtk
 		/// <returns>
 		/// the accessible's next sibling
 		/// </returns>
-		[global::System.Runtime.Versioning.VersionAttribute("4.10")]
+		[VersionAttribute("4.10")]
 		public global::Gtk.Accessible GetNextAccessibleSibling()
 		{
 			var native = global::Gtk.Internal.Accessible.GetNextAccessibleSibling(Handle.DangerousGetHandle());
@@ -298,7 +298,7 @@ namespace Gtk
 		/// <returns>
 		/// the value of state for the accessible
 		/// </returns>
-		[global::System.Runtime.Versioning.VersionAttribute("4.10")]
+		[VersionAttribute("4.10")]
 		public bool GetPlatformState(global::Gtk.AccessiblePlatformState state)
 		{
 			var native = global::Gtk.Internal.Accessible.GetPlatformState(Handle.DangerousGetHandle(), state);
@@ -357,7 +357,7 @@ namespace Gtk
 		/// <param name="nextSibling">
 		/// the sibling accessible object
 		/// </param>
-		[global::System.Runtime.Versioning.VersionAttribute("4.10")]
+		[VersionAttribute("4.10")]
 		public void SetAccessibleParent(global::Gtk.Accessible? parent, global::Gtk.Accessible? nextSibling)
 		{
 			var nativeSelf = Handle.DangerousGetHandle();
@@ -378,7 +378,7 @@ namespace Gtk
 		/// <param name="newSibling">
 		/// the new next accessible sibling to set
 		/// </param>
-		[global::System.Runtime.Versioning.VersionAttribute("4.10")]
+		[VersionAttribute("4.10")]
 		public void UpdateNextAccessibleSibling(global::Gtk.Accessible? newSibling)
 		{
 			var nativeSelf = Handle.DangerousGetHandle();
@@ -396,7 +396,7 @@ namespace Gtk
 		/// <param name="state">
 		/// platform state to update
 		/// </param>
-		[global::System.Runtime.Versioning.VersionAttribute("4.18")]
+		[VersionAttribute("4.18")]
 		public void UpdatePlatformState(global::Gtk.AccessiblePlatformState state)
 		{
 			global::Gtk.Internal.Accessible.UpdatePlatformState(Handle.DangerousGetHandle(), state);

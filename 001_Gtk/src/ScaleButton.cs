@@ -121,7 +121,7 @@ namespace Gtk
 		/// <param name="priority">
 		/// the priority of the announcement, as a value of the `GtkAccessibleAnnouncementPriority` enumeration
 		/// </param>
-		[global::System.Runtime.Versioning.VersionAttribute("4.14")]
+		[VersionAttribute("4.14")]
 		public void Announce(string message, global::Gtk.AccessibleAnnouncementPriority priority)
 		{
 			// The native message copy is released when the call returns. message must not be null.
@@ -143,7 +143,7 @@ namespace Gtk
 		///   the resources allocated for
 		///   this string.
 		/// </returns>
-		[global::System.Runtime.Versioning.VersionAttribute("4.22")]
+		[VersionAttribute("4.22")]
 		public string GetAccessibleId()
 		{
 			var native = global::Gtk.Internal.Accessible.GetAccessibleId(Handle.DangerousGetHandle());
@@ -159,7 +159,7 @@ namespace Gtk
 		/// <returns>
 		/// the accessible parent
 		/// </returns>
-		[global::System.Runtime.Versioning.VersionAttribute("4.10")]
+		[VersionAttribute("4.10")]
 		public global::Gtk.Accessible GetAccessibleParent()
 		{
 			var native = global::Gtk.Internal.Accessible.GetAccessibleParent(Handle.DangerousGetHandle());
@@ -192,7 +192,7 @@ namespace Gtk
 		/// <returns>
 		/// the assistive technology context.
 		/// </returns>
-		[global::System.Runtime.Versioning.VersionAttribute("4.10")]
+		[VersionAttribute("4.10")]
 		public global::Gtk.ATContext GetAtContext()
 		{
 			var native = global::Gtk.Internal.Accessible.GetAtContext(Handle.DangerousGetHandle());
@@ -230,7 +230,7 @@ namespace Gtk
 		/// It is possible for subclasses to return `TRUE` but
 		/// provide no information.
 		/// </returns>
-		[global::System.Runtime.Versioning.VersionAttribute("4.10")]
+		[VersionAttribute("4.10")]
 		public bool GetBounds(out int x, out int y, out int width, out int height)
 		{
 			// All four out values are set by the native call, whatever it returns.
@@ -244,7 +244,7 @@ namespace Gtk
 		/// <returns>
 		/// the first accessible child
 		/// </returns>
-		[global::System.Runtime.Versioning.VersionAttribute("4.10")]
+		[VersionAttribute("4.10")]
 		public global::Gtk.Accessible GetFirstAccessibleChild()
 		{
 			var native = global::Gtk.Internal.Accessible.GetFirstAccessibleChild(Handle.DangerousGetHandle());
@@ -260,7 +260,7 @@ namespace Gtk
 		/// <returns>
 		/// the accessible's next sibling
 		/// </returns>
-		[global::System.Runtime.Versioning.VersionAttribute("4.10")]
+		[VersionAttribute("4.10")]
 		public global::Gtk.Accessible GetNextAccessibleSibling()
 		{
 			var native = global::Gtk.Internal.Accessible.GetNextAccessibleSibling(Handle.DangerousGetHandle());
@@ -276,7 +276,7 @@ namespace Gtk
 		/// <returns>
 		/// the value of state for the accessible
 		/// </returns>
-		[global::System.Runtime.Versioning.VersionAttribute("4.10")]
+		[VersionAttribute("4.10")]
 		public bool GetPlatformState(global::Gtk.AccessiblePlatformState state)
 		{
 			var native = global::Gtk.Internal.Accessible.GetPlatformState(Handle.DangerousGetHandle(), state);
@@ -335,7 +335,7 @@ namespace Gtk
 		/// <param name="nextSibling">
 		/// the sibling accessible object
 		/// </param>
-		[global::System.Runtime.Versioning.VersionAttribute("4.10")]
+		[VersionAttribute("4.10")]
 		public void SetAccessibleParent(global::Gtk.Accessible? parent, global::Gtk.Accessible? nextSibling)
 		{
 			var nativeSelf = Handle.DangerousGetHandle();
@@ -355,7 +355,7 @@ namespace Gtk
 		/// <param name="newSibling">
 		/// the new next accessible sibling to set
 		/// </param>
-		[global::System.Runtime.Versioning.VersionAttribute("4.10")]
+		[VersionAttribute("4.10")]
 		public void UpdateNextAccessibleSibling(global::Gtk.Accessible? newSibling)
 		{
 			var nativeSelf = Handle.DangerousGetHandle();
@@ -373,7 +373,7 @@ namespace Gtk
 		/// <param name="state">
 		/// platform state to update
 		/// </param>
-		[global::System.Runtime.Versioning.VersionAttribute("4.18")]
+		[VersionAttribute("4.18")]
 		public void UpdatePlatformState(global::Gtk.AccessiblePlatformState state)
 		{
 			global::Gtk.Internal.Accessible.UpdatePlatformState(Handle.DangerousGetHandle(), state);
@@ -424,7 +424,7 @@ namespace Gtk
 		/// <returns>
 		/// whether the button is popped up
 		/// </returns>
-		[global::System.Runtime.Versioning.VersionAttribute("4.10")]
+		[VersionAttribute("4.10")]
 		public bool GetActive()
 		{
 			var native = global::Gtk.Internal.ScaleButton.GetActive(Handle.DangerousGetHandle());
@@ -451,7 +451,7 @@ namespace Gtk
 		/// <returns>
 		/// `TRUE` if the button has a frame
 		/// </returns>
-		[global::System.Runtime.Versioning.VersionAttribute("4.14")]
+		[VersionAttribute("4.14")]
 		public bool GetHasFrame()
 		{
 			var native = global::Gtk.Internal.ScaleButton.GetHasFrame(Handle.DangerousGetHandle());
@@ -535,7 +535,7 @@ namespace Gtk
 		/// <param name="hasFrame">
 		/// whether the button should have a frame
 		/// </param>
-		[global::System.Runtime.Versioning.VersionAttribute("4.14")]
+		[VersionAttribute("4.14")]
 		public void SetHasFrame(bool hasFrame)
 		{
 			global::Gtk.Internal.ScaleButton.SetHasFrame(Handle.DangerousGetHandle(), hasFrame);

@@ -160,7 +160,7 @@ namespace GObject
     /// <summary>
     /// A managed property of a wrapper class over the native property that it names.
     /// </summary>
-    public class Property<T, TObject> where TObject : Object
+    public class Property<T, TObject>
     {
         public string UnmanagedName { get; }
         public string ManagedName { get; }
@@ -171,8 +171,11 @@ namespace GObject
             ManagedName = managedName;
         }
 
-        public T Get(TObject o) => o.GetProperty<T>(UnmanagedName);
+        /// <summary>
+        /// o is a GObject.Object, or an interface that one implements.
+        /// </summary>
+        public T Get(TObject o) => ((Object)(object)o!).GetProperty<T>(UnmanagedName);
 
-        public void Set(TObject o, T value) => o.SetProperty(UnmanagedName, value);
+        public void Set(TObject o, T value) => ((Object)(object)o!).SetProperty(UnmanagedName, value);
     }
 }
