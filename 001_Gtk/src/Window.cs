@@ -55,6 +55,14 @@ namespace Gtk
 			Gtk.Internal.Window.Present(this.Handle.DangerousGetHandle());
 		}
 
+		/// <summary>
+		/// Sets the window's child; null removes it.
+		/// </summary>
+		public void SetChild(Gtk.Widget? child)
+		{
+			Gtk.Internal.Window.SetChild(this.Handle.DangerousGetHandle(), child is null ? System.IntPtr.Zero : child.Handle.DangerousGetHandle());
+		}
+
 		public void SetDefaultSize(int width, int height)
 		{
 			Gtk.Internal.Window.SetDefaultSize(this.Handle.DangerousGetHandle(), width, height);

@@ -51,6 +51,7 @@ namespace GLib.Internal
             {
                 Marshal.WriteIntPtr(array, i * IntPtr.Size, NullableUtf8StringHandle.Copy(strings[i]));
             }
+            Marshal.WriteIntPtr(array, strings.Length * IntPtr.Size, IntPtr.Zero);
             return new Utf8StringArrayNullTerminatedOwnedHandle(array);
         }
     }

@@ -21,6 +21,8 @@ namespace GObject
 
         public static implicit operator nuint(Type type) => type.Value;
 
+        public nuint GetValue() => Value;
+
         public string Name => Marshal.PtrToStringUTF8(g_type_name(Value)) ?? "";
 
         public bool Equals(Type other) => Value == other.Value;

@@ -51,6 +51,16 @@ namespace Gio
                 g_list_model_get_item(((GObject.Object)this).Handle, position), true);
         }
 
+        /// <summary>
+        /// items-changed (position, removed, added); Args[0] is the model.
+        /// </summary>
+        public sealed class ItemsChangedSignalArgs : GObject.SignalArgs
+        {
+            public uint Position => Extract<uint>(Args[1]);
+            public uint Removed => Extract<uint>(Args[2]);
+            public uint Added => Extract<uint>(Args[3]);
+        }
+
         [DllImport("Gio")] private static extern nuint g_list_model_get_type();
         [DllImport("Gio")] private static extern uint g_list_model_get_n_items(IntPtr list);
         [DllImport("Gio")] private static extern IntPtr g_list_model_get_item(IntPtr list, uint position);
