@@ -40,6 +40,11 @@ namespace GLib.Internal
 
         public VariantUnownedHandle(IntPtr ptr) : base(false) { SetHandle(ptr); }
 
+        /// <summary>
+        /// A reference of its own: a floating variant is sunk, another one gets a new reference.
+        /// </summary>
+        public VariantOwnedHandle OwnedCopy() => VariantOwnedHandle.FromUnowned(handle);
+
         protected override bool ReleaseHandle() => true;
     }
 }

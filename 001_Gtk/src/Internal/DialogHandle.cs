@@ -7,6 +7,7 @@ namespace Gtk.Internal {
 	/// </summary>
 	public class DialogHandle : Gtk.Internal.WindowHandle {
 		public DialogHandle (IntPtr handle) : base (handle) { }
+		public DialogHandle (IntPtr handle, bool ownsHandle) : base (handle, ownsHandle) { }
 	}
 
 }
