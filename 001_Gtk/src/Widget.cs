@@ -36,5 +36,23 @@ namespace Gtk
 		{
 			return Gtk.Internal.Widget.GetVisible(this.Handle.DangerousGetHandle());
 		}
+
+		/// <summary>
+		/// The widget takes a reference of its own on the controller.
+		/// </summary>
+		public void AddController(Gtk.EventController controller)
+		{
+			Gtk.Internal.Widget.AddController(this.Handle.DangerousGetHandle(), GObject.Internal.Object.Ref(controller.Handle.DangerousGetHandle()));
+		}
+
+		/// <summary>
+		/// Makes the group's actions reachable under "name." from this widget and its children;
+		/// a null group removes the prefix.
+		/// </summary>
+		public void InsertActionGroup(string name, Gio.ActionGroup? group)
+		{
+			using var nameOwnedHandle = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(name);
+			Gtk.Internal.Widget.InsertActionGroup(this.Handle.DangerousGetHandle(), nameOwnedHandle, group is null ? System.IntPtr.Zero : ((GObject.Object) group).Handle.DangerousGetHandle());
+		}
 	}
 }

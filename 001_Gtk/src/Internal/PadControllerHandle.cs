@@ -10,5 +10,11 @@ namespace Gtk.Internal
 		public PadControllerHandle (IntPtr handle) : base(handle)
 		{
 		}
+
+		public PadControllerHandle (IntPtr handle, bool ownsHandle) : base(handle, ownsHandle)
+		{
+		}
+
+		public static PadControllerHandle For<T> (GObject.ConstructArgument[] constructArguments) where T : GObject.GTypeProvider => new PadControllerHandle (GObject.Internal.Object.NewWithProperties (T.GetGType (), constructArguments), true);
 	}
 }

@@ -1,0 +1,39 @@
+#pragma warning disable CS1591
+
+namespace Gtk
+{
+	/// <summary>
+	/// <c>GtkRoot</c> is the interface of the widgets at the top of a widget tree. Each
+	/// implementing class binds its members itself.
+	/// </summary>
+	public interface Root : GObject.NativeObject
+	{
+		static GObject.Type GObject.GTypeProvider.GetGType() => Gtk.Internal.Root.GetGType();
+
+		Gdk.Display GetDisplay();
+
+		Gtk.Widget? GetFocus();
+
+		void SetFocus(Gtk.Widget? focus);
+	}
+}
+
+namespace Gtk.Internal
+{
+	using System.Runtime.InteropServices;
+
+	public class Root
+	{
+		[DllImport("Gtk", EntryPoint = "gtk_root_get_type")]
+		public static extern nuint GetGType();
+
+		[DllImport("Gtk", EntryPoint = "gtk_root_get_display")]
+		public static extern nint GetDisplay(nint self);
+
+		[DllImport("Gtk", EntryPoint = "gtk_root_get_focus")]
+		public static extern nint GetFocus(nint self);
+
+		[DllImport("Gtk", EntryPoint = "gtk_root_set_focus")]
+		public static extern void SetFocus(nint self, nint focus);
+	}
+}

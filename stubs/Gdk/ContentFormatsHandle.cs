@@ -1,0 +1,40 @@
+// Stand-in for the Gdk binding package (Gdk lives in libgtk-4): handles of GdkContentFormats.
+using System;
+using System.Runtime.InteropServices;
+
+namespace Gdk.Internal
+{
+    public abstract class ContentFormatsHandle : SafeHandle
+    {
+        protected ContentFormatsHandle(bool ownsHandle) : base(IntPtr.Zero, ownsHandle) { }
+
+        public override bool IsInvalid => handle == IntPtr.Zero;
+    }
+
+    /// <summary>
+    /// A reference of its own, dropped on release.
+    /// </summary>
+    public class ContentFormatsOwnedHandle : ContentFormatsHandle
+    {
+        public ContentFormatsOwnedHandle() : base(true) { }
+
+        public ContentFormatsOwnedHandle(IntPtr ptr) : base(true) { SetHandle(ptr); }
+
+        protected override bool ReleaseHandle()
+        {
+            gdk_content_formats_unref(handle);
+            return true;
+        }
+
+        [DllImport("Gdk")] private static extern void gdk_content_formats_unref(IntPtr formats);
+    }
+
+    public class ContentFormatsUnownedHandle : ContentFormatsHandle
+    {
+        public ContentFormatsUnownedHandle() : base(false) { }
+
+        public ContentFormatsUnownedHandle(IntPtr ptr) : base(false) { SetHandle(ptr); }
+
+        protected override bool ReleaseHandle() => true;
+    }
+}

@@ -1,0 +1,15 @@
+// Stand-in for the Gdk binding package (Gdk lives in libgtk-4): the wrapper of a GdkSurface.
+using System;
+using System.Runtime.InteropServices;
+
+namespace Gdk
+{
+    public class Surface : GObject.Object
+    {
+        protected internal Surface(IntPtr ptr, bool ownedRef) : base(ptr, ownedRef) { }
+
+        public static new GObject.Type GetGType() => gdk_surface_get_type();
+
+        [DllImport("Gdk")] private static extern nuint gdk_surface_get_type();
+    }
+}
