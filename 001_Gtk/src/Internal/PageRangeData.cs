@@ -6,7 +6,7 @@ namespace Gtk.Internal {
 	/// GtkPageRange { int start; int end; }, pages counted from 0.
 	/// </summary>
 	[StructLayout(LayoutKind.Sequential)]
-	public partial struct PageRangeData {
+	public struct PageRangeData {
 		public int Start;
 		public int End;
 	}
