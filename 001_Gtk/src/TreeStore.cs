@@ -18,6 +18,15 @@ namespace Gtk {
 		{
 		}
 
+		/// <summary>
+		/// A store with one column of each given type; the wrapper takes over its reference.
+		/// </summary>
+		public static TreeStore New(params GObject.Type[] types)
+		{
+			var columnTypes = Array.ConvertAll(types, type => type.Value);
+			return CreateIntern(Gtk.Internal.TreeStore.Newv(columnTypes.Length, columnTypes), true);
+		}
+
 		public static new GObject.Type GetGType() => Gtk.Internal.TreeStore.GetGType();
 
 		/// <summary>

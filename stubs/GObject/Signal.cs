@@ -23,7 +23,7 @@ namespace GObject
         public static T Extract<T>(Value value) => value.Extract<T>();
     }
 
-    public class Signal<TSender> where TSender : Object
+    public class Signal<TSender> where TSender : NativeObject
     {
         public string UnmanagedName { get; }
         public string ManagedName { get; }
@@ -36,13 +36,13 @@ namespace GObject
 
         public void Connect(TSender o, SignalHandler<TSender> action, bool after = false, string? detail = null)
         {
-            Closures.Connect(o, UnmanagedName, detail, action, after, (_, _) => action(o, EventArgs.Empty));
+            Closures.Connect((Object)(object)o, UnmanagedName, detail, action, after, (_, _) => action(o, EventArgs.Empty));
         }
 
-        public void Disconnect(TSender o, SignalHandler<TSender> action) => o.RemoveHandler(UnmanagedName, action);
+        public void Disconnect(TSender o, SignalHandler<TSender> action) => ((Object)(object)o).RemoveHandler(UnmanagedName, action);
     }
 
-    public class Signal<TSender, TSignalArgs> where TSender : Object where TSignalArgs : SignalArgs, new()
+    public class Signal<TSender, TSignalArgs> where TSender : NativeObject where TSignalArgs : SignalArgs, new()
     {
         public string UnmanagedName { get; }
         public string ManagedName { get; }
@@ -55,10 +55,10 @@ namespace GObject
 
         public void Connect(TSender o, SignalHandler<TSender, TSignalArgs> action, bool after = false, string? detail = null)
         {
-            Closures.Connect(o, UnmanagedName, detail, action, after, (args, _) => action(o, new TSignalArgs { Args = args }));
+            Closures.Connect((Object)(object)o, UnmanagedName, detail, action, after, (args, _) => action(o, new TSignalArgs { Args = args }));
         }
 
-        public void Disconnect(TSender o, SignalHandler<TSender, TSignalArgs> action) => o.RemoveHandler(UnmanagedName, action);
+        public void Disconnect(TSender o, SignalHandler<TSender, TSignalArgs> action) => ((Object)(object)o).RemoveHandler(UnmanagedName, action);
     }
 
     public class ReturningSignal<TSender, TSignalArgs, TReturn> where TSender : Object where TSignalArgs : SignalArgs, new()
