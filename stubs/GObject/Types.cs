@@ -17,6 +17,12 @@ namespace GObject
             Value = value;
         }
 
+        /// <summary>
+        /// Fundamental types, whose ids GObject fixes (G_TYPE_INT, G_TYPE_STRING).
+        /// </summary>
+        public static readonly Type Int = new(6 << 2);
+        public static readonly Type String = new(16 << 2);
+
         public static implicit operator Type(nuint value) => new(value);
 
         public static implicit operator nuint(Type type) => type.Value;
