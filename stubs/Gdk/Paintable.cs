@@ -1,4 +1,5 @@
-// Stand-in for the Gdk binding package (Gdk lives in libgtk-4): the GdkPaintable interface.
+// Stand-in for the Gdk binding package (Gdk lives in libgtk-4): the GdkPaintable interface, as
+// far as Gtk.TextBuffer names it.
 using System;
 using System.Runtime.InteropServices;
 
@@ -7,6 +8,11 @@ namespace Gdk
     public interface Paintable : GObject.NativeObject
     {
         static GObject.Type GObject.GTypeProvider.GetGType() => PaintableHelper.GetGType();
+
+        /// <summary>
+        /// The native object; every class implementing Paintable is a GObject.Object.
+        /// </summary>
+        GObject.Internal.ObjectHandle Handle { get; }
     }
 
     /// <summary>
