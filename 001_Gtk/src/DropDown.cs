@@ -145,7 +145,7 @@ namespace Gtk
                 GObject.Internal.Object.Ref(modelPtr.Value);
 
             if (expression is not null)
-                GObject.Internal.Object.Ref(expression.Handle);
+                Gtk.Internal.Expression.Ref(expression.Handle);
 
             var ptr = Gtk.Internal.DropDown.New(model is null ? IntPtr.Zero : ((GObject.Object)model).Handle.DangerousGetHandle(), expression is null ? IntPtr.Zero : expression.Handle);
             return CreateInstance(ptr);

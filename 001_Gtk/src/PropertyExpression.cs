@@ -13,7 +13,8 @@ namespace Gtk
 
 		/// <summary>
 		/// The property propertyName of thisType, read from the result of expression, or from the
-		/// "this" object when expression is null. Takes over no reference of the caller's.
+		/// "this" object when expression is null. Takes over no reference of the caller's. A
+		/// property that thisType doesn't have gives ArgumentException.
 		/// </summary>
 		public static Gtk.PropertyExpression New(GObject.Type thisType, Gtk.Expression? expression, string propertyName)
 		{
@@ -21,6 +22,8 @@ namespace Gtk
 				Gtk.Internal.Expression.Ref(expression.Handle);
 			using var propertyNameOwnedHandle = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(propertyName);
 			var ptr = Gtk.Internal.PropertyExpression.New(thisType, expression is null ? System.IntPtr.Zero : expression.Handle, propertyNameOwnedHandle);
+			if (ptr == System.IntPtr.Zero)
+				throw new System.ArgumentException($"{thisType} has no property {propertyName}", nameof(propertyName));
 			var result = new Gtk.PropertyExpression(ptr);
 			Gtk.Internal.Expression.Unref(ptr);
 			return result;

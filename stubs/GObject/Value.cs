@@ -122,6 +122,8 @@ namespace GObject
                 case Boxed: g_value_set_boxed(v, PointerOf(value)); break;
                 case Variant: g_value_set_variant(v, PointerOf(value)); break;
                 case ObjectType: g_value_set_object(v, PointerOf(value)); break;
+                // An interface-typed value (GListModel) holds an object that implements it.
+                case Interface: g_value_set_object(v, PointerOf(value)); break;
                 // Other instantiatable fundamental types (GtkExpression) through their value table.
                 case var _ when g_type_test_flags(GetGType().Value, Instantiatable): g_value_set_instance(v, PointerOf(value)); break;
                 default: throw new NotSupportedException($"A value of type {GetGType()} can't be set");
@@ -172,6 +174,7 @@ namespace GObject
                 case Boxed: return FromPointer(g_value_get_boxed(v), type);
                 case Variant: return FromPointer(g_value_get_variant(v), type);
                 case ObjectType: return FromPointer(g_value_get_object(v), type);
+                case Interface: return FromPointer(g_value_get_object(v), type);
                 case var _ when g_type_test_flags(GetGType().Value, Instantiatable): return FromPointer(g_value_peek_pointer(v), type);
                 default: throw new NotSupportedException($"A value of type {GetGType()} can't be read");
             }
@@ -252,6 +255,7 @@ namespace GObject
         [DllImport("GObject")] private static extern void g_value_set_object(IntPtr v, IntPtr x);
         [DllImport("GObject")] private static extern IntPtr g_value_get_object(IntPtr v);
         [DllImport("GObject")] private static extern IntPtr g_value_get_param(IntPtr v);
+        private const nuint Interface = 2 << 2;
         private const uint Instantiatable = 1 << 1;
         [DllImport("GObject")] private static extern bool g_type_test_flags(nuint type, uint flags);
         [DllImport("GObject")] private static extern void g_value_set_instance(IntPtr v, IntPtr instance);
