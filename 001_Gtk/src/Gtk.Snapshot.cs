@@ -133,6 +133,33 @@ namespace Gtk
         }
 
         /// <summary>
+        ///  Appends a stroked border rectangle inside the given <em class="parameter"><code>outline</code></em>.
+        ///  The four sides of the border can have different widths and colors.
+        /// </summary>
+        /// <param name="outline">
+        ///  the outline of the border
+        /// </param>
+        /// <param name="borderWidth">
+        ///  the stroke width of the border on
+        ///    the top, right, bottom and left side respectively.
+        /// </param>
+        /// <param name="borderColor">
+        ///  the color used on the top, right,
+        ///    bottom and left side.
+        /// </param>
+        public void AppendBorder(Gsk.RoundedRect outline, float[] borderWidth, Gdk.RGBA[] borderColor)
+        {
+        
+            // The native side reads four widths and four colours, so shorter arrays are refused
+            // before the call.
+            if (borderWidth.Length != 4 || borderColor.Length != 4) {
+                throw new ArgumentException("A border takes four widths and four colours: top, right, bottom and left.");
+            }
+            using var borderColorOwnedHandle = Gdk.Internal.RGBAArrayOwnedHandle.Create(borderColor);
+            Internal.Snapshot.AppendBorder(Handle.DangerousGetHandle(), outline.Handle, borderWidth, borderColorOwnedHandle);
+        }
+
+        /// <summary>
         ///  Appends the given <em class="parameter"><code>bounds</code></em> as a rectangle node with a cairo
         ///  shader with the given bounds to the current render node of <em class="parameter"><code>snapshot</code></em>,
         ///  and returns the cairo graphics context to render to that node.

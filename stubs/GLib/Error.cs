@@ -41,11 +41,44 @@ namespace GLib.Internal
         public ErrorUnownedHandle() : base(false) { }
 
         public ErrorUnownedHandle(IntPtr ptr) : base(false) { SetHandle(ptr); }
+
+        /// <summary>
+        /// A copy of the error that the new handle owns.
+        /// </summary>
+        public ErrorOwnedHandle OwnedCopy() => new(g_error_copy(handle));
+
+        [DllImport("GLib")]
+        private static extern IntPtr g_error_copy(IntPtr error);
     }
 }
 
 namespace GLib
 {
+    /// <summary>
+    /// A GError that the wrapper owns.
+    /// </summary>
+    public class Error
+    {
+        public Internal.ErrorOwnedHandle Handle { get; }
+
+        public Error(Internal.ErrorOwnedHandle handle)
+        {
+            Handle = handle;
+        }
+
+        public static Error NewLiteral(uint domain, int code, string message)
+        {
+            return new Error(new Internal.ErrorOwnedHandle(g_error_new_literal(domain, code, message)));
+        }
+
+        public int Code => Handle.Code;
+
+        public string Message => Handle.Message;
+
+        [DllImport("GLib")]
+        private static extern IntPtr g_error_new_literal(uint domain, int code, [MarshalAs(UnmanagedType.LPUTF8Str)] string message);
+    }
+
     public class GException : Exception
     {
         public int Code { get; }

@@ -20,6 +20,9 @@ namespace GLib
 
         [DllImport("GLib", EntryPoint = "g_main_context_iteration")]
         public static extern bool MainContextIteration(IntPtr context, bool mayBlock);
+
+        [DllImport("GLib", EntryPoint = "g_quark_from_string")]
+        public static extern uint QuarkFromString([MarshalAs(UnmanagedType.LPUTF8Str)] string str);
     }
 
     /// <summary>

@@ -13,6 +13,8 @@ namespace Gsk.Internal
 
     public class TransformUnownedHandle : TransformHandle
     {
+        public static readonly TransformUnownedHandle NullHandle = new();
+
         public TransformUnownedHandle() : base(false) { }
 
         public TransformUnownedHandle(IntPtr ptr) : base(false) { SetHandle(ptr); }

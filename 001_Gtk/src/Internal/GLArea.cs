@@ -395,4 +395,47 @@ namespace Gtk.Internal {
 			return true;
 		}
 	}
+
+	public class GLAreaHandle : WidgetHandle {
+		public GLAreaHandle (nint handle) : base (handle) {}
+		public GLAreaHandle (nint handle, bool ownsHandle) : base (handle, ownsHandle) {}
+
+		/// <summary>
+		/// A new native instance of T's type with the given properties. Like New, it keeps
+		/// the widget's floating reference for the parent that takes it.
+		/// </summary>
+		public static GLAreaHandle For<T>(GObject.ConstructArgument[] constructArguments) where T : Gtk.GLArea
+		{
+			var ptr = GObject.Internal.Object.NewWithProperties(GObject.Internal.TypeDictionary.GetGType(typeof(T)), constructArguments);
+			return new GLAreaHandle(ptr, false);
+		}
+	}
+
+	public abstract class GLAreaClassHandle : System.Runtime.InteropServices.SafeHandle {
+		protected GLAreaClassHandle (bool ownsHandle) : base (nint.Zero, ownsHandle) {}
+
+		public override bool IsInvalid => handle == nint.Zero;
+	}
+
+	public abstract class GLAreaClassArrayHandle : System.Runtime.InteropServices.SafeHandle {
+		protected GLAreaClassArrayHandle (bool ownsHandle) : base (nint.Zero, ownsHandle) {}
+
+		public override bool IsInvalid => handle == nint.Zero;
+	}
+
+	/// <summary>
+	/// GtkGLAreaClass on 64-bit Linux: the GtkWidgetClass (408 bytes), then the render, resize
+	/// and create_context slots and eight padding pointers.
+	/// </summary>
+	[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Explicit, Size = 496)]
+	public struct GLAreaClassData {
+		[System.Runtime.InteropServices.FieldOffset(408)]
+		public nint Render;
+
+		[System.Runtime.InteropServices.FieldOffset(416)]
+		public nint Resize;
+
+		[System.Runtime.InteropServices.FieldOffset(424)]
+		public nint CreateContext;
+	}
 }
