@@ -55,6 +55,11 @@ namespace Gtk
 			Gtk.Internal.Window.Present(this.Handle.DangerousGetHandle());
 		}
 
+		public void SetChild(Gtk.Widget? child)
+		{
+			Gtk.Internal.Window.SetChild(this.Handle.DangerousGetHandle(), child is null ? System.IntPtr.Zero : child.Handle.DangerousGetHandle());
+		}
+
 		public void SetDefaultSize(int width, int height)
 		{
 			Gtk.Internal.Window.SetDefaultSize(this.Handle.DangerousGetHandle(), width, height);
