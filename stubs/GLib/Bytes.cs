@@ -9,6 +9,11 @@ namespace GLib.Internal
         protected BytesHandle(bool ownsHandle) : base(IntPtr.Zero, ownsHandle) { }
 
         public override bool IsInvalid => handle == IntPtr.Zero;
+
+        /// <summary>
+        /// A new reference for a call that takes it over.
+        /// </summary>
+        public BytesUnownedHandle UnownedCopy() => new(Bytes.g_bytes_ref(handle));
     }
 
     /// <summary>

@@ -33,6 +33,14 @@ namespace Gdk
         public float Blue { get => Read(2); set => Write(2, value); }
         public float Alpha { get => Read(3); set => Write(3, value); }
 
+        /// <summary>
+        /// Sets the colour from a name ("red"), "#rgb", "#rrggbb", "rgb(...)" or "rgba(...)";
+        /// false if spec is none of these.
+        /// </summary>
+        public bool Parse(string spec) => gdk_rgba_parse(Handle, spec);
+
+        [DllImport("Gdk")] private static extern bool gdk_rgba_parse(Internal.RGBAHandle rgba, [MarshalAs(UnmanagedType.LPUTF8Str)] string spec);
+
         private float Read(int index) => BitConverter.Int32BitsToSingle(Marshal.ReadInt32(Handle.DangerousGetHandle(), index * 4));
 
         private void Write(int index, float value) => Marshal.WriteInt32(Handle.DangerousGetHandle(), index * 4, BitConverter.SingleToInt32Bits(value));
