@@ -3,7 +3,8 @@ namespace Gtk.Internal {
 	using System.Runtime.InteropServices;
 
 	/// <summary>
-	/// The layout of GtkColorChooserInterface: the GTypeInterface (two pointers), four slots (get_rgba, set_rgba, add_palette, color_activated) and twelve padding pointers.
+	/// The layout of GtkColorChooserInterface: the GTypeInterface (two pointers), four slots
+	/// (get_rgba, set_rgba, add_palette, color_activated) and twelve padding pointers.
 	/// </summary>
 	[StructLayout(LayoutKind.Sequential)]
 	public struct ColorChooserInterfaceData {
@@ -38,7 +39,7 @@ namespace Gtk.Internal {
 		{
 		}
 
-		public bool Equals (ColorChooserInterfaceHandle other) {
+		public bool Equals (ColorChooserInterfaceHandle? other) {
 			if(other is null)
 				return false;
 			if(ReferenceEquals(this, other))
@@ -46,7 +47,7 @@ namespace Gtk.Internal {
 			return handle.Equals(other.handle);
 		}
 
-		public override bool Equals (object obj) {
+		public override bool Equals (object? obj) {
 			if(ReferenceEquals(this, obj))
 				return true;
 			return Equals (obj as ColorChooserInterfaceHandle);

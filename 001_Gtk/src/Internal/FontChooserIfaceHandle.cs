@@ -3,7 +3,9 @@ namespace Gtk.Internal {
 	using System.Runtime.InteropServices;
 
 	/// <summary>
-	/// The layout of GtkFontChooserIface: the GTypeInterface (two pointers), seven slots (get_font_family, get_font_face, get_font_size, set_filter_func, font_activated, set_font_map, get_font_map) and ten padding pointers.
+	/// The layout of GtkFontChooserIface: the GTypeInterface (two pointers), seven slots
+	/// (get_font_family, get_font_face, get_font_size, set_filter_func, font_activated,
+	/// set_font_map, get_font_map) and ten padding pointers.
 	/// </summary>
 	[StructLayout(LayoutKind.Sequential)]
 	public struct FontChooserIfaceData {
@@ -39,7 +41,7 @@ namespace Gtk.Internal {
 		{
 		}
 
-		public bool Equals (FontChooserIfaceHandle other) {
+		public bool Equals (FontChooserIfaceHandle? other) {
 			if(other is null)
 				return false;
 			if(ReferenceEquals(this, other))
@@ -47,7 +49,7 @@ namespace Gtk.Internal {
 			return handle.Equals(other.handle);
 		}
 
-		public override bool Equals (object obj) {
+		public override bool Equals (object? obj) {
 			if(ReferenceEquals(this, obj))
 				return true;
 			return Equals (obj as FontChooserIfaceHandle);
