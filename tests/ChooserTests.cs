@@ -218,26 +218,39 @@ namespace Welbetor.Tests
             });
         }
 
+        /// <summary>
+        /// Sets the font again until the chooser reads it back.
+        /// </summary>
+        private static bool Takes(Gtk.FontChooserDialog dialog, string font, Action set)
+        {
+            if (dialog.GetFont() != font)
+            {
+                set();
+            }
+            return dialog.GetFont() == font;
+        }
+
         [Fact]
         public void FontChooserDialogKeepsFontPreviewTextAndLevel()
         {
             Gui.InProgram(() =>
             {
                 var dialog = Gtk.FontChooserDialog.New("Pick a font", Program.MainWindow!);
+                // Until its list of families is up, no font is selected.
+                Assert.Null(dialog.GetFontDesc());
 
-                // The chooser takes a font once it shows and its list of families is up.
+                // The chooser fills its list of families bit by bit once it shows, and takes a
+                // font only when the list holds its family; "Sans" and "Serif" come last.
                 dialog.Present();
-                Assert.True(Gui.Pump(() => dialog.GetVisible() && dialog.GetFont() != null));
-                dialog.SetFont("Sans 12");
-                Assert.True(Gui.Pump(() => dialog.GetFont() == "Sans 12"), $"the font read back is {dialog.GetFont()}");
+                Assert.True(Gui.Pump(() => Takes(dialog, "Sans 12", () => dialog.SetFont("Sans 12"))), $"the font read back is {dialog.GetFont()}");
                 Assert.Equal(12 * 1024, dialog.GetFontSize());
                 var desc = dialog.GetFontDesc();
                 Assert.Equal("Sans", desc.GetFamily());
                 Assert.Equal(12 * 1024, desc.GetSize());
 
                 // Through the font-desc property, a boxed value.
-                dialog.FontDesc = Pango.FontDescription.FromString("Serif Bold 20");
-                Assert.True(Gui.Pump(() => dialog.GetFontSize() == 20 * 1024), $"the font read back is {dialog.GetFont()}");
+                Assert.True(Gui.Pump(() => Takes(dialog, "Serif Bold 20", () => dialog.FontDesc = Pango.FontDescription.FromString("Serif Bold 20"))), $"the font read back is {dialog.GetFont()}");
+                Assert.Equal(20 * 1024, dialog.GetFontSize());
                 Assert.Equal("Serif Bold 20", dialog.Font);
                 Assert.Equal(20 * 1024, dialog.FontDesc.GetSize());
 
@@ -252,7 +265,7 @@ namespace Welbetor.Tests
         }
 
         [Fact]
-        public void FontChooserDialogCallsItsFilterForTheFontFamilies()
+        public void FontChooserDialogShowsOnlyTheFamiliesItsFilterLetsThrough()
         {
             Gui.InProgram(() =>
             {
@@ -264,8 +277,10 @@ namespace Welbetor.Tests
                     return family.GetName() == "DejaVu Serif";
                 });
 
-                var responses = ShowAndAnswer(dialog, Gtk.ResponseType.Cancel, () => seen.Count > 1);
+                var responses = ShowAndAnswer(dialog, Gtk.ResponseType.Cancel, () => dialog.GetFont() != null);
 
+                // Only the family that the filter let through could be selected.
+                Assert.Equal("DejaVu Serif", dialog.GetFontFamily().GetName());
                 Assert.Contains("DejaVu Sans", seen);
                 Assert.Contains("DejaVu Serif", seen);
                 Assert.Equal(new[] { (int)Gtk.ResponseType.Cancel }, responses);
