@@ -11,8 +11,6 @@ namespace Gtk
 
 		public static readonly GObject.Property<Gdk.RGBA, Gtk.ColorChooser> RgbaPropertyDefinition = new GObject.Property<Gdk.RGBA, Gtk.ColorChooser>("rgba", "Rgba");
 
-		public static readonly GObject.Property<bool, Gtk.ColorChooser> UseAlphaPropertyDefinition = new GObject.Property<bool, Gtk.ColorChooser>("use-alpha", "UseAlpha");
-
 		public sealed class ColorActivatedSignalArgs : GObject.SignalArgs
 		{
 			public Gdk.RGBA Color {

@@ -23,7 +23,7 @@ namespace Gtk {
 
 		/// <summary>
 		/// Emitted when an action widget is clicked, the dialog is closed, or
-		/// <see cref="Gtk.Dialog.Response"/> is called.
+		/// gtk_dialog_response() is called.
 		/// </summary>
 		public static readonly GObject.Signal<Gtk.Dialog, Gtk.Dialog.ResponseSignalArgs> ResponseSignal = new GObject.Signal<Gtk.Dialog, Gtk.Dialog.ResponseSignalArgs> ("response", "OnResponse");
 
@@ -57,14 +57,6 @@ namespace Gtk {
 			// The button belongs to the dialog, so no reference is taken over.
 			var result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.Widget>(Gtk.Internal.Dialog.GetWidgetForResponse(Handle.DangerousGetHandle(), responseId), false);
 			return result;
-		}
-
-		/// <summary>
-		/// Emits the ::response signal with the given response ID.
-		/// </summary>
-		/// <param name="responseId">response ID</param>
-		public void Response(int responseId) {
-			Gtk.Internal.Dialog.Response(Handle.DangerousGetHandle(), responseId);
 		}
 	}
 	#endregion

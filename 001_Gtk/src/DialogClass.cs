@@ -11,8 +11,6 @@ namespace Gtk {
 		public DialogClass (Gtk.Internal.DialogClassOwnedHandle handle) {
 			Handle = handle;
 		}
-
-		public DialogClass () : this (Gtk.Internal.DialogClassOwnedHandle.Create ()) {}
 	}
 	#endregion
 }
