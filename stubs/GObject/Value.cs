@@ -64,6 +64,11 @@ namespace GObject
             Float = 14 << 2, Double = 15 << 2, String = 16 << 2, Pointer = 17 << 2, Boxed = 18 << 2,
             Param = 19 << 2, ObjectType = 20 << 2, Variant = 21 << 2;
 
+        /// <summary>
+        /// An interface type whose prerequisite is GObject holds an object.
+        /// </summary>
+        private const nuint Interface = 2 << 2;
+
         public Internal.ValueHandle Handle { get; }
 
         public Value()
@@ -122,6 +127,7 @@ namespace GObject
                 case Boxed: g_value_set_boxed(v, PointerOf(value)); break;
                 case Variant: g_value_set_variant(v, PointerOf(value)); break;
                 case ObjectType: g_value_set_object(v, PointerOf(value)); break;
+                case Interface: g_value_set_object(v, PointerOf(value)); break;
                 default: throw new NotSupportedException($"A value of type {GetGType()} can't be set");
             }
         }
@@ -170,6 +176,7 @@ namespace GObject
                 case Boxed: return FromPointer(g_value_get_boxed(v), type);
                 case Variant: return FromPointer(g_value_get_variant(v), type);
                 case ObjectType: return FromPointer(g_value_get_object(v), type);
+                case Interface: return FromPointer(g_value_get_object(v), type);
                 default: throw new NotSupportedException($"A value of type {GetGType()} can't be read");
             }
         }
