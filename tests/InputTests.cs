@@ -14,7 +14,6 @@ namespace Welbetor.Tests
     public class InputTests
     {
         [DllImport("libgtk-4.so.1")] private static extern IntPtr gtk_label_new(string text);
-        [DllImport("libgtk-4.so.1")] private static extern IntPtr gtk_label_get_text(IntPtr label);
         [DllImport("libgtk-4.so.1")] private static extern IntPtr gtk_box_new(int orientation, int spacing);
         [DllImport("libgtk-4.so.1")] private static extern void gtk_box_set_homogeneous(IntPtr box, bool homogeneous);
         [DllImport("libgtk-4.so.1")] private static extern void gtk_box_append(IntPtr box, IntPtr child);
@@ -28,8 +27,6 @@ namespace Welbetor.Tests
         {
             return GObject.Internal.InstanceWrapper.WrapHandle<Gtk.Widget>(gtk_label_new(text), true);
         }
-
-        private static string LabelText(Gtk.Widget label) => Marshal.PtrToStringUTF8(gtk_label_get_text(label.Handle.DangerousGetHandle()))!;
 
         /// <summary>
         /// A shown window titled title holding the given widgets side by side.
@@ -192,6 +189,9 @@ namespace Welbetor.Tests
             });
         }
 
+        /// <summary>
+        /// Xvfb has no touch or pad device, so no gesture or pad action runs here.
+        /// </summary>
         [Fact]
         public void GesturesAndAPadControllerAttachAndReadTheirRestState()
         {

@@ -30,11 +30,6 @@ namespace Gtk
 			return CreateIntern(result, true);
 		}
 
-		public Gdk.DragAction GetActions()
-		{
-			return Gtk.Internal.DropTarget.GetActions(this.Handle.DangerousGetHandle());
-		}
-
 		public static readonly GObject.ReturningSignal<Gtk.DropTarget, DropSignalArgs, bool> DropSignal = new GObject.ReturningSignal<Gtk.DropTarget, DropSignalArgs, bool>("drop", "OnDrop");
 
 		/// <summary>
@@ -50,16 +45,6 @@ namespace Gtk
 			public GObject.Value Value
 			{
 				get => new GObject.Value(new GObject.Internal.ValueUnownedHandle(Extract<System.IntPtr>(Args[1])));
-			}
-
-			public double X
-			{
-				get => Extract<double>(Args[2]);
-			}
-
-			public double Y
-			{
-				get => Extract<double>(Args[3]);
 			}
 		}
 	}

@@ -30,18 +30,6 @@ namespace Gtk
 			var actionPtr = action is null ? System.IntPtr.Zero : GObject.Internal.Object.Ref(action.Handle.DangerousGetHandle());
 			return CreateIntern(Gtk.Internal.Shortcut.New(triggerPtr, actionPtr), true);
 		}
-
-		public Gtk.ShortcutAction? GetAction()
-		{
-			var result = Gtk.Internal.Shortcut.GetAction(this.Handle.DangerousGetHandle());
-			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.ShortcutAction>(result, false);
-		}
-
-		public Gtk.ShortcutTrigger? GetTrigger()
-		{
-			var result = Gtk.Internal.Shortcut.GetTrigger(this.Handle.DangerousGetHandle());
-			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.ShortcutTrigger>(result, false);
-		}
 	}
 }
 
@@ -62,11 +50,5 @@ namespace Gtk.Internal
 
 		[DllImport("Gtk", EntryPoint = "gtk_shortcut_new")]
 		public static extern nint New(nint trigger, nint action);
-
-		[DllImport("Gtk", EntryPoint = "gtk_shortcut_get_action")]
-		public static extern nint GetAction(nint self);
-
-		[DllImport("Gtk", EntryPoint = "gtk_shortcut_get_trigger")]
-		public static extern nint GetTrigger(nint self);
 	}
 }

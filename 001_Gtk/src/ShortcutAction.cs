@@ -17,15 +17,6 @@ namespace Gtk
 		{ }
 
 		public static new GObject.Type GetGType() => Gtk.Internal.ShortcutAction.GetGType();
-
-		/// <summary>
-		/// The action as a string that ShortcutAction parsing reads back, such as "action(win.say)".
-		/// </summary>
-		public override string ToString()
-		{
-			using var result = new GLib.Internal.NonNullableUtf8StringOwnedHandle(Gtk.Internal.ShortcutAction.ToString(this.Handle.DangerousGetHandle()));
-			return result.ConvertToString();
-		}
 	}
 }
 
@@ -43,8 +34,5 @@ namespace Gtk.Internal
 	{
 		[DllImport("Gtk", EntryPoint = "gtk_shortcut_action_get_type")]
 		public static extern nuint GetGType();
-
-		[DllImport("Gtk", EntryPoint = "gtk_shortcut_action_to_string")]
-		public static extern nint ToString(nint self);
 	}
 }
