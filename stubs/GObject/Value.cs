@@ -64,6 +64,11 @@ namespace GObject
             Float = 14 << 2, Double = 15 << 2, String = 16 << 2, Pointer = 17 << 2, Boxed = 18 << 2,
             Param = 19 << 2, ObjectType = 20 << 2, Variant = 21 << 2;
 
+        /// <summary>
+        /// An interface type whose prerequisite is GObject holds an object.
+        /// </summary>
+        private const nuint Interface = 2 << 2;
+
         public Internal.ValueHandle Handle { get; }
 
         public Value()
@@ -255,7 +260,6 @@ namespace GObject
         [DllImport("GObject")] private static extern void g_value_set_object(IntPtr v, IntPtr x);
         [DllImport("GObject")] private static extern IntPtr g_value_get_object(IntPtr v);
         [DllImport("GObject")] private static extern IntPtr g_value_get_param(IntPtr v);
-        private const nuint Interface = 2 << 2;
         private const uint Instantiatable = 1 << 1;
         [DllImport("GObject")] private static extern bool g_type_test_flags(nuint type, uint flags);
         [DllImport("GObject")] private static extern void g_value_set_instance(IntPtr v, IntPtr instance);
