@@ -12,7 +12,7 @@ namespace Gtk
 	/// its lifetime is tied to this instance through a toggle reference.
 	/// </summary>
 	[global::GObject.HandleAttribute<global::Gtk.Internal.ScaleHandle>]
-	public class Scale : global::Gtk.Range,
+	public partial class Scale : global::Gtk.Range,
 		global::Gtk.Accessible,
 		global::GObject.NativeObject,
 		global::GObject.GTypeProvider,

@@ -12,7 +12,7 @@ namespace Gtk
 	/// toggle-reference scheme as Scale.
 	/// </summary>
 	[global::GObject.HandleAttribute<global::Gtk.Internal.ScaleButtonHandle>]
-	public class ScaleButton : global::Gtk.Widget,
+	public partial class ScaleButton : global::Gtk.Widget,
 		global::Gtk.Accessible,
 		global::GObject.NativeObject,
 		global::GObject.GTypeProvider,

@@ -36,5 +36,63 @@ namespace Gtk
 		{
 			return Gtk.Internal.Widget.GetVisible(this.Handle.DangerousGetHandle());
 		}
+
+		public bool Activate()
+		{
+			return Gtk.Internal.Widget.Activate(this.Handle.DangerousGetHandle());
+		}
+
+		public Gtk.Widget? GetFirstChild()
+		{
+			var result = Gtk.Internal.Widget.GetFirstChild(this.Handle.DangerousGetHandle());
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.Widget>(result, false);
+		}
+
+		public Gtk.Widget? GetNextSibling()
+		{
+			var result = Gtk.Internal.Widget.GetNextSibling(this.Handle.DangerousGetHandle());
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.Widget>(result, false);
+		}
+
+		public Gtk.Widget? GetParent()
+		{
+			var result = Gtk.Internal.Widget.GetParent(this.Handle.DangerousGetHandle());
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.Widget>(result, false);
+		}
+
+		public void SetParent(Gtk.Widget parent)
+		{
+			Gtk.Internal.Widget.SetParent(this.Handle.DangerousGetHandle(), parent.Handle.DangerousGetHandle());
+		}
+
+		public void Unparent()
+		{
+			Gtk.Internal.Widget.Unparent(this.Handle.DangerousGetHandle());
+		}
+
+		public Gtk.LayoutManager? GetLayoutManager()
+		{
+			var result = Gtk.Internal.Widget.GetLayoutManager(this.Handle.DangerousGetHandle());
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.LayoutManager>(result, false);
+		}
+
+		/// <summary>
+		/// The widget takes over a reference to the manager; the wrapper keeps its own.
+		/// </summary>
+		public void SetLayoutManager(Gtk.LayoutManager? layoutManager)
+		{
+			var ptr = layoutManager is null ? System.IntPtr.Zero : GObject.Internal.Object.Ref(layoutManager.Handle.DangerousGetHandle());
+			Gtk.Internal.Widget.SetLayoutManager(this.Handle.DangerousGetHandle(), ptr);
+		}
+
+		public bool GetMapped()
+		{
+			return Gtk.Internal.Widget.GetMapped(this.Handle.DangerousGetHandle());
+		}
+
+		public void SetSizeRequest(int width, int height)
+		{
+			Gtk.Internal.Widget.SetSizeRequest(this.Handle.DangerousGetHandle(), width, height);
+		}
 	}
 }

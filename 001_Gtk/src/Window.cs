@@ -6,7 +6,7 @@ namespace Gtk
 	/// <para>Gtk.Window — A toplevel window which can contain other widgets</para>
 	/// </summary>
 	[GObject.HandleAttribute<Gtk.Internal.WindowHandle>]
-	public class Window : Gtk.Widget, GObject.InstanceFactory
+	public class Window : Gtk.Widget, GObject.InstanceFactory, Gtk.Native
 	{
 		#region Constructors
 
@@ -49,6 +49,64 @@ namespace Gtk
 			var result = Gtk.Internal.Window.GetTitle(this.Handle.DangerousGetHandle());
 			return result.ConvertToString();
 		}
+
+		public void Destroy()
+		{
+			Gtk.Internal.Window.Destroy(this.Handle.DangerousGetHandle());
+		}
+
+		public Gtk.Widget? GetChild()
+		{
+			var result = Gtk.Internal.Window.GetChild(this.Handle.DangerousGetHandle());
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.Widget>(result, false);
+		}
+
+		public void SetChild(Gtk.Widget? child)
+		{
+			Gtk.Internal.Window.SetChild(this.Handle.DangerousGetHandle(), child is null ? System.IntPtr.Zero : child.Handle.DangerousGetHandle());
+		}
+
+		public Gtk.WindowGroup GetGroup()
+		{
+			var result = Gtk.Internal.Window.GetGroup(this.Handle.DangerousGetHandle());
+			return GObject.Internal.InstanceWrapper.WrapHandle<Gtk.WindowGroup>(result, false);
+		}
+
+		public bool HasGroup()
+		{
+			return Gtk.Internal.Window.HasGroup(this.Handle.DangerousGetHandle());
+		}
+
+		#region Native
+
+		public Gsk.Renderer GetRenderer()
+		{
+			var result = Gtk.Internal.Native.GetRenderer(this.Handle.DangerousGetHandle());
+			return GObject.Internal.InstanceWrapper.WrapHandle<Gsk.Renderer>(result, false);
+		}
+
+		public Gdk.Surface? GetSurface()
+		{
+			var result = Gtk.Internal.Native.GetSurface(this.Handle.DangerousGetHandle());
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gdk.Surface>(result, false);
+		}
+
+		public void GetSurfaceTransform(out double x, out double y)
+		{
+			Gtk.Internal.Native.GetSurfaceTransform(this.Handle.DangerousGetHandle(), out x, out y);
+		}
+
+		public void Realize()
+		{
+			Gtk.Internal.Native.Realize(this.Handle.DangerousGetHandle());
+		}
+
+		public void Unrealize()
+		{
+			Gtk.Internal.Native.Unrealize(this.Handle.DangerousGetHandle());
+		}
+
+		#endregion
 
 		public void Present()
 		{

@@ -40,6 +40,11 @@ namespace GLib.Internal
 
         public VariantUnownedHandle(IntPtr ptr) : base(false) { SetHandle(ptr); }
 
+        /// <summary>
+        /// An owned reference of its own to the same variant.
+        /// </summary>
+        public VariantOwnedHandle OwnedCopy() => VariantOwnedHandle.FromUnowned(handle);
+
         protected override bool ReleaseHandle() => true;
     }
 }

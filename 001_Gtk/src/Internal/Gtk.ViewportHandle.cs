@@ -8,6 +8,10 @@ namespace Gtk.Internal
         : WidgetHandle
     {
         #region Constructors
+        public ViewportHandle(IntPtr handle)
+            : base(handle)
+        {
+        }
         /// <summary>
         /// The pointer and ownership flag pass unchanged to WidgetHandle.
         /// </summary>

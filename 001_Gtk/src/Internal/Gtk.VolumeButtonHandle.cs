@@ -8,6 +8,10 @@ namespace Gtk.Internal
         : ScaleButtonHandle
     {
         #region Constructors
+        public VolumeButtonHandle(IntPtr handle)
+            : base(handle)
+        {
+        }
         /// <summary>
         /// The pointer and ownership flag pass unchanged to ScaleButtonHandle.
         /// </summary>

@@ -13,6 +13,21 @@ namespace Gtk.Internal {
 	public class WindowHandle : WidgetHandle {
 		public WindowHandle (IntPtr handle) : base (handle) {}
 		public WindowHandle (IntPtr handle, bool ownsHandle) : base (handle, ownsHandle) {}
+
+		/// <summary>
+		/// The GtkWindowHandle widget's functions, which its generated wrapper calls by this name.
+		/// </summary>
+		[System.Runtime.InteropServices.DllImport ("Gtk", EntryPoint = "gtk_window_handle_get_type")]
+		public static extern nuint GetGType ();
+
+		[System.Runtime.InteropServices.DllImport ("Gtk", EntryPoint = "gtk_window_handle_new")]
+		public static extern nint New ();
+
+		[System.Runtime.InteropServices.DllImport ("Gtk", EntryPoint = "gtk_window_handle_get_child")]
+		public static extern nint GetChild (nint self);
+
+		[System.Runtime.InteropServices.DllImport ("Gtk", EntryPoint = "gtk_window_handle_set_child")]
+		public static extern void SetChild (nint self, nint child);
 	}
 
 	public class ApplicationWindowHandle : WindowHandle {

@@ -1,0 +1,24 @@
+#pragma warning disable CS1591
+
+namespace Gtk
+{
+	/// <summary>
+	/// <para>Gtk.ShortcutManager — A widget that manages the shortcut controllers of its
+	/// children, such as a window or popover.</para>
+	/// </summary>
+	public interface ShortcutManager : GObject.NativeObject
+	{
+		static GObject.Type GObject.GTypeProvider.GetGType() => Gtk.Internal.ShortcutManager.GetGType();
+	}
+}
+
+namespace Gtk.Internal
+{
+	using System.Runtime.InteropServices;
+
+	public class ShortcutManager
+	{
+		[DllImport("Gtk", EntryPoint = "gtk_shortcut_manager_get_type")]
+		public static extern nuint GetGType();
+	}
+}

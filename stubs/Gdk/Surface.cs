@@ -1,0 +1,16 @@
+// Stand-in for the Gdk binding package (Gdk lives in libgtk-4): GdkSurface, the on-screen area
+// that a window or popup draws to.
+using System;
+using System.Runtime.InteropServices;
+
+namespace Gdk
+{
+    public class Surface : GObject.Object
+    {
+        protected internal Surface(IntPtr ptr, bool ownedRef) : base(ptr, ownedRef) { }
+
+        public static new GObject.Type GetGType() => gdk_surface_get_type();
+
+        [DllImport("Gdk")] private static extern nuint gdk_surface_get_type();
+    }
+}
