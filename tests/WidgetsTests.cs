@@ -158,11 +158,11 @@ namespace Welbetor.Tests
                 label.SetLines(2);
                 Assert.Equal(2, label.GetLines());
 
-                label.SetText("hello world");
-                label.SetSelectable(true);
-                Assert.True(label.GetSelectable());
-                label.SelectRegion(6, 11);
-                Assert.True(label.GetSelectionBounds(out int start, out int end));
+                var selectable = Gtk.Label.New("hello world");
+                selectable.SetSelectable(true);
+                Assert.True(selectable.GetSelectable());
+                selectable.SelectRegion(6, 11);
+                Assert.True(selectable.GetSelectionBounds(out int start, out int end));
                 Assert.Equal((6, 11), (start, end));
                 return Task.CompletedTask;
             });
