@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Threading;
 using System.Threading.Tasks;
 using Xunit;
 
@@ -13,7 +12,7 @@ namespace Welbetor.Tests
     public class WidgetsTests
     {
         /// <summary>
-        /// A new window around child, shown; destroyed by the returned action.
+        /// A new window around child, shown; the caller destroys it.
         /// </summary>
         private static Gtk.Window Show(Gtk.Widget child, int width = 300, int height = 200)
         {
