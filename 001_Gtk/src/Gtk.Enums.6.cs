@@ -2,12 +2,6 @@
 
 namespace Gtk
 {
-	public enum ScrollablePolicy
-	{
-		Minimum = 0,
-		Natural = 1
-	}
-
 	public enum StringFilterMatchMode
 	{
 		Exact = 0,

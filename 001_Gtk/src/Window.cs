@@ -6,7 +6,7 @@ namespace Gtk
 	/// <para>Gtk.Window — A toplevel window which can contain other widgets</para>
 	/// </summary>
 	[GObject.HandleAttribute<Gtk.Internal.WindowHandle>]
-	public class Window : Gtk.Widget, GObject.InstanceFactory
+	public class Window : Gtk.Widget, GObject.InstanceFactory, Gtk.Native
 	{
 		#region Constructors
 
@@ -50,17 +50,67 @@ namespace Gtk
 			return result.ConvertToString();
 		}
 
-		public void Present()
+		public void Destroy()
 		{
-			Gtk.Internal.Window.Present(this.Handle.DangerousGetHandle());
+			Gtk.Internal.Window.Destroy(this.Handle.DangerousGetHandle());
 		}
 
-		/// <summary>
-		/// Sets the window's child; null removes it.
-		/// </summary>
+		public Gtk.Widget? GetChild()
+		{
+			var result = Gtk.Internal.Window.GetChild(this.Handle.DangerousGetHandle());
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.Widget>(result, false);
+		}
+
 		public void SetChild(Gtk.Widget? child)
 		{
 			Gtk.Internal.Window.SetChild(this.Handle.DangerousGetHandle(), child is null ? System.IntPtr.Zero : child.Handle.DangerousGetHandle());
+		}
+
+		public Gtk.WindowGroup GetGroup()
+		{
+			var result = Gtk.Internal.Window.GetGroup(this.Handle.DangerousGetHandle());
+			return GObject.Internal.InstanceWrapper.WrapHandle<Gtk.WindowGroup>(result, false);
+		}
+
+		public bool HasGroup()
+		{
+			return Gtk.Internal.Window.HasGroup(this.Handle.DangerousGetHandle());
+		}
+
+		#region Native
+
+		public Gsk.Renderer GetRenderer()
+		{
+			var result = Gtk.Internal.Native.GetRenderer(this.Handle.DangerousGetHandle());
+			return GObject.Internal.InstanceWrapper.WrapHandle<Gsk.Renderer>(result, false);
+		}
+
+		public Gdk.Surface? GetSurface()
+		{
+			var result = Gtk.Internal.Native.GetSurface(this.Handle.DangerousGetHandle());
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gdk.Surface>(result, false);
+		}
+
+		public void GetSurfaceTransform(out double x, out double y)
+		{
+			Gtk.Internal.Native.GetSurfaceTransform(this.Handle.DangerousGetHandle(), out x, out y);
+		}
+
+		public void Realize()
+		{
+			Gtk.Internal.Native.Realize(this.Handle.DangerousGetHandle());
+		}
+
+		public void Unrealize()
+		{
+			Gtk.Internal.Native.Unrealize(this.Handle.DangerousGetHandle());
+		}
+
+		#endregion
+
+		public void Present()
+		{
+			Gtk.Internal.Window.Present(this.Handle.DangerousGetHandle());
 		}
 
 		public void SetDefaultSize(int width, int height)

@@ -4,7 +4,7 @@ namespace Gtk.Internal
 	using System.Runtime.InteropServices;
 
 	/// <summary>
-	/// P/Invoke entry points of GtkScrollInfo (GTK 4.12; not in GTK 4.8).
+	/// P/Invoke entry points for GtkScrollInfo. All of them require GTK 4.12 or later.
 	/// </summary>
 	public class ScrollInfo
 	{
@@ -32,62 +32,67 @@ namespace Gtk.Internal
 		[DllImport("Gtk", EntryPoint = "gtk_scroll_info_unref")]
 		public static extern void Unref(ScrollInfoHandle self);
 
-		[DllImport("Gtk", EntryPoint = "gtk_scroll_info_ref")]
-		internal static extern IntPtr RefPointer(IntPtr self);
-
 		[DllImport("Gtk", EntryPoint = "gtk_scroll_info_unref")]
-		internal static extern void UnrefPointer(IntPtr self);
-	}
+		internal static extern void Unref(nint self);
 
-	public abstract class ScrollInfoHandle : SafeHandle
-	{
-		protected ScrollInfoHandle(bool ownsHandle) : base(IntPtr.Zero, ownsHandle) { }
-
-		public override bool IsInvalid => handle == IntPtr.Zero;
+		[DllImport("Gtk", EntryPoint = "gtk_scroll_info_ref")]
+		internal static extern nint Ref(nint self);
 	}
 
 	/// <summary>
-	/// One reference of its own, dropped on release.
+	/// Base of the handles to a reference-counted GtkScrollInfo.
 	/// </summary>
+	public abstract class ScrollInfoHandle : SafeHandle
+	{
+		public sealed override bool IsInvalid => handle == IntPtr.Zero;
+
+		protected ScrollInfoHandle(bool ownsHandle) : base(IntPtr.Zero, ownsHandle) {}
+
+		/// <summary>
+		/// Tells the garbage collector about the native record that the wrapper keeps alive.
+		/// </summary>
+		public void SetMemoryPressure()
+		{
+			GC.AddMemoryPressure(IntPtr.Size);
+		}
+	}
+
 	public class ScrollInfoOwnedHandle : ScrollInfoHandle
 	{
-		private ScrollInfoOwnedHandle() : base(true) { }
+		public ScrollInfoOwnedHandle() : base(true) {}
 
-		public ScrollInfoOwnedHandle(IntPtr ptr) : base(true)
+		public ScrollInfoOwnedHandle(IntPtr ptr) : base(true) => SetHandle(ptr);
+
+		/// <summary>
+		/// Takes a reference of its own to a record borrowed from elsewhere.
+		/// </summary>
+		public static ScrollInfoOwnedHandle FromUnowned(IntPtr ptr)
 		{
-			SetHandle(ptr);
+			return new ScrollInfoOwnedHandle(ScrollInfo.Ref(ptr));
 		}
 
 		/// <summary>
-		/// Takes a reference of its own to a borrowed pointer.
+		/// A new reference to the same record, for a call that takes one over.
 		/// </summary>
-		public static ScrollInfoOwnedHandle FromUnowned(IntPtr ptr) => new(ScrollInfo.RefPointer(ptr));
-
-		public void SetMemoryPressure() => GC.AddMemoryPressure(IntPtr.Size * 2);
-
-		/// <summary>
-		/// A new reference for a callee that takes it over (transfer full).
-		/// </summary>
-		public ScrollInfoUnownedHandle UnownedCopy() => new(ScrollInfo.RefPointer(handle));
+		public ScrollInfoUnownedHandle UnownedCopy()
+		{
+			return new ScrollInfoUnownedHandle(ScrollInfo.Ref(handle));
+		}
 
 		protected override bool ReleaseHandle()
 		{
-			ScrollInfo.UnrefPointer(handle);
+			ScrollInfo.Unref(handle);
 			return true;
 		}
 	}
 
 	public class ScrollInfoUnownedHandle : ScrollInfoHandle
 	{
-		private static ScrollInfoUnownedHandle? nullHandle;
-		public static ScrollInfoUnownedHandle NullHandle => nullHandle ??= new ScrollInfoUnownedHandle();
+		public static readonly ScrollInfoUnownedHandle NullHandle = new();
 
-		internal ScrollInfoUnownedHandle() : base(false) { }
+		public ScrollInfoUnownedHandle() : base(false) {}
 
-		public ScrollInfoUnownedHandle(IntPtr ptr) : base(false)
-		{
-			SetHandle(ptr);
-		}
+		public ScrollInfoUnownedHandle(IntPtr ptr) : base(false) => SetHandle(ptr);
 
 		protected override bool ReleaseHandle() => true;
 	}
