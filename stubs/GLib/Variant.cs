@@ -40,6 +40,11 @@ namespace GLib.Internal
 
         public VariantUnownedHandle(IntPtr ptr) : base(false) { SetHandle(ptr); }
 
+        /// <summary>
+        /// A reference of its own on the variant that the caller keeps.
+        /// </summary>
+        public VariantOwnedHandle OwnedCopy() => VariantOwnedHandle.FromUnowned(handle);
+
         protected override bool ReleaseHandle() => true;
     }
 }

@@ -19,6 +19,8 @@ namespace GObject
 
         public static implicit operator Type(nuint value) => new(value);
 
+        public nuint GetValue() => Value;
+
         public static implicit operator nuint(Type type) => type.Value;
 
         public string Name => Marshal.PtrToStringUTF8(g_type_name(Value)) ?? "";
