@@ -98,4 +98,19 @@ public class BuilderCScope : GObject.Object, Gtk.BuilderScope, GObject.NativeObj
 		GObject.Internal.InstanceCache.AddToggleRef(result);
 		return result;
 	}
+
+	/// <summary>
+	/// Adds the @callback_symbol to the scope of @builder under the
+	/// given @callback_name.
+	/// </summary>
+	/// <param name="callbackName">The name of the callback, as expected in the XML</param>
+	/// <param name="callbackSymbol">The callback pointer</param>
+	public void AddCallbackSymbol(string callbackName, GObject.Callback callbackSymbol)
+	{
+		using var callbackNameOwnedHandle = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(callbackName);
+		// Signal closures made from the symbol can outlive the scope, so the handler lives for the
+		// rest of the process.
+		var callbackSymbolHandler = new GObject.Internal.CallbackForeverHandler(callbackSymbol);
+		Gtk.Internal.BuilderCScope.AddCallbackSymbol(Handle.DangerousGetHandle(), callbackNameOwnedHandle, callbackSymbolHandler.NativeCallback);
+	}
 }

@@ -15,6 +15,7 @@ namespace Gtk
 		internal static void Initialize()
 		{
 			NativeLibrary.SetDllImportResolver(typeof(Module).Assembly, Resolve);
+			Gtk.Internal.TypeRegistration.RegisterTypes();
 		}
 
 		private static IntPtr Resolve(string name, Assembly assembly, DllImportSearchPath? path)

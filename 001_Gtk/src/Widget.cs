@@ -36,5 +36,13 @@ namespace Gtk
 		{
 			return Gtk.Internal.Widget.GetVisible(this.Handle.DangerousGetHandle());
 		}
+
+		/// <summary>
+		/// Activates an activatable widget, a button for example; false if it is not activatable.
+		/// </summary>
+		public bool Activate()
+		{
+			return Gtk.Internal.Widget.Activate(this.Handle.DangerousGetHandle());
+		}
 	}
 }
