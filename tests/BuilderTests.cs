@@ -35,6 +35,7 @@ namespace Welbetor.Tests
         {
             Gui.InProgram(() =>
             {
+                uint toplevels = Gtk.Window.GetToplevels().GetNItems();
                 int clicks = 0;
                 var scope = Gtk.BuilderCScope.New();
                 scope.AddCallbackSymbol("on_button1_clicked", () => clicks++);
@@ -58,6 +59,7 @@ namespace Welbetor.Tests
                 Assert.True(button.Activate());
                 Assert.True(Gui.Pump(() => clicks == 1));
                 window.Close();
+                Assert.Equal(toplevels, Gtk.Window.GetToplevels().GetNItems());
                 return Task.CompletedTask;
             });
         }
@@ -70,6 +72,7 @@ namespace Welbetor.Tests
             File.WriteAllText(path, Ui.Replace(@"<signal name=""clicked"" handler=""on_button1_clicked""/>", ""));
             Gui.InProgram(() =>
             {
+                uint toplevels = Gtk.Window.GetToplevels().GetNItems();
                 var builder = Gtk.Builder.NewFromFile(path);
                 var button = Assert.IsType<Gtk.Button>(builder.GetObject("button1"));
                 Assert.Equal("Press me", button.GetLabel());
@@ -77,7 +80,11 @@ namespace Welbetor.Tests
 
                 var error = Assert.Throws<GLib.GException>(() => builder.AddFromFile(path + ".missing"));
                 Assert.Contains("window.ui.missing", error.Message);
-                ((Gtk.Window)builder.GetObject("window1")!).Close();
+                // An unrealized window ignores Close, so it is shown first and leaves no toplevel.
+                var window = Assert.IsType<Gtk.Window>(builder.GetObject("window1"));
+                window.Present();
+                window.Close();
+                Assert.Equal(toplevels, Gtk.Window.GetToplevels().GetNItems());
                 return Task.CompletedTask;
             });
         }
@@ -111,7 +118,7 @@ namespace Welbetor.Tests
                 Assert.NotNull(builder.CreateClosure("known", Gtk.BuilderClosureFlags.None, null));
                 var missing = Assert.Throws<GLib.GException>(() => builder.CreateClosure("unknown", Gtk.BuilderClosureFlags.None, null));
                 Assert.Contains("unknown", missing.Message);
-                Assert.Throws<GLib.GException>(() => builder.AddFromString(Ui.Replace("on_button1_clicked", "unknown"), -1));
+                Assert.Throws<GLib.GException>(() => builder.AddFromString("<interface><object class=\"GtkButton\" id=\"b\"><signal name=\"clicked\" handler=\"unknown\"/></object></interface>", -1));
                 Assert.Equal(0, calls);
                 return Task.CompletedTask;
             });
