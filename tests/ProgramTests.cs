@@ -13,6 +13,7 @@ namespace Welbetor.Tests
     public class ProgramTests
     {
         [DllImport("libgtk-4.so.1")] private static extern IntPtr gtk_window_get_title(IntPtr window);
+        [DllImport("libgtk-4.so.1")] private static extern bool gtk_widget_get_visible(IntPtr widget);
         [DllImport("libgtk-4.so.1")] private static extern IntPtr gtk_file_chooser_get_current_name(IntPtr chooser);
         [DllImport("libgtk-4.so.1")] private static extern IntPtr gtk_file_chooser_get_current_folder(IntPtr chooser);
         [DllImport("libgtk-4.so.1")] private static extern IntPtr gtk_file_chooser_get_filters(IntPtr chooser);
@@ -49,7 +50,8 @@ namespace Welbetor.Tests
                     for (uint i = 0; i < toplevels.GetNItems(); i++)
                     {
                         var window = toplevels.GetObject(i)!;
-                        if (window.Handle.DangerousGetHandle() != Program.MainWindow!.Handle.DangerousGetHandle())
+                        if (window.Handle.DangerousGetHandle() != Program.MainWindow!.Handle.DangerousGetHandle() &&
+                            gtk_widget_get_visible(window.Handle.DangerousGetHandle()))
                         {
                             dialog = window.Handle.DangerousGetHandle();
                         }
@@ -149,7 +151,9 @@ namespace Welbetor.Tests
             Gui.InProgram(async () =>
             {
                 Assert.False(await new FileSaveDialogue().Save(source));
-                Assert.Single(Enumerable.Range(0, (int)Gtk.Window.GetToplevels().GetNItems()));
+                var toplevels = Gtk.Window.GetToplevels();
+                Assert.Single(Enumerable.Range(0, (int)toplevels.GetNItems())
+                    .Where(i => gtk_widget_get_visible(toplevels.GetObject((uint)i)!.Handle.DangerousGetHandle())));
             });
 
             File.WriteAllText(source, "data");

@@ -63,12 +63,16 @@ namespace Gtk
 				chooser.SetCurrentName(initialName);
 
 			var result = new TaskCompletionSource<Gio.File?>();
-			chooser.OnResponse += (_, args) =>
+			GObject.SignalHandler<Gtk.NativeDialog, Gtk.NativeDialog.ResponseSignalArgs>? onResponse = null;
+			onResponse = (_, args) =>
 			{
 				var file = args.ResponseId == (int) Gtk.ResponseType.Accept ? chooser.GetFile() : null;
+				// Disconnecting lets the dialog and its wrapper go once the caller drops them.
+				chooser.OnResponse -= onResponse;
 				chooser.Destroy();
 				result.TrySetResult(file);
 			};
+			chooser.OnResponse += onResponse;
 			chooser.Show();
 			return result.Task;
 		}
