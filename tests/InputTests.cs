@@ -61,7 +61,7 @@ namespace Welbetor.Tests
         private static void Xdotool(string title, string commands)
         {
             using var process = Process.Start(new ProcessStartInfo("sh", new[] { "-c",
-                $"W=$(xdotool search --name '^{title}$' | head -n 1) && xdotool {commands.Replace("%W", "$W")}" })
+                $"W=$(xdotool search --onlyvisible --name '^{title}$' | head -n 1) && xdotool windowraise $W sleep 0.2 {commands.Replace("%W", "$W")}" })
             {
                 RedirectStandardError = true
             })!;
