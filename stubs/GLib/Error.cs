@@ -46,6 +46,26 @@ namespace GLib.Internal
 
 namespace GLib
 {
+    /// <summary>
+    /// A GError made by managed code, to hand to native code.
+    /// </summary>
+    public class Error
+    {
+        public Internal.ErrorOwnedHandle Handle { get; }
+
+        public Error(Internal.ErrorOwnedHandle handle)
+        {
+            Handle = handle;
+        }
+
+        public static Error NewLiteral(uint domain, int code, string message)
+        {
+            return new Error(new Internal.ErrorOwnedHandle(g_error_new_literal(domain, code, message)));
+        }
+
+        [DllImport("GLib")] private static extern IntPtr g_error_new_literal(uint domain, int code, string message);
+    }
+
     public class GException : Exception
     {
         public int Code { get; }

@@ -201,7 +201,10 @@ namespace GObject
             {
                 return Internal.InstanceWrapper.Wrap(ptr, false, type);
             }
-            return Activator.CreateInstance(type, ptr);
+            // A boxed record's wrapper copies a borrowed pointer through its (IntPtr, bool) constructor.
+            var borrowed = type.GetConstructor(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic,
+                new[] { typeof(IntPtr), typeof(bool) });
+            return borrowed != null ? borrowed.Invoke(new object[] { ptr, false }) : Activator.CreateInstance(type, ptr);
         }
 
         public void Dispose()
