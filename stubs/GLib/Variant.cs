@@ -40,6 +40,8 @@ namespace GLib.Internal
 
         public VariantUnownedHandle(IntPtr ptr) : base(false) { SetHandle(ptr); }
 
+        public VariantOwnedHandle OwnedCopy() => VariantOwnedHandle.FromUnowned(handle);
+
         protected override bool ReleaseHandle() => true;
     }
 }
