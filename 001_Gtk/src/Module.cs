@@ -7,13 +7,19 @@ namespace Gtk
 {
 	/// <summary>
 	/// Maps the library names that this assembly's DllImports use, "Gtk" and "WebKit", to the
-	/// native libraries. It runs when the assembly loads, before the first native call.
+	/// native libraries. It runs when the assembly loads, before the first native call, or
+	/// earlier when another initialisation needs it; only the first call sets the resolver.
 	/// </summary>
 	public static class Module
 	{
+		private static bool initialized;
+
 		[ModuleInitializer]
 		internal static void Initialize()
 		{
+			if (initialized)
+				return;
+			initialized = true;
 			NativeLibrary.SetDllImportResolver(typeof(Module).Assembly, Resolve);
 		}
 

@@ -38,4 +38,32 @@ namespace WebKit
         Author = 1
     }
 
+    public enum LoadEvent
+    {
+        Started = 0,
+        Redirected = 1,
+        Committed = 2,
+        Finished = 3
+    }
+
+    public enum PermissionState
+    {
+        Granted = 0,
+        Denied = 1,
+        Prompt = 2
+    }
+
+    public enum PrintOperationResponse
+    {
+        Print = 0,
+        Cancel = 1
+    }
+
+    public enum ScriptDialogType
+    {
+        Alert = 0,
+        Confirm = 1,
+        Prompt = 2,
+        BeforeUnloadConfirm = 3
+    }
 }

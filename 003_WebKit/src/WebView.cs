@@ -1,0 +1,190 @@
+namespace WebKit
+{
+    using System;
+    using System.Runtime.Versioning;
+
+    /// <summary>
+    /// The widget that shows web content. A view is created in a web context, network session
+    /// and user content manager given as construct properties ("web-context", "network-session",
+    /// "user-content-manager"), or in the defaults.
+    /// </summary>
+    [UnsupportedOSPlatform("OSX")]
+    [UnsupportedOSPlatform("Windows")]
+    public class WebView : WebViewBase
+    {
+        protected internal WebView(IntPtr ptr, bool ownedRef) : base(ptr, ownedRef) { }
+
+        public static new GObject.Type GetGType() => (GObject.Type)WebKit.Internal.WebView.GetGType();
+
+        public static WebView New()
+        {
+            return new WebView(WebKit.Internal.WebView.New(), false);
+        }
+
+        public static WebView NewWithProperties(GObject.ConstructArgument[] constructArguments)
+        {
+            return new WebView(GObject.Internal.Object.NewWithProperties(GetGType(), constructArguments), false);
+        }
+
+        public WebContext GetContext()
+        {
+            return GObject.Internal.ObjectWrapper.WrapHandle<WebContext>(WebKit.Internal.WebView.GetContext(Handle), false);
+        }
+
+        public WebResource? GetMainResource()
+        {
+            return GObject.Internal.ObjectWrapper.WrapNullableHandle<WebResource>(WebKit.Internal.WebView.GetMainResource(Handle), false);
+        }
+
+        public NetworkSession GetNetworkSession()
+        {
+            return GObject.Internal.ObjectWrapper.WrapHandle<NetworkSession>(WebKit.Internal.WebView.GetNetworkSession(Handle), false);
+        }
+
+        public string? GetTitle()
+        {
+            return WebKit.Internal.WebView.GetTitle(Handle).ConvertToString();
+        }
+
+        public UserContentManager GetUserContentManager()
+        {
+            return GObject.Internal.ObjectWrapper.WrapHandle<UserContentManager>(WebKit.Internal.WebView.GetUserContentManager(Handle), false);
+        }
+
+        public void LoadHtml(string content, string? baseUri)
+        {
+            using var content_native = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(content);
+            using var baseUri_native = GLib.Internal.NullableUtf8StringOwnedHandle.Create(baseUri);
+            WebKit.Internal.WebView.LoadHtml(Handle, content_native, baseUri_native);
+        }
+
+        public void LoadUri(string uri)
+        {
+            using var uri_native = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(uri);
+            WebKit.Internal.WebView.LoadUri(Handle, uri_native);
+        }
+
+        /// <summary>
+        /// Sends message to the page's web process; callback runs when the reply or an error
+        /// comes back, and SendMessageToPageFinish reads it.
+        /// </summary>
+        public void SendMessageToPage(UserMessage message, Gio.Cancellable? cancellable, Gio.AsyncReadyCallback callback)
+        {
+            var callback_wrapper = new Gio.Internal.AsyncReadyCallbackAsyncHandler(callback);
+            WebKit.Internal.WebView.SendMessageToPage(Handle, message.Handle, cancellable?.Handle ?? IntPtr.Zero, callback_wrapper.NativeCallback, IntPtr.Zero);
+        }
+
+        public UserMessage SendMessageToPageFinish(Gio.AsyncResult result)
+        {
+            var result_ = WebKit.Internal.WebView.SendMessageToPageFinish(Handle, result.Handle, out var error);
+            if (!error.IsInvalid) throw new GLib.GException(error);
+            return GObject.Internal.ObjectWrapper.WrapHandle<UserMessage>(result_, true);
+        }
+
+        public static readonly GObject.Signal<WebView, WebView.LoadChangedSignalArgs> LoadChangedSignal = new GObject.Signal<WebView, WebView.LoadChangedSignalArgs>("load-changed", "OnLoadChanged");
+        public event GObject.SignalHandler<WebView, WebView.LoadChangedSignalArgs> OnLoadChanged
+        {
+            add => LoadChangedSignal.Connect(this, value);
+            remove => LoadChangedSignal.Disconnect(this, value);
+        }
+
+        public sealed class LoadChangedSignalArgs : GObject.SignalArgs
+        {
+            public LoadEvent LoadEvent => Extract<LoadEvent>(Args[1]);
+        }
+
+        public static readonly GObject.ReturningSignal<WebView, WebView.LoadFailedSignalArgs, bool> LoadFailedSignal = new GObject.ReturningSignal<WebView, WebView.LoadFailedSignalArgs, bool>("load-failed", "OnLoadFailed");
+        public event GObject.ReturningSignalHandler<WebView, WebView.LoadFailedSignalArgs, bool> OnLoadFailed
+        {
+            add => LoadFailedSignal.Connect(this, value);
+            remove => LoadFailedSignal.Disconnect(this, value);
+        }
+
+        public sealed class LoadFailedSignalArgs : GObject.SignalArgs
+        {
+            public LoadEvent LoadEvent => Extract<LoadEvent>(Args[1]);
+            public string FailingUri => Extract<string>(Args[2]);
+        }
+    }
+
+    [UnsupportedOSPlatform("OSX")]
+    [UnsupportedOSPlatform("Windows")]
+    public class WebViewBase : Gtk.Widget
+    {
+        protected internal WebViewBase(IntPtr ptr, bool ownedRef) : base(new Gtk.Internal.WidgetHandle(ptr, ownedRef)) { }
+
+        public static new GObject.Type GetGType() => (GObject.Type)WebKit.Internal.WebViewBase.GetGType();
+    }
+
+    /// <summary>
+    /// A request that the user allows or denies.
+    /// </summary>
+    public interface PermissionRequest : GObject.NativeObject
+    {
+        static GObject.Type GObject.GTypeProvider.GetGType() => WebKit.Internal.PermissionRequest.GetGType();
+
+        void Allow();
+        void Deny();
+    }
+}
+
+namespace WebKit.Internal
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using GLib.Internal;
+
+    public class WebView
+    {
+        [DllImport("WebKit", EntryPoint = "webkit_web_view_get_type")]
+        public static extern nuint GetGType();
+
+        [DllImport("WebKit", EntryPoint = "webkit_web_view_new")]
+        public static extern IntPtr New();
+
+        [DllImport("WebKit", EntryPoint = "webkit_web_view_get_context")]
+        public static extern IntPtr GetContext(IntPtr webView);
+
+        [DllImport("WebKit", EntryPoint = "webkit_web_view_get_main_resource")]
+        public static extern IntPtr GetMainResource(IntPtr webView);
+
+        [DllImport("WebKit", EntryPoint = "webkit_web_view_get_network_session")]
+        public static extern IntPtr GetNetworkSession(IntPtr webView);
+
+        [DllImport("WebKit", EntryPoint = "webkit_web_view_get_title")]
+        public static extern NullableUtf8StringUnownedHandle GetTitle(IntPtr webView);
+
+        [DllImport("WebKit", EntryPoint = "webkit_web_view_get_user_content_manager")]
+        public static extern IntPtr GetUserContentManager(IntPtr webView);
+
+        [DllImport("WebKit", EntryPoint = "webkit_web_view_load_html")]
+        public static extern void LoadHtml(IntPtr webView, NonNullableUtf8StringHandle content, NullableUtf8StringHandle baseUri);
+
+        [DllImport("WebKit", EntryPoint = "webkit_web_view_load_uri")]
+        public static extern void LoadUri(IntPtr webView, NonNullableUtf8StringHandle uri);
+
+        [DllImport("WebKit", EntryPoint = "webkit_web_view_send_message_to_page")]
+        public static extern void SendMessageToPage(IntPtr webView, IntPtr message, IntPtr cancellable, Gio.Internal.AsyncReadyCallback callback, IntPtr userData);
+
+        [DllImport("WebKit", EntryPoint = "webkit_web_view_send_message_to_page_finish")]
+        public static extern IntPtr SendMessageToPageFinish(IntPtr webView, IntPtr result, out ErrorOwnedHandle error);
+    }
+
+    public class WebViewBase
+    {
+        [DllImport("WebKit", EntryPoint = "webkit_web_view_base_get_type")]
+        public static extern nuint GetGType();
+    }
+
+    public class PermissionRequest
+    {
+        [DllImport("WebKit", EntryPoint = "webkit_permission_request_get_type")]
+        public static extern nuint GetGType();
+
+        [DllImport("WebKit", EntryPoint = "webkit_permission_request_allow")]
+        public static extern void Allow(IntPtr request);
+
+        [DllImport("WebKit", EntryPoint = "webkit_permission_request_deny")]
+        public static extern void Deny(IntPtr request);
+    }
+}
