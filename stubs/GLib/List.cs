@@ -1,9 +1,11 @@
-// Stand-in for the GLib binding package: a GList that native code hands over.
+// Stand-in for the GLib binding package: a GList that native code returned.
 using System;
-using System.Runtime.InteropServices;
 
 namespace GLib
 {
+    /// <summary>
+    /// The first node of a native GList, as the returning function gave it.
+    /// </summary>
     public class List
     {
         public IntPtr Handle { get; }

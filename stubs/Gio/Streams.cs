@@ -25,7 +25,7 @@ namespace Gio
         /// </summary>
         public static MemoryInputStream NewFromBytes(GLib.Bytes data)
         {
-            return new MemoryInputStream(g_memory_input_stream_new_from_bytes(data.Handle), true);
+            return new MemoryInputStream(g_memory_input_stream_new_from_bytes(data.Handle.DangerousGetHandle()), true);
         }
 
         [DllImport("Gio")] private static extern nuint g_memory_input_stream_get_type();
