@@ -195,6 +195,15 @@ namespace WebKit
         protected internal WindowProperties(IntPtr ptr, bool ownedRef) : base(ptr, ownedRef) { }
     }
 
+    [UnsupportedOSPlatform("OSX")]
+    [UnsupportedOSPlatform("Windows")]
+    public class NavigationPolicyDecision : PolicyDecision
+    {
+        protected internal NavigationPolicyDecision(IntPtr ptr, bool ownedRef) : base(ptr, ownedRef) { }
+
+        public static new GObject.Type GetGType() => (GObject.Type)WebKit.Internal.NavigationPolicyDecision.GetGType();
+    }
+
     // Boxed records that the type registration names.
 
     public sealed class ApplicationInfo { }
@@ -205,7 +214,10 @@ namespace WebKit
     public sealed class ITPFirstParty { }
     public sealed class ITPThirdParty { }
     public sealed class InputMethodUnderline { }
-    public sealed class MemoryPressureSettings { }
+    public sealed class MemoryPressureSettings
+    {
+        public IntPtr Handle { get; }
+    }
     public sealed class NavigationAction { }
     public sealed class WebViewSessionState { }
     public sealed class WebsiteData { }

@@ -58,6 +58,8 @@ namespace GLib.Internal
 
     public class Utf8StringArrayNullTerminatedUnownedHandle : Utf8StringArrayNullTerminatedHandle
     {
+        public static readonly Utf8StringArrayNullTerminatedUnownedHandle NullHandle = new();
+
         public Utf8StringArrayNullTerminatedUnownedHandle() : base(false) { }
 
         protected override bool ReleaseHandle() => true;

@@ -92,27 +92,3 @@ namespace GLib.Internal
 
     public delegate void DestroyNotify(IntPtr data);
 }
-
-namespace GLib.Internal
-{
-    /// <summary>
-    /// A file name in the platform's encoding, which on Linux is UTF-8 bytes; never null.
-    /// </summary>
-    public abstract class NonNullablePlatformStringHandle : NonNullableUtf8StringHandle
-    {
-        protected NonNullablePlatformStringHandle(bool ownsHandle) : base(ownsHandle) { }
-    }
-
-    public class NonNullablePlatformStringOwnedHandle : NonNullablePlatformStringHandle
-    {
-        public NonNullablePlatformStringOwnedHandle() : base(true) { }
-
-        private NonNullablePlatformStringOwnedHandle(IntPtr ptr) : base(true) { SetHandle(ptr); }
-
-        public static NonNullablePlatformStringOwnedHandle Create(string value)
-        {
-            ArgumentNullException.ThrowIfNull(value);
-            return new(NullableUtf8StringHandle.Copy(value));
-        }
-    }
-}

@@ -51,6 +51,13 @@ namespace GObject
             }
         }
 
+        /// <summary>
+        /// A new native instance whose reference the wrapper takes over.
+        /// </summary>
+        protected Object(params ConstructArgument[] constructArguments) : this(true, constructArguments)
+        {
+        }
+
         public static Type GetGType() => Internal.Object.GetGType();
 
         static object InstanceFactory.Create(IntPtr handle, bool ownsHandle) => new Object(handle, ownsHandle);
@@ -144,6 +151,8 @@ namespace GObject
         protected InitiallyUnowned(CreationData data) : base(data) { }
 
         protected internal InitiallyUnowned(IntPtr ptr, bool ownedRef) : base(ptr, ownedRef) { }
+
+        protected InitiallyUnowned(params ConstructArgument[] constructArguments) : base(constructArguments) { }
 
         public static new Type GetGType() => g_initially_unowned_get_type();
 

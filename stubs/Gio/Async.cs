@@ -7,21 +7,12 @@ namespace Gio
 {
     public delegate void AsyncReadyCallback(GObject.Object? sourceObject, AsyncResult res);
 
-    public interface AsyncResult : GLib.IHandle
-    {
-    }
-
     /// <summary>
-    /// The GAsyncResult that a callback gets; it is valid only during the callback.
+    /// The class behind AsyncResult for the result that a callback gets.
     /// </summary>
-    public class AsyncResultHelper : AsyncResult
+    public class AsyncResultHelper : GObject.Object, AsyncResult
     {
-        public GObject.Internal.ObjectHandle Handle { get; }
-
-        public AsyncResultHelper(IntPtr ptr)
-        {
-            Handle = new GObject.Internal.ObjectHandle(ptr);
-        }
+        protected internal AsyncResultHelper(IntPtr ptr, bool ownedRef) : base(ptr, ownedRef) { }
     }
 
     public class Cancellable : GObject.Object
@@ -55,7 +46,7 @@ namespace Gio.Internal
             {
                 try
                 {
-                    managedCallback(GObject.Internal.InstanceWrapper.WrapNullableHandle<GObject.Object>(source, false), new AsyncResultHelper(res));
+                    managedCallback(GObject.Internal.InstanceWrapper.WrapNullableHandle<GObject.Object>(source, false), GObject.Internal.InstanceWrapper.WrapHandle<AsyncResultHelper>(res, false));
                 }
                 catch (Exception e)
                 {

@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 
 namespace Gio
 {
-    public interface AsyncResult : GObject.NativeObject
+    public interface AsyncResult : GObject.NativeObject, GLib.IHandle
     {
         static GObject.Type GObject.GTypeProvider.GetGType() => g_async_result_get_type();
 
