@@ -3,19 +3,20 @@
 namespace Gtk
 {
 	/// <summary>
-	/// <para>Gtk.Border — A struct that specifies a border around a rectangular area</para>
+	/// <para>Gtk.Border — The widths of the four sides of a frame:
+	/// { gint16 left; gint16 right; gint16 top; gint16 bottom; }.</para>
 	/// </summary>
 	public sealed class Border
 	{
-		public Gtk.Internal.BorderOwnedHandle Handle { get; }
+		public Gtk.Internal.BorderHandle Handle { get; }
 
-		public Border(Gtk.Internal.BorderOwnedHandle handle)
+		public Border(Gtk.Internal.BorderHandle handle)
 		{
 			Handle = handle;
 		}
 
 		/// <summary>
-		/// A zeroed border of its own.
+		/// A zeroed border of its own, for example for a native call to fill in.
 		/// </summary>
 		public Border() : this(Gtk.Internal.BorderOwnedHandle.Create())
 		{
@@ -28,37 +29,20 @@ namespace Gtk.Internal
 	using System;
 	using System.Runtime.InteropServices;
 
-	/// <summary>
-	/// GtkBorder { gint16 left, right, top, bottom; }.
-	/// </summary>
-	[StructLayout(LayoutKind.Sequential)]
-	public struct BorderData
-	{
-		public short Left;
-		public short Right;
-		public short Top;
-		public short Bottom;
-	}
-
 	public abstract class BorderHandle : SafeHandle
 	{
-		protected BorderHandle(bool ownsHandle) : base(IntPtr.Zero, ownsHandle) { }
+		public sealed override bool IsInvalid => handle == IntPtr.Zero;
 
-		public override bool IsInvalid => handle == IntPtr.Zero;
+		protected BorderHandle(bool ownsHandle) : base(IntPtr.Zero, ownsHandle) {}
 	}
 
 	public class BorderOwnedHandle : BorderHandle
 	{
-		public BorderOwnedHandle(IntPtr ptr) : base(true)
-		{
-			SetHandle(ptr);
-		}
+		public BorderOwnedHandle(IntPtr ptr) : base(true) => SetHandle(ptr);
 
 		public static BorderOwnedHandle Create()
 		{
-			IntPtr ptr = GLib.Functions.Malloc((nuint)Marshal.SizeOf<BorderData>());
-			Marshal.StructureToPtr(default(BorderData), ptr, false);
-			return new BorderOwnedHandle(ptr);
+			return new BorderOwnedHandle(ClassData.Alloc(4 * sizeof(short)));
 		}
 
 		protected override bool ReleaseHandle()

@@ -21,6 +21,7 @@ namespace Gtk
 				return;
 			initialized = true;
 			NativeLibrary.SetDllImportResolver(typeof(Module).Assembly, Resolve);
+			Gtk.Internal.TypeRegistration.RegisterTypes();
 		}
 
 		private static IntPtr Resolve(string name, Assembly assembly, DllImportSearchPath? path)

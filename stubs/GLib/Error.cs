@@ -41,13 +41,21 @@ namespace GLib.Internal
         public ErrorUnownedHandle() : base(false) { }
 
         public ErrorUnownedHandle(IntPtr ptr) : base(false) { SetHandle(ptr); }
+
+        /// <summary>
+        /// A copy of the error that the new handle owns.
+        /// </summary>
+        public ErrorOwnedHandle OwnedCopy() => new(g_error_copy(handle));
+
+        [DllImport("GLib")]
+        private static extern IntPtr g_error_copy(IntPtr error);
     }
 }
 
 namespace GLib
 {
     /// <summary>
-    /// A GError made by managed code, to hand to native code.
+    /// A GError that the wrapper owns.
     /// </summary>
     public class Error
     {
@@ -63,7 +71,12 @@ namespace GLib
             return new Error(new Internal.ErrorOwnedHandle(g_error_new_literal(domain, code, message)));
         }
 
-        [DllImport("GLib")] private static extern IntPtr g_error_new_literal(uint domain, int code, string message);
+        public int Code => Handle.Code;
+
+        public string Message => Handle.Message;
+
+        [DllImport("GLib")]
+        private static extern IntPtr g_error_new_literal(uint domain, int code, [MarshalAs(UnmanagedType.LPUTF8Str)] string message);
     }
 
     public class GException : Exception

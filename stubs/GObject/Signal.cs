@@ -23,7 +23,7 @@ namespace GObject
         public static T Extract<T>(Value value) => value.Extract<T>();
     }
 
-    public class Signal<TSender> where TSender : Object
+    public class Signal<TSender> where TSender : NativeObject
     {
         public string UnmanagedName { get; }
         public string ManagedName { get; }
@@ -36,10 +36,10 @@ namespace GObject
 
         public void Connect(TSender o, SignalHandler<TSender> action, bool after = false, string? detail = null)
         {
-            Closures.Connect(o, UnmanagedName, detail, action, after, (_, _) => action(o, EventArgs.Empty));
+            Closures.Connect((Object)(object)o, UnmanagedName, detail, action, after, (_, _) => action(o, EventArgs.Empty));
         }
 
-        public void Disconnect(TSender o, SignalHandler<TSender> action) => o.RemoveHandler(UnmanagedName, action);
+        public void Disconnect(TSender o, SignalHandler<TSender> action) => ((Object)(object)o).RemoveHandler(UnmanagedName, action);
     }
 
     /// <summary>

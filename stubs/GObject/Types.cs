@@ -17,11 +17,17 @@ namespace GObject
             Value = value;
         }
 
+        /// <summary>
+        /// Fundamental types, whose ids GObject fixes (G_TYPE_INT, G_TYPE_STRING).
+        /// </summary>
+        public static readonly Type Int = new(6 << 2);
+        public static readonly Type String = new(16 << 2);
+
         public static implicit operator Type(nuint value) => new(value);
 
-        public static implicit operator nuint(Type type) => type.Value;
-
         public nuint GetValue() => Value;
+
+        public static implicit operator nuint(Type type) => type.Value;
 
         public string Name => Marshal.PtrToStringUTF8(g_type_name(Value)) ?? "";
 
