@@ -39,9 +39,9 @@ namespace Welbetor.Tests
                 });
                 var view = View(context);
                 Assert.IsType<WebContext>(view.GetContext());
-                view.LoadUri("app://index");
-                Assert.True(Gui.Pump(() => view.GetTitle() == "from app://index"), view.GetTitle());
-                Assert.Equal("index", path);
+                view.LoadUri("app://local/index");
+                Assert.True(Gui.Pump(() => view.GetTitle() == "from app://local/index"), view.GetTitle());
+                Assert.Equal("/index", path);
                 return Task.CompletedTask;
             });
         }
