@@ -23,6 +23,47 @@ namespace WebKit {
 			return (GObject.Type) WebKit.Internal.UserContentFilterStore.GetGType ();
 		}
 
+		/// <summary>
+		/// Lists the identifiers of the stored filters; callback runs when the list is ready and
+		/// FetchIdentifiersFinish reads it.
+		/// </summary>
+		[VersionAttribute("2.24")]
+		public void FetchIdentifiers(Gio.Cancellable? cancellable, Gio.AsyncReadyCallback callback) {
+			var callback_wrapper = new Gio.Internal.AsyncReadyCallbackAsyncHandler(callback);
+			WebKit.Internal.UserContentFilterStore.FetchIdentifiers(Handle, cancellable?.Handle ?? IntPtr.Zero, callback_wrapper.NativeCallback, IntPtr.Zero);
+		}
+
+		/// <summary>
+		/// Loads the filter stored under identifier; LoadFinish reads it in the callback.
+		/// </summary>
+		[VersionAttribute("2.24")]
+		public void Load(string identifier, Gio.Cancellable? cancellable, Gio.AsyncReadyCallback callback) {
+			using var identifier_native = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create (identifier);
+			var callback_wrapper = new Gio.Internal.AsyncReadyCallbackAsyncHandler(callback);
+			WebKit.Internal.UserContentFilterStore.Load(Handle, identifier_native, cancellable?.Handle ?? IntPtr.Zero, callback_wrapper.NativeCallback, IntPtr.Zero);
+		}
+
+		/// <summary>
+		/// Removes the filter stored under identifier; RemoveFinish reads the outcome.
+		/// </summary>
+		[VersionAttribute("2.24")]
+		public void Remove(string identifier, Gio.Cancellable? cancellable, Gio.AsyncReadyCallback callback) {
+			using var identifier_native = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create (identifier);
+			var callback_wrapper = new Gio.Internal.AsyncReadyCallbackAsyncHandler(callback);
+			WebKit.Internal.UserContentFilterStore.Remove(Handle, identifier_native, cancellable?.Handle ?? IntPtr.Zero, callback_wrapper.NativeCallback, IntPtr.Zero);
+		}
+
+		/// <summary>
+		/// Compiles the JSON rules in source and stores them under identifier; SaveFinish gives
+		/// the filter, or the error for rules that don't compile.
+		/// </summary>
+		[VersionAttribute("2.24")]
+		public void Save(string identifier, GLib.Bytes source, Gio.Cancellable? cancellable, Gio.AsyncReadyCallback callback) {
+			using var identifier_native = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create (identifier);
+			var callback_wrapper = new Gio.Internal.AsyncReadyCallbackAsyncHandler(callback);
+			WebKit.Internal.UserContentFilterStore.Save(Handle, identifier_native, source.Handle.DangerousGetHandle(), cancellable?.Handle ?? IntPtr.Zero, callback_wrapper.NativeCallback, IntPtr.Zero);
+		}
+
 		[VersionAttribute("2.24")]
 		public string[] FetchIdentifiersFinish(Gio.AsyncResult result) {
 			// A null array throws. Any other array, even an empty one, is returned as it is.

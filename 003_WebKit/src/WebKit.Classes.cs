@@ -165,6 +165,14 @@ namespace WebKit
     public class WebResource : GObject.Object
     {
         protected internal WebResource(IntPtr ptr, bool ownedRef) : base(ptr, ownedRef) { }
+
+        /// <summary>
+        /// The response of the resource's load, null before it arrives.
+        /// </summary>
+        public URIResponse? GetResponse()
+        {
+            return GObject.Internal.ObjectWrapper.WrapNullableHandle<URIResponse>(WebKit.Internal.WebResource.GetResponse(Handle), false);
+        }
     }
 
     [UnsupportedOSPlatform("OSX")]
@@ -225,6 +233,7 @@ namespace WebKit
 
 namespace WebKit.Internal
 {
+    using System;
     using System.Runtime.InteropServices;
 
     public class AuthenticationRequest { [DllImport("WebKit", EntryPoint = "webkit_authentication_request_get_type")] public static extern nuint GetGType(); }
@@ -249,7 +258,11 @@ namespace WebKit.Internal
     public class InputMethodContext { [DllImport("WebKit", EntryPoint = "webkit_input_method_context_get_type")] public static extern nuint GetGType(); }
     public class MediaKeySystemPermissionRequest { [DllImport("WebKit", EntryPoint = "webkit_media_key_system_permission_request_get_type")] public static extern nuint GetGType(); }
     public class Settings { [DllImport("WebKit", EntryPoint = "webkit_settings_get_type")] public static extern nuint GetGType(); }
-    public class WebResource { [DllImport("WebKit", EntryPoint = "webkit_web_resource_get_type")] public static extern nuint GetGType(); }
+    public class WebResource
+    {
+        [DllImport("WebKit", EntryPoint = "webkit_web_resource_get_type")] public static extern nuint GetGType();
+        [DllImport("WebKit", EntryPoint = "webkit_web_resource_get_response")] public static extern IntPtr GetResponse(IntPtr resource);
+    }
     public class WebsiteDataAccessPermissionRequest { [DllImport("WebKit", EntryPoint = "webkit_website_data_access_permission_request_get_type")] public static extern nuint GetGType(); }
     public class WebsiteDataManager { [DllImport("WebKit", EntryPoint = "webkit_website_data_manager_get_type")] public static extern nuint GetGType(); }
     public class WebsitePolicies { [DllImport("WebKit", EntryPoint = "webkit_website_policies_get_type")] public static extern nuint GetGType(); }

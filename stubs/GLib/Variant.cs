@@ -60,6 +60,16 @@ namespace GLib
             Handle = handle;
         }
 
+        /// <summary>
+        /// A string variant.
+        /// </summary>
+        public static Variant NewString(string value) => new(Internal.VariantOwnedHandle.FromUnowned(g_variant_new_string(value)));
+
+        public string GetString() => Marshal.PtrToStringUTF8(g_variant_get_string(Handle, IntPtr.Zero)) ?? "";
+
         public void Dispose() => Handle.Dispose();
+
+        [DllImport("GLib")] private static extern IntPtr g_variant_new_string([MarshalAs(UnmanagedType.LPUTF8Str)] string value);
+        [DllImport("GLib")] private static extern IntPtr g_variant_get_string(Internal.VariantHandle value, IntPtr length);
     }
 }
