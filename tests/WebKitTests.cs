@@ -218,5 +218,116 @@ namespace Welbetor.Tests
                 return Task.CompletedTask;
             });
         }
+    
+
+        [Fact]
+        public void UserScriptsStyleSheetsAndScriptMessagesReachThePage()
+        {
+            Gui.InProgram(() =>
+            {
+                var manager = UserContentManager.New();
+                manager.AddScript(UserScript.New("document.title = 'scripted'", UserContentInjectedFrames.AllFrames, UserScriptInjectionTime.End, null, null));
+                var view = View(manager: manager);
+                view.LoadHtml("<p>x</p>", "http://127.0.0.1/");
+                Assert.True(TitleBecomes(view, "scripted"), view.GetTitle());
+
+                manager.RemoveAllScripts();
+                manager.AddStyleSheet(UserStyleSheet.New("p { color: rgb(1, 2, 3) }", UserContentInjectedFrames.AllFrames, UserStyleLevel.User, null, null));
+                view.LoadHtml("<p id=p>x</p><script>document.title = getComputedStyle(document.getElementById('p')).color</script>", "http://127.0.0.1/");
+                Assert.True(TitleBecomes(view, "rgb(1, 2, 3)"), view.GetTitle());
+
+                string? received = null;
+                Assert.True(manager.RegisterScriptMessageHandler("note", null!));
+                manager.OnScriptMessageReceived += (_, args) => received = args.Value.ToStringValue();
+                Assert.True(manager.RegisterScriptMessageHandlerWithReply("ask", null));
+                manager.OnScriptMessageWithReplyReceived += (_, args) =>
+                {
+                    args.Reply.ReturnValue(JavaScriptCore.Value.NewString(args.Value, "answer to " + args.Value.ToStringValue()));
+                    return true;
+                };
+                view.LoadHtml("<script>window.webkit.messageHandlers.note.postMessage('hello');" +
+                    "window.webkit.messageHandlers.ask.postMessage('question').then(r => document.title = r)</script>", "http://127.0.0.1/");
+                Assert.True(TitleBecomes(view, "answer to question"), view.GetTitle());
+                Assert.Equal("hello", received);
+                return Task.CompletedTask;
+            });
+        }
+
+        [Fact]
+        public void ContentFiltersAreSavedListedLoadedAppliedAndRemoved()
+        {
+            using var sandbox = new Sandbox();
+            using var server = new Server(path => path == "/blocked.js"
+                ? ("text/javascript", "document.title = 'not blocked'")
+                : ("text/html", "<script src=blocked.js></script><script>setTimeout(() => { if (document.title == '') document.title = 'blocked' }, 300)</script>"));
+            Gui.InProgram(() =>
+            {
+                var store = UserContentFilterStore.New(Path.Combine(sandbox.Root, "filters"));
+                string rules = "[{\"trigger\": {\"url-filter\": \"blocked\\\\.js\"}, \"action\": {\"type\": \"block\"}}]";
+                UserContentFilter? saved = null;
+                store.Save("rules", GLib.Bytes.New(Encoding.UTF8.GetBytes(rules)), null, (_, result) => saved = store.SaveFinish(result));
+                Assert.True(Gui.Pump(() => saved != null));
+                Assert.Equal("rules", saved!.GetIdentifier());
+
+                Exception? invalid = null;
+                store.Save("bad", GLib.Bytes.New(Encoding.UTF8.GetBytes("{ not json")), null, (_, result) =>
+                {
+                    try { store.SaveFinish(result); } catch (Exception e) { invalid = e; }
+                });
+                Assert.True(Gui.Pump(() => invalid != null));
+                Assert.IsType<GLib.GException>(invalid);
+
+                string[]? identifiers = null;
+                store.FetchIdentifiers(null, (_, result) => identifiers = store.FetchIdentifiersFinish(result));
+                Assert.True(Gui.Pump(() => identifiers != null));
+                Assert.Equal(new[] { "rules" }, identifiers);
+
+                UserContentFilter? loaded = null;
+                store.Load("rules", null, (_, result) => loaded = store.LoadFinish(result));
+                Assert.True(Gui.Pump(() => loaded != null));
+                var manager = UserContentManager.New();
+                manager.AddFilter(loaded!);
+                var view = View(manager: manager);
+                view.LoadUri(server.Address + "page");
+                Assert.True(TitleBecomes(view, "blocked"), view.GetTitle());
+
+                bool? removed = null;
+                store.Remove("rules", null, (_, result) => removed = store.RemoveFinish(result));
+                Assert.True(Gui.Pump(() => removed != null));
+                identifiers = null;
+                store.FetchIdentifiers(null, (_, result) => identifiers = store.FetchIdentifiersFinish(result));
+                Assert.True(Gui.Pump(() => identifiers != null));
+                Assert.Empty(identifiers!);
+                return Task.CompletedTask;
+            });
+        }
+
+        [Fact]
+        public void UserMessagesCarryNameParametersAndDescriptorsAndGetTheirAnswer()
+        {
+            Gui.InProgram(() =>
+            {
+                var descriptors = Gio.UnixFDList.New();
+                using (var file = File.OpenRead("/etc/hostname"))
+                {
+                    descriptors.Append((int)file.SafeFileHandle.DangerousGetHandle());
+                }
+                var message = UserMessage.NewWithFdList("greet", GLib.Variant.NewString("hi"), descriptors);
+                Assert.Equal("greet", message.GetName());
+                Assert.Equal("hi", message.GetParameters()!.GetString());
+                Assert.Equal(1, message.GetFdList().GetLength());
+
+                var view = View();
+                view.LoadHtml("<p>x</p>", null);
+                Exception? error = null;
+                view.SendMessageToPage(UserMessage.New("nobody-listens", null), null, (_, result) =>
+                {
+                    try { view.SendMessageToPageFinish(result); } catch (Exception e) { error = e; }
+                });
+                Assert.True(Gui.Pump(() => error != null));
+                Assert.IsType<GLib.GException>(error);
+                return Task.CompletedTask;
+            });
+        }
     }
 }

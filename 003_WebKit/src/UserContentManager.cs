@@ -42,9 +42,9 @@ namespace WebKit {
 		}
 
 		[VersionAttribute("2.40")]
-		public bool RegisterScriptMessageHandlerWithReply(string name, string worldName) {
+		public bool RegisterScriptMessageHandlerWithReply(string name, string? worldName) {
 			using var name_native = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create (name);
-			using var worldName_native = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create (worldName);
+			using var worldName_native = GLib.Internal.NullableUtf8StringOwnedHandle.Create (worldName);
 			return WebKit.Internal.UserContentManager.RegisterScriptMessageHandlerWithReply(Handle, name_native, worldName_native);
 		}
 

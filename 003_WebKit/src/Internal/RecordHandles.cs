@@ -13,16 +13,13 @@ namespace WebKit.Internal {
 
 		protected abstract nuint BoxedType { get; }
 
-		protected IntPtr CopyBoxed () => g_boxed_copy (BoxedType, handle);
+		protected IntPtr CopyBoxed () => GObject.Internal.Boxed.Copy (BoxedType, handle);
 
 		protected override bool ReleaseHandle ()
 		{
-			g_boxed_free (BoxedType, handle);
+			GObject.Internal.Boxed.Free (BoxedType, handle);
 			return true;
 		}
-
-		[DllImport ("GObject")] static extern IntPtr g_boxed_copy (nuint type, IntPtr boxed);
-		[DllImport ("GObject")] static extern void g_boxed_free (nuint type, IntPtr boxed);
 	}
 
 	public abstract class NetworkProxySettingsHandle : BoxedHandle {

@@ -27,7 +27,7 @@ namespace WebKit.Internal {
 		public static extern bool RegisterScriptMessageHandler(IntPtr manager, NonNullableUtf8StringHandle name, NullableUtf8StringHandle worldName);
 
 		[DllImport("WebKit", EntryPoint = "webkit_user_content_manager_register_script_message_handler_with_reply")]
-		public static extern bool RegisterScriptMessageHandlerWithReply(IntPtr manager, NonNullableUtf8StringHandle name, NonNullableUtf8StringHandle worldName);
+		public static extern bool RegisterScriptMessageHandlerWithReply(IntPtr manager, NonNullableUtf8StringHandle name, NullableUtf8StringHandle worldName);
 
 		[DllImport("WebKit", EntryPoint = "webkit_user_content_manager_remove_all_filters")]
 		public static extern void RemoveAllFilters(IntPtr manager);
