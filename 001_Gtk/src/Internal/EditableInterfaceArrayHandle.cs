@@ -1,0 +1,20 @@
+namespace Gtk.Internal {
+	using System;
+	using System.Runtime.InteropServices;
+
+	/// <summary>
+	/// Base for handles to a native array of EditableInterfaceData structs.
+	/// A zero pointer counts as invalid.
+	/// </summary>
+	public abstract class EditableInterfaceArrayHandle : SafeHandle {
+		public override sealed bool IsInvalid {
+			get {
+				return this.handle == IntPtr.Zero;
+			}
+		}
+
+		protected EditableInterfaceArrayHandle(bool ownsHandle) : base (IntPtr.Zero, ownsHandle)
+		{
+		}
+	}
+}

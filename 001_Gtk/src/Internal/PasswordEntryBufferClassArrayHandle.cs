@@ -1,0 +1,20 @@
+namespace Gtk.Internal {
+	using System;
+	using System.Runtime.InteropServices;
+
+	/// <summary>
+	/// Base for handles to a native array of PasswordEntryBufferClassData structs.
+	/// A zero pointer counts as invalid.
+	/// </summary>
+	public abstract class PasswordEntryBufferClassArrayHandle : SafeHandle {
+		public override sealed bool IsInvalid {
+			get {
+				return this.handle == IntPtr.Zero;
+			}
+		}
+
+		protected PasswordEntryBufferClassArrayHandle(bool ownsHandle) : base (IntPtr.Zero, ownsHandle)
+		{
+		}
+	}
+}
