@@ -15,7 +15,13 @@ namespace Gtk.Internal {
 		public IntPtr GetLength;
 		public IntPtr InsertText;
 		public IntPtr DeleteText;
-		[MarshalAs(UnmanagedType.ByValArray, SizeConst = 8)]
-		public IntPtr[] Reserved;
+		public IntPtr Reserved1;
+		public IntPtr Reserved2;
+		public IntPtr Reserved3;
+		public IntPtr Reserved4;
+		public IntPtr Reserved5;
+		public IntPtr Reserved6;
+		public IntPtr Reserved7;
+		public IntPtr Reserved8;
 	}
 }

@@ -82,7 +82,7 @@ namespace Gtk.Internal {
 				// Raw byte copy of each struct. Pointers stored inside it are copied as they are,
 				// not duplicated.
 				Buffer.MemoryCopy (item, iter, elementSize, elementSize);
-				iter += 1;
+				iter = (GridClassData *) ((byte *) iter + elementSize);
 			}
 			return new GridClassArrayOwnedHandle((IntPtr)ptr);
 		}

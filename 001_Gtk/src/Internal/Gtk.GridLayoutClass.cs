@@ -208,7 +208,7 @@ namespace Gtk.Internal {
 			for (int i = 0; i < data.Length; i++) {
 				var item = (Gtk.Internal.GridLayoutClassData *) data[i].Handle.DangerousGetHandle();
 				Buffer.MemoryCopy (item, iter, elementSize, elementSize);
-				iter += 1;
+				iter = (Gtk.Internal.GridLayoutClassData *) ((byte *) iter + elementSize);
 			}
 			return new GridLayoutClassArrayOwnedHandle((IntPtr)ptr);
 		}

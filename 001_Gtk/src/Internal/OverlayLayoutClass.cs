@@ -151,7 +151,7 @@ namespace Gtk.Internal {
 			for (int i = 0; i < data.Length; i++) {
 				var elementPtr = (OverlayLayoutClassData*)data[i].Handle.DangerousGetHandle ();
 				Buffer.MemoryCopy (elementPtr, currentPtr, structSize, structSize);
-				currentPtr++;
+				currentPtr = (OverlayLayoutClassData*) ((byte*) currentPtr + structSize);
 			}
 			return new OverlayLayoutClassArrayOwnedHandle ((IntPtr)ptr);
 		}

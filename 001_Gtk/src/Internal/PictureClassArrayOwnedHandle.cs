@@ -19,7 +19,7 @@ namespace Gtk.Internal
 			{
 				var curentData = (PictureClassData*)data[i].Handle.DangerousGetHandle();
 				System.Buffer.MemoryCopy(curentData, currentPtr, size, size);
-				currentPtr++;
+				currentPtr = (PictureClassData*)((byte*)currentPtr + size);
 			}
 			return new PictureClassArrayOwnedHandle((System.IntPtr)ptr);
 		}

@@ -19,7 +19,7 @@ namespace Gtk.Internal
 			{
 				var curentData = (PopoverBinClassData*)data[i].Handle.DangerousGetHandle();
 				System.Buffer.MemoryCopy(curentData, currentPtr, size, size);
-				currentPtr++;
+				currentPtr = (PopoverBinClassData*)((byte*)currentPtr + size);
 			}
 			return new PopoverBinClassArrayOwnedHandle((System.IntPtr)ptr);
 		}
