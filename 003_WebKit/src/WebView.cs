@@ -105,6 +105,96 @@ namespace WebKit
             public LoadEvent LoadEvent => Extract<LoadEvent>(Args[1]);
             public string FailingUri => Extract<string>(Args[2]);
         }
+
+        public WebInspector GetInspector()
+        {
+            return GObject.Internal.ObjectWrapper.WrapHandle<WebInspector>(WebKit.Internal.WebView.GetInspector(Handle), false);
+        }
+
+        public static readonly GObject.ReturningSignal<WebView, WebView.DecidePolicySignalArgs, bool> DecidePolicySignal = new GObject.ReturningSignal<WebView, WebView.DecidePolicySignalArgs, bool>("decide-policy", "OnDecidePolicy");
+        public event GObject.ReturningSignalHandler<WebView, WebView.DecidePolicySignalArgs, bool> OnDecidePolicy
+        {
+            add => DecidePolicySignal.Connect(this, value);
+            remove => DecidePolicySignal.Disconnect(this, value);
+        }
+
+        public sealed class DecidePolicySignalArgs : GObject.SignalArgs
+        {
+            public PolicyDecision Decision => Extract<PolicyDecision>(Args[1]);
+            public PolicyDecisionType DecisionType => Extract<PolicyDecisionType>(Args[2]);
+        }
+
+        public static readonly GObject.ReturningSignal<WebView, WebView.PermissionRequestSignalArgs, bool> PermissionRequestSignal = new GObject.ReturningSignal<WebView, WebView.PermissionRequestSignalArgs, bool>("permission-request", "OnPermissionRequest");
+        public event GObject.ReturningSignalHandler<WebView, WebView.PermissionRequestSignalArgs, bool> OnPermissionRequest
+        {
+            add => PermissionRequestSignal.Connect(this, value);
+            remove => PermissionRequestSignal.Disconnect(this, value);
+        }
+
+        public sealed class PermissionRequestSignalArgs : GObject.SignalArgs
+        {
+            public PermissionRequest Request => Extract<PermissionRequest>(Args[1]);
+        }
+
+        public static readonly GObject.ReturningSignal<WebView, WebView.PrintSignalArgs, bool> PrintSignal = new GObject.ReturningSignal<WebView, WebView.PrintSignalArgs, bool>("print", "OnPrint");
+        public event GObject.ReturningSignalHandler<WebView, WebView.PrintSignalArgs, bool> OnPrint
+        {
+            add => PrintSignal.Connect(this, value);
+            remove => PrintSignal.Disconnect(this, value);
+        }
+
+        public sealed class PrintSignalArgs : GObject.SignalArgs
+        {
+            public PrintOperation PrintOperation => Extract<PrintOperation>(Args[1]);
+        }
+
+        public static readonly GObject.ReturningSignal<WebView, WebView.QueryPermissionStateSignalArgs, bool> QueryPermissionStateSignal = new GObject.ReturningSignal<WebView, WebView.QueryPermissionStateSignalArgs, bool>("query-permission-state", "OnQueryPermissionState");
+        public event GObject.ReturningSignalHandler<WebView, WebView.QueryPermissionStateSignalArgs, bool> OnQueryPermissionState
+        {
+            add => QueryPermissionStateSignal.Connect(this, value);
+            remove => QueryPermissionStateSignal.Disconnect(this, value);
+        }
+
+        public sealed class QueryPermissionStateSignalArgs : GObject.SignalArgs
+        {
+            public PermissionStateQuery Query => Extract<PermissionStateQuery>(Args[1]);
+        }
+
+        public static readonly GObject.ReturningSignal<WebView, WebView.ScriptDialogSignalArgs, bool> ScriptDialogSignal = new GObject.ReturningSignal<WebView, WebView.ScriptDialogSignalArgs, bool>("script-dialog", "OnScriptDialog");
+        public event GObject.ReturningSignalHandler<WebView, WebView.ScriptDialogSignalArgs, bool> OnScriptDialog
+        {
+            add => ScriptDialogSignal.Connect(this, value);
+            remove => ScriptDialogSignal.Disconnect(this, value);
+        }
+
+        public sealed class ScriptDialogSignalArgs : GObject.SignalArgs
+        {
+            public ScriptDialog Dialog => Extract<ScriptDialog>(Args[1]);
+        }
+
+        public static readonly GObject.ReturningSignal<WebView, WebView.ShowNotificationSignalArgs, bool> ShowNotificationSignal = new GObject.ReturningSignal<WebView, WebView.ShowNotificationSignalArgs, bool>("show-notification", "OnShowNotification");
+        public event GObject.ReturningSignalHandler<WebView, WebView.ShowNotificationSignalArgs, bool> OnShowNotification
+        {
+            add => ShowNotificationSignal.Connect(this, value);
+            remove => ShowNotificationSignal.Disconnect(this, value);
+        }
+
+        public sealed class ShowNotificationSignalArgs : GObject.SignalArgs
+        {
+            public Notification Notification => Extract<Notification>(Args[1]);
+        }
+
+        public static readonly GObject.ReturningSignal<WebView, WebView.ShowOptionMenuSignalArgs, bool> ShowOptionMenuSignal = new GObject.ReturningSignal<WebView, WebView.ShowOptionMenuSignalArgs, bool>("show-option-menu", "OnShowOptionMenu");
+        public event GObject.ReturningSignalHandler<WebView, WebView.ShowOptionMenuSignalArgs, bool> OnShowOptionMenu
+        {
+            add => ShowOptionMenuSignal.Connect(this, value);
+            remove => ShowOptionMenuSignal.Disconnect(this, value);
+        }
+
+        public sealed class ShowOptionMenuSignalArgs : GObject.SignalArgs
+        {
+            public OptionMenu Menu => Extract<OptionMenu>(Args[1]);
+        }
     }
 
     [UnsupportedOSPlatform("OSX")]
@@ -168,6 +258,9 @@ namespace WebKit.Internal
 
         [DllImport("WebKit", EntryPoint = "webkit_web_view_send_message_to_page_finish")]
         public static extern IntPtr SendMessageToPageFinish(IntPtr webView, IntPtr result, out ErrorOwnedHandle error);
+
+        [DllImport("WebKit", EntryPoint = "webkit_web_view_get_inspector")]
+        public static extern IntPtr GetInspector(IntPtr webView);
     }
 
     public class WebViewBase
