@@ -33,7 +33,7 @@ namespace Welbetor.Tests
             var view = WebView.NewWithProperties(new[] { new GObject.ConstructArgument("settings", new GObject.Value(settingsObject)) });
             var window = Gtk.Window.New();
             window.SetTitle(title);
-            window.SetDefaultSize(400, 300);
+            window.SetDefaultSize(800, 700);
             window.SetChild(view);
             window.Present();
             return (view, window);
@@ -277,6 +277,68 @@ namespace Welbetor.Tests
                     + " document.title = c + ' ' + p;</script>", "http://localhost/");
                 TitleIs(view, "true text and more");
                 Assert.Equal(new[] { (ScriptDialogType.Alert, "hi"), (ScriptDialogType.Confirm, "sure?"), (ScriptDialogType.Prompt, "name?") }, seen);
+            });
+        }
+
+        [Fact]
+        public void BeforeUnloadConfirmKeepsOrLeavesThePage()
+        {
+            InProgram(() =>
+            {
+                var (view, window) = Shown("unload");
+                var answers = new Queue<bool>(new[] { false, true });
+                var types = new List<ScriptDialogType>();
+                view.OnScriptDialog += (_, args) =>
+                {
+                    var dialog = args.Dialog;
+                    types.Add(dialog.GetDialogType());
+                    dialog.ConfirmSetConfirmed(answers.Dequeue());
+                    Gui.Later(dialog.Close);
+                    return true;
+                };
+                view.LoadHtml(OnClick + " document.title = 'touched'; }; onbeforeunload = e => { e.preventDefault(); e.returnValue = 'stay'; };</script>", "http://localhost/");
+                TitleIs(view, "loaded");
+                Click("unload", 200, 150);
+                TitleIs(view, "touched");
+                view.LoadHtml("<title>next</title>", "http://localhost/next");
+                Assert.True(Gui.Pump(() => types.Count == 1));
+                Assert.False(Gui.Pump(() => view.GetTitle() == "next"));
+                view.LoadHtml("<title>next</title>", "http://localhost/next");
+                TitleIs(view, "next");
+                Assert.Equal(new[] { ScriptDialogType.BeforeUnloadConfirm, ScriptDialogType.BeforeUnloadConfirm }, types);
+                window.Destroy();
+            });
+        }
+
+        [Fact]
+        public void InspectorShowsAttachesDetachesAndCloses()
+        {
+            InProgram(() =>
+            {
+                var (view, window) = Shown("inspected", "enable-developer-extras");
+                view.LoadHtml("<title>page</title>", "http://localhost/inspected");
+                TitleIs(view, "page");
+                var inspector = view.GetInspector();
+                var seen = new List<string>();
+                inspector.OnOpenWindow += (_, _) => { seen.Add("window"); return false; };
+                inspector.OnAttach += (_, _) => { seen.Add("attach"); return false; };
+                inspector.OnDetach += (_, _) => { seen.Add("detach"); return false; };
+                inspector.OnClosed += (_, _) => seen.Add("closed");
+                inspector.Show();
+                // A view this big gets its inspector docked.
+                Assert.True(Gui.Pump(() => inspector.IsAttached() && inspector.GetWebView() != null), string.Join(",", seen));
+                // The engine reports the inspected page for display: "localhost — inspected".
+                Assert.True(Gui.Pump(() => inspector.InspectedUri != null));
+                Assert.Equal("localhost — inspected", inspector.InspectedUri);
+                inspector.Detach();
+                Assert.True(Gui.Pump(() => !inspector.IsAttached()), string.Join(",", seen));
+                inspector.Attach();
+                Assert.True(Gui.Pump(() => inspector.IsAttached()), string.Join(",", seen));
+                inspector.Close();
+                Assert.True(Gui.Pump(() => seen.Contains("closed")), string.Join(",", seen));
+                // Detached, it opens in a window of its own; closed, it is detached first.
+                Assert.Equal(new[] { "attach", "detach", "window", "attach", "detach", "closed" }, seen);
+                window.Destroy();
             });
         }
 
