@@ -124,6 +124,10 @@ namespace Welbetor.Tests
                 view.LoadUri("file://" + Path.Combine(sandbox.Root, "data.html"));
                 Assert.True(Gui.Pump(() => download != null));
                 Assert.NotEqual("shown", view.GetTitle());
+                // The download goes to the user's download folder: the test removes it again.
+                string? destination = null;
+                Assert.True(Gui.Pump(() => (destination = download!.GetProperty<string?>("destination")) != null && File.Exists(new Uri(destination).LocalPath)));
+                File.Delete(new Uri(destination!).LocalPath);
             });
         }
 
