@@ -30,7 +30,6 @@ namespace Gtk
 			{
 				"Gtk" => NativeLibrary.Load("libgtk-4.so.1", assembly, path),
 				"WebKit" => NativeLibrary.Load("libwebkitgtk-6.0.so.4", assembly, path),
-				"GObject" => NativeLibrary.Load("libgobject-2.0.so.0", assembly, path),
 				_ => IntPtr.Zero
 			};
 		}

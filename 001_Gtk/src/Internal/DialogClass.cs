@@ -241,7 +241,7 @@ namespace Gtk.Internal {
 				// DangerousGetHandle adds no reference, so data must outlive the copy.
 				DialogClassData* input = (DialogClassData*)data[i].Handle.DangerousGetHandle();
 				System.Buffer.MemoryCopy (input, current, length, length);
-				current++;
+				current = (DialogClassData*)((byte*)current + length);
 			}			return new DialogClassArrayOwnedHandle((IntPtr)ptr);
 		}
 
