@@ -22,6 +22,9 @@ namespace Welbetor.Tests
         [DllImport("libglib-2.0.so.0")]
         private static extern bool g_main_context_iteration(IntPtr context, bool mayBlock);
 
+        [DllImport("libglib-2.0.so.0")]
+        private static extern bool g_source_remove(uint id);
+
         public static void InProgram(Func<Task> body)
         {
             Gtk.Window? before = Program.MainWindow;
@@ -43,11 +46,21 @@ namespace Welbetor.Tests
                 return false;
             };
             g_timeout_add(20, poll, IntPtr.Zero);
+            // A body that never ends fails the test instead of hanging the run.
+            SourceFunc watchdog = _ =>
+            {
+                failure ??= new TimeoutException("the test's body did not finish in time");
+                Program.MainWindow?.Close();
+                return false;
+            };
+            uint watchdogId = g_timeout_add(90000, watchdog, IntPtr.Zero);
             var context = SynchronizationContext.Current;
             SynchronizationContext.SetSynchronizationContext(null);
             int exitCode = Program.Main(Array.Empty<string>());
             SynchronizationContext.SetSynchronizationContext(context);
             GC.KeepAlive(poll);
+            g_source_remove(watchdogId);
+            GC.KeepAlive(watchdog);
             if (failure != null)
             {
                 throw new AggregateException(failure);

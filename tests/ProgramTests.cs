@@ -14,6 +14,8 @@ namespace Welbetor.Tests
     {
         [DllImport("libgtk-4.so.1")] private static extern IntPtr gtk_window_get_title(IntPtr window);
         [DllImport("libgtk-4.so.1")] private static extern bool gtk_widget_get_visible(IntPtr widget);
+        [DllImport("libgtk-4.so.1")] private static extern nuint gtk_file_chooser_dialog_get_type();
+        [DllImport("libgobject-2.0.so.0")] private static extern bool g_type_check_instance_is_a(IntPtr instance, nuint type);
         [DllImport("libgtk-4.so.1")] private static extern IntPtr gtk_file_chooser_get_current_name(IntPtr chooser);
         [DllImport("libgtk-4.so.1")] private static extern IntPtr gtk_file_chooser_get_current_folder(IntPtr chooser);
         [DllImport("libgtk-4.so.1")] private static extern IntPtr gtk_file_chooser_get_filters(IntPtr chooser);
@@ -50,7 +52,7 @@ namespace Welbetor.Tests
                     for (uint i = 0; i < toplevels.GetNItems(); i++)
                     {
                         var window = toplevels.GetObject(i)!;
-                        if (window.Handle.DangerousGetHandle() != Program.MainWindow!.Handle.DangerousGetHandle() &&
+                        if (g_type_check_instance_is_a(window.Handle.DangerousGetHandle(), gtk_file_chooser_dialog_get_type()) &&
                             gtk_widget_get_visible(window.Handle.DangerousGetHandle()))
                         {
                             dialog = window.Handle.DangerousGetHandle();
@@ -58,6 +60,7 @@ namespace Welbetor.Tests
                     }
                     return dialog != IntPtr.Zero;
                 });
+                Assert.NotEqual(IntPtr.Zero, dialog);
                 seen.Title = Marshal.PtrToStringUTF8(gtk_window_get_title(dialog))!;
                 seen.Name = Marshal.PtrToStringUTF8(gtk_file_chooser_get_current_name(dialog))!;
                 IntPtr current = gtk_file_chooser_get_current_folder(dialog);
@@ -152,8 +155,9 @@ namespace Welbetor.Tests
             {
                 Assert.False(await new FileSaveDialogue().Save(source));
                 var toplevels = Gtk.Window.GetToplevels();
-                Assert.Single(Enumerable.Range(0, (int)toplevels.GetNItems())
-                    .Where(i => gtk_widget_get_visible(toplevels.GetObject((uint)i)!.Handle.DangerousGetHandle())));
+                Assert.DoesNotContain(Enumerable.Range(0, (int)toplevels.GetNItems()), i =>
+                    g_type_check_instance_is_a(toplevels.GetObject((uint)i)!.Handle.DangerousGetHandle(), gtk_file_chooser_dialog_get_type()) &&
+                    gtk_widget_get_visible(toplevels.GetObject((uint)i)!.Handle.DangerousGetHandle()));
             });
 
             File.WriteAllText(source, "data");

@@ -39,7 +39,8 @@ namespace Gtk.Internal
 
 		protected override bool ReleaseHandle()
 		{
-			GObject.Internal.Object.Unref(handle);
+			var ptr = handle;
+			GObject.Internal.InstanceCache.Release(() => GObject.Internal.Object.Unref(ptr));
 			return true;
 		}
 	}

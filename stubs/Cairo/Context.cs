@@ -49,7 +49,8 @@ namespace Cairo.Internal
 
         protected override bool ReleaseHandle()
         {
-            cairo_destroy(handle);
+            IntPtr cr = handle;
+            GObject.Internal.InstanceCache.Release(() => cairo_destroy(cr));
             return true;
         }
 

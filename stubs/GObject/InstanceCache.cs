@@ -20,11 +20,10 @@ namespace GObject.Internal
         private static readonly object Lock = new();
         private static readonly Dictionary<IntPtr, Entry> Entries = new();
         private static readonly Dictionary<IntPtr, IntPtr> ByPointer = new();
-        private static readonly Queue<(IntPtr, IntPtr)> Pending = new();
+        private static readonly Queue<Action> Pending = new();
         private static readonly ToggleNotify Notify = OnToggle;
-        private static readonly SourceFunc Release = ReleasePending;
+        private static readonly SourceFunc ReleaseCallback = ReleasePending;
         private static long nextId;
-        private static int mainThread = -1;
 
         /// <summary>
         /// Adds a toggle reference for obj: while others hold the native object too, the
@@ -36,10 +35,6 @@ namespace GObject.Internal
             IntPtr id;
             lock (Lock)
             {
-                if (mainThread < 0)
-                {
-                    mainThread = Environment.CurrentManagedThreadId;
-                }
                 id = (IntPtr)(++nextId);
                 Entries[id] = new Entry { Weak = new WeakReference<GObject.Object>(obj), Strong = obj };
                 ByPointer[ptr] = id;
@@ -74,38 +69,51 @@ namespace GObject.Internal
         /// </summary>
         internal static void RemoveToggleRef(IntPtr ptr, IntPtr id)
         {
+            Release(() =>
+            {
+                lock (Lock)
+                {
+                    Entries.Remove(id);
+                    if (ByPointer.TryGetValue(ptr, out IntPtr current) && current == id)
+                    {
+                        ByPointer.Remove(ptr);
+                    }
+                }
+                g_object_remove_toggle_ref(ptr, Notify, id);
+            });
+        }
+
+        /// <summary>
+        /// Runs a native release where GTK runs: at once in the thread that is running the main
+        /// loop, else (from the finalizer, say) in the main loop's next iteration.
+        /// </summary>
+        public static void Release(Action release)
+        {
+            if (g_main_context_is_owner(g_main_context_default()))
+            {
+                release();
+                return;
+            }
             lock (Lock)
             {
-                Pending.Enqueue((ptr, id));
+                Pending.Enqueue(release);
             }
-            if (Environment.CurrentManagedThreadId == mainThread)
-            {
-                ReleasePending(IntPtr.Zero);
-            }
-            else
-            {
-                g_idle_add(Release, IntPtr.Zero);
-            }
+            g_idle_add(ReleaseCallback, IntPtr.Zero);
         }
 
         private static bool ReleasePending(IntPtr _)
         {
             while (true)
             {
-                (IntPtr ptr, IntPtr id) item;
+                Action? release;
                 lock (Lock)
                 {
-                    if (!Pending.TryDequeue(out item))
+                    if (!Pending.TryDequeue(out release))
                     {
                         return false;
                     }
-                    Entries.Remove(item.id);
-                    if (ByPointer.TryGetValue(item.ptr, out IntPtr current) && current == item.id)
-                    {
-                        ByPointer.Remove(item.ptr);
-                    }
                 }
-                g_object_remove_toggle_ref(item.ptr, Notify, item.id);
+                release();
             }
         }
 
@@ -117,5 +125,11 @@ namespace GObject.Internal
 
         [DllImport("GLib")]
         private static extern uint g_idle_add(SourceFunc function, IntPtr data);
+
+        [DllImport("GLib")]
+        private static extern IntPtr g_main_context_default();
+
+        [DllImport("GLib")]
+        private static extern bool g_main_context_is_owner(IntPtr context);
     }
 }

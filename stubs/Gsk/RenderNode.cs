@@ -40,7 +40,8 @@ namespace Gsk.Internal
 
         protected override bool ReleaseHandle()
         {
-            gsk_render_node_unref(handle);
+            IntPtr node = handle;
+            GObject.Internal.InstanceCache.Release(() => gsk_render_node_unref(node));
             return true;
         }
 

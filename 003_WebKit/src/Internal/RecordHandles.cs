@@ -17,7 +17,9 @@ namespace WebKit.Internal {
 
 		protected override bool ReleaseHandle ()
 		{
-			GObject.Internal.Boxed.Free (BoxedType, handle);
+			var type = BoxedType;
+			var ptr = handle;
+			GObject.Internal.InstanceCache.Release (() => GObject.Internal.Boxed.Free (type, ptr));
 			return true;
 		}
 	}
