@@ -26,7 +26,6 @@ namespace Stubs
                 "Gtk" or "Gdk" or "Gsk" => "libgtk-4.so.1",
                 "Graphene" => "libgraphene-1.0.so.0",
                 "Pango" => "libpango-1.0.so.0",
-                "PangoCairo" => "libpangocairo-1.0.so.0",
                 "Cairo" => "libcairo.so.2",
                 "Soup" => "libsoup-3.0.so.0",
                 "JavaScriptCore" => "libjavascriptcoregtk-6.0.so.1",

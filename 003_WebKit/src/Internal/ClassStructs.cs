@@ -31,8 +31,6 @@ namespace WebKit.Internal {
 			return result;
 		}
 
-		public ObjectClassData GetParentClass () => Marshal.PtrToStructure<ObjectClassData> (handle);
-
 		public override bool Equals (object? obj) => obj is ObjectClassOwnedHandle<T> other && handle == other.handle;
 
 		public override int GetHashCode () => handle.GetHashCode ();
