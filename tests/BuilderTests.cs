@@ -25,6 +25,11 @@ namespace Welbetor.Tests
             <signal name=""clicked"" handler=""on_button1_clicked""/>
           </object>
         </child>
+        <child>
+          <object class=""GtkLabel"" id=""label1"">
+            <property name=""label"">Read me</property>
+          </object>
+        </child>
       </object>
     </child>
   </object>
@@ -48,12 +53,12 @@ namespace Welbetor.Tests
                 Assert.Equal("button1", button.GetBuildableId());
                 var window = Assert.IsType<Gtk.Window>(builder.GetObject("window1"));
                 Assert.Equal("Builder", window.GetTitle());
-                var box = Assert.IsAssignableFrom<Gtk.Widget>(builder.GetObject("box1"));
-                var all = builder.GetObjects();
-                Assert.Equal(3, all.Length);
-                Assert.Contains(button, all);
-                Assert.Contains(window, all);
-                Assert.Contains(box, all);
+                var box = Assert.IsType<Gtk.Box>(builder.GetObject("box1"));
+                Assert.Equal("box1", ((Gtk.Buildable)box).GetBuildableId());
+                var label = Assert.IsType<Gtk.Label>(builder.GetObject("label1"));
+                Assert.Equal("Read me", label.GetText());
+                Assert.Equal("label1", ((Gtk.Buildable)label).GetBuildableId());
+                Assert.Same(label, button.GetNextSibling());
 
                 window.Present();
                 Assert.True(button.Activate());

@@ -119,11 +119,15 @@ namespace Welbetor.Tests
             {
                 var bytes = Encoding.UTF8.GetBytes(RowTemplate);
                 var factory = Gtk.BuilderListItemFactory.NewFromBytes(null, GLib.Bytes.New(bytes));
-                var selection = Gtk.MultiSelection.New(Gtk.StringList.New(new[] { "x", "y" }));
+                var list = Gtk.StringList.New(new[] { "x", "y" });
+                var selection = Gtk.MultiSelection.New(list);
                 var view = Gtk.ListView.New(selection, factory);
 
-                // New took references of its own: the caller's wrappers are the list's.
+                // New took references of its own: the caller's wrappers are the list's, also
+                // where the getter names an interface.
+                Assert.Same(selection, view.GetModel());
                 Assert.Same(selection, view.Model);
+                Assert.Same(list, selection.GetModel());
                 Assert.Same(factory, view.Factory);
                 Assert.Equal(2u, selection.NItems);
                 Assert.Equal((nuint)bytes.Length, factory.GetBytes().GetSize());
@@ -290,6 +294,7 @@ namespace Welbetor.Tests
                 var list = Gtk.StringList.New(new[] { "one", "two" });
                 var expression = StringOfItem();
                 var dropDown = Gtk.DropDown.New(list, expression);
+                Assert.Same(list, dropDown.GetModel());
                 Assert.Same(list, dropDown.Model);
                 Assert.Equal(expression.Handle, dropDown.GetExpression()!.Handle);
                 Assert.Equal(0u, dropDown.Selected);

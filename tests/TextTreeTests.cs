@@ -136,7 +136,7 @@ namespace Welbetor.Tests
             view.SetModel(store);
             view.SetDisplayedRow(store.GetPath(child));
 
-            Assert.Equal(store.Handle.DangerousGetHandle(), ((GObject.Object)view.GetModel()).Handle.DangerousGetHandle());
+            Assert.Same(store, view.GetModel());
             Assert.Equal("0:0", PathString(store, view.GetDisplayedRow()));
             Program.MainWindow!.SetProperty("child", (GObject.Object)view);
             Assert.True(Gui.Pump(() => cell.GetProperty<string>("text") == "alpha-child"), "the row is not shown");

@@ -188,6 +188,7 @@ namespace Welbetor.Tests
                 Assert.Equal("text/html", response.GetMimeType());
                 Assert.Equal((ulong)"<title>served</title>".Length, response.GetContentLength());
                 Assert.Equal("yes", response.GetHttpHeaders().GetOne("X-Test"));
+                Assert.Equal("yes", response.HttpHeaders.GetOne("X-Test"));
                 return Task.CompletedTask;
             });
         }

@@ -364,7 +364,7 @@ namespace Welbetor.Tests
                     settings.Set("output-uri", "file://" + path);
                     operation.SetPrintSettings(settings);
                     string result = "";
-                    operation.OnFailed += (_, args) => result += "failed ";
+                    operation.OnFailed += (_, args) => result += $"failed: {args.Error!.Message}; ";
                     operation.OnFinished += (_, _) => result += "finished";
                     operation.Print();
                     Assert.True(Gui.Pump(() => result.EndsWith("finished")));
@@ -373,7 +373,8 @@ namespace Welbetor.Tests
                 string pdf = Path.Combine(sandbox.Root, "page.pdf");
                 Assert.Equal("finished", Print(pdf));
                 Assert.True(new FileInfo(pdf).Length > 0);
-                Assert.Equal("failed finished", Print(Path.Combine(sandbox.Root, "missing", "page.pdf")));
+                string missing = Path.Combine(sandbox.Root, "missing", "page.pdf");
+                Assert.Matches($"^failed: .*{missing}.*; finished$", Print(missing));
             });
         }
     }

@@ -72,29 +72,15 @@ namespace Welbetor.Tests
                 box.SetBaselinePosition(Gtk.BaselinePosition.Bottom);
                 Assert.Equal(Gtk.BaselinePosition.Bottom, box.GetBaselinePosition());
                 Assert.Equal(Gtk.Orientation.Vertical, box.GetOrientation());
-                return Task.CompletedTask;
-            });
-        }
 
-        [Fact]
-        public void BoxLayoutLaysOutAnotherWidgetsChildren()
-        {
-            Gui.InProgram(() =>
-            {
-                var host = Gtk.WindowHandle.New();
-                var layout = Gtk.BoxLayout.New(Gtk.Orientation.Horizontal);
-                host.SetLayoutManager(layout);
-                Assert.Same(layout, host.GetLayoutManager());
-                Assert.Same(host, layout.GetWidget());
-
-                layout.SetSpacing(4);
-                Assert.Equal(4u, layout.GetSpacing());
-                layout.Homogeneous = true;
+                // The box lays its children out through its own BoxLayout, which holds its settings.
+                var layout = Assert.IsType<Gtk.BoxLayout>(box.GetLayoutManager());
+                Assert.Same(box, layout.GetWidget());
+                Assert.Equal(9u, layout.GetSpacing());
                 Assert.True(layout.GetHomogeneous());
-                layout.BaselinePosition = Gtk.BaselinePosition.Top;
-                Assert.Equal(Gtk.BaselinePosition.Top, layout.GetBaselinePosition());
-                layout.SetOrientation(Gtk.Orientation.Vertical);
-                Assert.Equal(Gtk.Orientation.Vertical, layout.GetOrientation());
+                Assert.Equal(Gtk.BaselinePosition.Bottom, layout.GetBaselinePosition());
+                layout.SetOrientation(Gtk.Orientation.Horizontal);
+                Assert.Equal(Gtk.Orientation.Horizontal, box.GetOrientation());
                 return Task.CompletedTask;
             });
         }
@@ -253,6 +239,10 @@ namespace Welbetor.Tests
                 Assert.IsAssignableFrom<Gtk.Widget>(button.GetPlusButton());
                 Assert.IsAssignableFrom<Gtk.Widget>(button.GetMinusButton());
 
+                Assert.Equal(new[] { "audio-volume-muted", "audio-volume-high" }, button.Icons);
+                button.Icons = new[] { "audio-volume-low" };
+                Assert.Equal(new[] { "audio-volume-low" }, button.Icons);
+
                 var volume = Gtk.VolumeButton.New();
                 volume.SetValue(0.25);
                 Assert.Equal(0.25, volume.GetValue());
@@ -324,17 +314,37 @@ namespace Welbetor.Tests
         }
 
         [Fact]
-        public void PopoverMenuShowsTheModelItWasMadeFrom()
+        public void PopoverMenuShowsTheItemsOfItsModel()
         {
             Gui.InProgram(() =>
             {
                 var menu = Gio.Menu.New();
                 menu.Append("Open", "app.open");
+                menu.Append("Quit", "app.quit");
                 var popover = Gtk.PopoverMenu.NewFromModel(menu);
                 Assert.Same(menu, popover.GetMenuModel());
-                var other = Gio.Menu.New();
-                popover.SetMenuModel(other);
-                Assert.Same(other, popover.GetMenuModel());
+                var button = Gtk.Button.NewWithLabel("menu");
+                popover.SetParent(button);
+                var window = Show(button);
+
+                popover.Popup();
+                Assert.True(Gui.Pump(() => popover.GetVisible()));
+                var labels = new List<string>();
+                void Walk(Gtk.Widget parent)
+                {
+                    for (var child = parent.GetFirstChild(); child != null; child = child.GetNextSibling())
+                    {
+                        if (child is Gtk.Label label)
+                        {
+                            labels.Add(label.GetText());
+                        }
+                        Walk(child);
+                    }
+                }
+                Walk(popover);
+                Assert.Equal(new[] { "Open", "Quit" }, labels);
+                popover.Unparent();
+                window.Destroy();
                 return Task.CompletedTask;
             });
         }

@@ -62,9 +62,16 @@ namespace GObject.Internal
                 ?? throw new NullReferenceException($"A null pointer was given for {typeof(T)}");
         }
 
+        /// <summary>
+        /// A helper class (SelectionModelHelper) stands for its interface: the wrapper that exists
+        /// for handle, or one of the registered class that implements it, comes back as it is,
+        /// though T names the helper (the call sites cast the result to the interface at once).
+        /// </summary>
         public static T? WrapNullableHandle<T>(IntPtr handle, bool ownsHandle) where T : class
         {
-            return (T?)Wrap(handle, ownsHandle, typeof(T));
+            System.Type? standsFor = typeof(T).GetInterfaces().FirstOrDefault(i => i.FullName + "Helper" == typeof(T).FullName);
+            object? wrapper = Wrap(handle, ownsHandle, standsFor ?? typeof(T));
+            return wrapper is T || standsFor == null ? (T?)wrapper : System.Runtime.CompilerServices.Unsafe.As<T>(wrapper);
         }
 
         /// <summary>

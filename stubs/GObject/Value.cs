@@ -1,6 +1,7 @@
 // Stand-in for the GObject binding package: GValue, the container of typed values that
 // properties and signals pass.
 using System;
+using System.Linq;
 using System.Runtime.InteropServices;
 
 namespace GObject.Internal
@@ -124,6 +125,13 @@ namespace GObject
                 case Double: g_value_set_double(v, Convert.ToDouble(value)); break;
                 case String: g_value_set_string(v, (string?)value); break;
                 case Pointer: g_value_set_pointer(v, PointerOf(value)); break;
+                case Boxed when value is string[] strings:
+                    // The GValue keeps a copy of the NULL-terminated array (a GStrv).
+                    using (var array = GLib.Internal.Utf8StringArrayNullTerminatedOwnedHandle.Create(strings))
+                    {
+                        g_value_set_boxed(v, array.DangerousGetHandle());
+                    }
+                    break;
                 case Boxed: g_value_set_boxed(v, PointerOf(value)); break;
                 case Variant: g_value_set_variant(v, PointerOf(value)); break;
                 case ObjectType: g_value_set_object(v, PointerOf(value)); break;
@@ -176,7 +184,12 @@ namespace GObject
                 case String: return Marshal.PtrToStringUTF8(g_value_get_string(v));
                 case Param: return new ParamSpec(g_value_get_param(v));
                 case Pointer: return FromPointer(g_value_get_pointer(v), type);
-                case Boxed: return FromPointer(g_value_get_boxed(v), type);
+                case Boxed when type == typeof(string[]):
+                    using (var array = new GLib.Internal.Utf8StringArrayNullTerminatedOwnedHandle(g_value_dup_boxed(v)))
+                    {
+                        return array.IsInvalid ? null : array.ConvertToStringArray();
+                    }
+                case Boxed: return FromPointer(g_value_get_boxed(v), type, GetGType().Value);
                 case Variant: return FromPointer(g_value_get_variant(v), type);
                 case ObjectType: return FromPointer(g_value_get_object(v), type);
                 case Interface: return FromPointer(g_value_get_object(v), type);
@@ -198,7 +211,7 @@ namespace GObject
         /// A native pointer as T: a wrapper for a GObject class or interface, a new instance
         /// of a class that takes a pointer, or the pointer itself.
         /// </summary>
-        private static object? FromPointer(IntPtr ptr, System.Type type)
+        private static object? FromPointer(IntPtr ptr, System.Type type, nuint boxedType = 0)
         {
             if (type == typeof(IntPtr) || type == typeof(object))
             {
@@ -215,7 +228,22 @@ namespace GObject
             // A boxed record's wrapper copies a borrowed pointer through its (IntPtr, bool) constructor.
             var borrowed = type.GetConstructor(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic,
                 new[] { typeof(IntPtr), typeof(bool) });
-            return borrowed != null ? borrowed.Invoke(new object[] { ptr, false }) : Activator.CreateInstance(type, ptr);
+            if (borrowed != null)
+            {
+                return borrowed.Invoke(new object[] { ptr, false });
+            }
+            // One that takes only a handle (Soup.MessageHeaders, GLib.Error) gets an owned handle of a copy.
+            var owning = type.GetConstructors().FirstOrDefault(c => c.GetParameters() is [var p] && typeof(SafeHandle).IsAssignableFrom(p.ParameterType));
+            if (owning != null && boxedType != 0 && type.GetConstructor(new[] { typeof(IntPtr) }) == null)
+            {
+                System.Type handleType = owning.GetParameters()[0].ParameterType;
+                if (handleType.IsAbstract)
+                {
+                    handleType = handleType.Assembly.GetType(handleType.FullName![..^"Handle".Length] + "OwnedHandle")!;
+                }
+                return owning.Invoke(new[] { Activator.CreateInstance(handleType, g_boxed_copy(boxedType, ptr)) });
+            }
+            return Activator.CreateInstance(type, ptr);
         }
 
         public void Dispose()
@@ -258,6 +286,8 @@ namespace GObject
         [DllImport("GObject")] private static extern IntPtr g_value_get_pointer(IntPtr v);
         [DllImport("GObject")] private static extern void g_value_set_boxed(IntPtr v, IntPtr x);
         [DllImport("GObject")] private static extern IntPtr g_value_get_boxed(IntPtr v);
+        [DllImport("GObject")] private static extern IntPtr g_value_dup_boxed(IntPtr v);
+        [DllImport("GObject")] private static extern IntPtr g_boxed_copy(nuint type, IntPtr boxed);
         [DllImport("GObject")] private static extern void g_value_set_variant(IntPtr v, IntPtr x);
         [DllImport("GObject")] private static extern IntPtr g_value_get_variant(IntPtr v);
         [DllImport("GObject")] private static extern void g_value_set_object(IntPtr v, IntPtr x);
