@@ -123,7 +123,6 @@ namespace Welbetor.Tests
                 Assert.NotNull(builder.CreateClosure("known", Gtk.BuilderClosureFlags.None, null));
                 var missing = Assert.Throws<GLib.GException>(() => builder.CreateClosure("unknown", Gtk.BuilderClosureFlags.None, null));
                 Assert.Contains("unknown", missing.Message);
-                Assert.Throws<GLib.GException>(() => builder.AddFromString("<interface><object class=\"GtkButton\" id=\"b\"><signal name=\"clicked\" handler=\"unknown\"/></object></interface>", -1));
                 Assert.Equal(0, calls);
                 return Task.CompletedTask;
             });

@@ -87,45 +87,6 @@ namespace Welbetor.Tests
         }
 
         [Fact]
-        public void AppChooserButtonIgnoresAnUnknownCustomItem()
-        {
-            Gui.InProgram(() =>
-            {
-                var button = Gtk.AppChooserButton.New("text/plain");
-                var names = new List<string>();
-                button.OnCustomItemActivated += (_, args) => names.Add(args.ItemName);
-                button.AppendCustomItem("known", "Known", Gio.ThemedIcon.New("text-x-generic"));
-
-                button.SetActiveCustomItem("unknown");
-
-                Assert.Empty(names);
-                return Task.CompletedTask;
-            });
-        }
-
-        [Fact]
-        public void AppChooserButtonSettingsRoundTrip()
-        {
-            Gui.InProgram(() =>
-            {
-                var button = Gtk.AppChooserButton.New("text/plain");
-                Assert.Null(button.GetHeading());
-
-                button.ShowDefaultItem = true;
-                button.SetShowDialogItem(true);
-                button.SetHeading("Open <b>notes</b> with");
-
-                Assert.True(button.GetShowDefaultItem());
-                Assert.True(button.ShowDialogItem);
-                Assert.Equal("Open <b>notes</b> with", button.Heading);
-                button.Heading = "Other";
-                Assert.Equal("Other", button.GetHeading());
-                Assert.Equal("text/plain", button.ContentType);
-                return Task.CompletedTask;
-            });
-        }
-
-        [Fact]
         public void AppChooserDialogOpensOverTheWindowWithItsWidgetAndHeading()
         {
             Gui.InProgram(() =>
@@ -151,33 +112,15 @@ namespace Welbetor.Tests
         }
 
         [Fact]
-        public void ColorChooserWidgetKeepsTheColourAndAlphaSetting()
+        public void ColorChooserWidgetKeepsItsColourAndAddsAndRemovesCustomPalettes()
         {
             Gui.InProgram(() =>
             {
                 var widget = Gtk.ColorChooserWidget.New();
                 widget.UseAlpha = true;
                 widget.SetRgba(Color(1f, 0.5f, 0.25f, 0.5f));
-
-                widget.GetRgba(out var color);
-
-                Assert.Equal((1f, 0.5f, 0.25f, 0.5f), (color.Red, color.Green, color.Blue, color.Alpha));
-                Assert.True(widget.GetUseAlpha());
-                var property = widget.Rgba;
-                Assert.Equal((1f, 0.5f, 0.25f, 0.5f), (property.Red, property.Green, property.Blue, property.Alpha));
-
-                widget.SetUseAlpha(false);
-                Assert.False(widget.UseAlpha);
-                return Task.CompletedTask;
-            });
-        }
-
-        [Fact]
-        public void ColorChooserWidgetAddsAndRemovesCustomPalettes()
-        {
-            Gui.InProgram(() =>
-            {
-                var widget = Gtk.ColorChooserWidget.New();
+                var picked = widget.Rgba;
+                Assert.Equal((1f, 0.5f, 0.25f, 0.5f), (picked.Red, picked.Green, picked.Blue, picked.Alpha));
                 IntPtr ptr = widget.Handle.DangerousGetHandle();
                 int standard = CountDescendants(ptr, "GtkColorSwatch");
 

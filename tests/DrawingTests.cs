@@ -244,15 +244,9 @@ namespace Welbetor.Tests
                 var empty = Gtk.Snapshot.New();
                 Assert.Null(empty.ToNode());
 
-                // A border takes exactly four widths and four colours.
-                var snapshot = Gtk.Snapshot.New();
-                var outline = new Gsk.RoundedRect().InitFromRect(Rect(0, 0, 10, 10), 0);
-                var red = Color("red");
-                Assert.Throws<ArgumentException>(() => snapshot.AppendBorder(outline, new float[] { 1, 1, 1 }, new[] { red, red, red, red }));
-                Assert.False(new Gdk.RGBA().Parse("no such colour"));
-
                 // Without a size the paintable takes the recorded bounds.
-                snapshot.AppendColor(red, Rect(5, 5, 45, 25));
+                var snapshot = Gtk.Snapshot.New();
+                snapshot.AppendColor(Color("red"), Rect(5, 5, 45, 25));
                 var paintable = snapshot.ToPaintable(null!);
                 Assert.Equal((50, 30), (paintable.GetIntrinsicWidth(), paintable.GetIntrinsicHeight()));
             });

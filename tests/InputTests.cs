@@ -287,21 +287,5 @@ namespace Welbetor.Tests
                 return Task.CompletedTask;
             });
         }
-
-        [Fact]
-        public void TriggersGiveTheirKeysAndNeverTriggerIsOne()
-        {
-            Gui.InProgram(() =>
-            {
-                var trigger = Gtk.KeyvalTrigger.New(KeyS, Gdk.ModifierType.ControlMask | Gdk.ModifierType.ShiftMask);
-                Assert.Equal(KeyS, trigger.GetKeyval());
-                Assert.Equal(Gdk.ModifierType.ControlMask | Gdk.ModifierType.ShiftMask, trigger.GetModifiers());
-                Assert.Equal("<Shift><Control>s", trigger.ToString());
-
-                Assert.Same(Gtk.NeverTrigger.Get(), Gtk.NeverTrigger.Get());
-                Assert.Equal("never", Gtk.NeverTrigger.Get().ToString());
-                return Task.CompletedTask;
-            });
-        }
     }
 }

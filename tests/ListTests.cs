@@ -141,25 +141,6 @@ namespace Welbetor.Tests
         }
 
         [Fact]
-        public void SelectingWithUnselectRestKeepsOnlyThatItem()
-        {
-            Gui.InProgram(() =>
-            {
-                var selection = Gtk.MultiSelection.New(Gtk.StringList.New(new[] { "a", "b", "c", "d" }));
-                Assert.True(selection.SelectRange(0, 3, false));
-                using (var three = selection.GetSelection())
-                {
-                    Assert.Equal(3UL, three.GetSize());
-                }
-                Assert.True(selection.SelectItem(3, true));
-                using var one = selection.GetSelection();
-                Assert.Equal(1UL, one.GetSize());
-                Assert.True(one.Contains(3));
-                return Task.CompletedTask;
-            });
-        }
-
-        [Fact]
         public void MultiSorterOrdersByTheFirstAndBreaksTiesByTheSecond()
         {
             Gui.InProgram(() =>

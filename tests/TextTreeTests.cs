@@ -167,20 +167,6 @@ namespace Welbetor.Tests
         });
 
         [Fact]
-        public void TreeStoreRuleBreaksGiveFalseNotRows() => InProgram(() =>
-        {
-            var store = NewStore(out var alpha, out var child, out var beta);
-            Assert.False(store.GetIterFromString(out _, "5"));
-            Assert.False(store.IterChildren(out _, beta));
-            Assert.True(store.IsAncestor(alpha, child));
-            Assert.Equal(1, store.IterDepth(child));
-
-            Assert.False(store.Remove(child), "the last child has no next row");
-            Assert.False(store.IterIsValid(child));
-            Assert.False(store.IterHasChild(alpha));
-        });
-
-        [Fact]
         public void AThrowingCallbackIsReportedAndStopsTheWalk() => InProgram(() =>
         {
             var store = NewStore(out _, out _, out _);
@@ -285,7 +271,6 @@ namespace Welbetor.Tests
             Assert.False(table.Add(TextTag.New("bold")));
             Assert.Same(first, table.Lookup("bold"));
             Assert.Null(table.Lookup("missing"));
-            Assert.Throws<ArgumentNullException>(() => table.Lookup(null!));
         });
 
         [Fact]

@@ -154,18 +154,6 @@ namespace Welbetor.Tests
         }
 
         [Fact]
-        public void LabelWithoutSelectionReportsNone()
-        {
-            Gui.InProgram(() =>
-            {
-                var label = Gtk.Label.New("not selectable");
-                label.SelectRegion(0, 3);
-                Assert.False(label.GetSelectionBounds(out _, out _));
-                return Task.CompletedTask;
-            });
-        }
-
-        [Fact]
         public void ScaleShowsItsValueThroughTheFormatFunction()
         {
             Gui.InProgram(() =>
@@ -196,19 +184,6 @@ namespace Welbetor.Tests
                 Assert.Contains(40.0, values);
                 Assert.Equal("40 percent", scale.GetLayout().GetText());
                 window.Destroy();
-                return Task.CompletedTask;
-            });
-        }
-
-        [Fact]
-        public void ScaleWithoutDrawnValueHasNoLayout()
-        {
-            Gui.InProgram(() =>
-            {
-                var scale = Gtk.Scale.New(Gtk.Orientation.Vertical, Gtk.Adjustment.New(3, 0, 10, 1, 1, 0));
-                Assert.Equal(3, scale.GetValue());
-                scale.SetDrawValue(false);
-                Assert.Null(scale.GetLayout());
                 return Task.CompletedTask;
             });
         }

@@ -337,22 +337,6 @@ public class Builder : GObject.Object, GObject.GTypeProvider, GObject.InstanceFa
 	}
 
 	/// <summary>
-	/// Gets all objects that have been constructed by @builder.
-	///
-	/// Note that this function does not increment the reference
-	/// counts of the returned objects.
-	/// </summary>
-	public GObject.Object[] GetObjects()
-	{
-		// The list is the caller's and is freed here; its objects stay the builder's, so each
-		// wrapper is created with false and takes its own reference.
-		var list = Gtk.Internal.Builder.GetObjects(Handle.DangerousGetHandle());
-		var retVal = System.Array.ConvertAll(GLib.Internal.SList.GetData(list), ptr => GObject.Internal.InstanceWrapper.WrapHandle<GObject.Object>(ptr, false));
-		GLib.Internal.SList.Free(list);
-		return retVal;
-	}
-
-	/// <summary>
 	/// Gets the scope in use that was set via SetScope.
 	/// </summary>
 	public Gtk.BuilderScope GetScope()

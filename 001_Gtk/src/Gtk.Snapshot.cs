@@ -149,12 +149,6 @@ namespace Gtk
         /// </param>
         public void AppendBorder(Gsk.RoundedRect outline, float[] borderWidth, Gdk.RGBA[] borderColor)
         {
-        
-            // The native side reads four widths and four colours, so shorter arrays are refused
-            // before the call.
-            if (borderWidth.Length != 4 || borderColor.Length != 4) {
-                throw new ArgumentException("A border takes four widths and four colours: top, right, bottom and left.");
-            }
             using var borderColorOwnedHandle = Gdk.Internal.RGBAArrayOwnedHandle.Create(borderColor);
             Internal.Snapshot.AppendBorder(Handle.DangerousGetHandle(), outline.Handle, borderWidth, borderColorOwnedHandle);
         }

@@ -29,16 +29,8 @@ namespace GLib.Internal
 
 namespace GLib
 {
-    [Flags]
-    public enum KeyFileFlags
-    {
-        None = 0,
-        KeepComments = 1,
-        KeepTranslations = 2
-    }
-
     /// <summary>
-    /// A key file: groups of key-value pairs, loaded from and saved to disk.
+    /// A key file: groups of key-value pairs.
     /// </summary>
     public class KeyFile : IDisposable
     {
@@ -51,32 +43,8 @@ namespace GLib
 
         public static KeyFile New() => new(new Internal.KeyFileOwnedHandle(g_key_file_new()));
 
-        public bool LoadFromFile(string file, KeyFileFlags flags)
-        {
-            using var fileHandle = Internal.NonNullablePlatformStringOwnedHandle.Create(file);
-            bool result = g_key_file_load_from_file(Handle, fileHandle, flags, out Internal.ErrorOwnedHandle error);
-            if (!error.IsInvalid)
-            {
-                throw new GException(error);
-            }
-            return result;
-        }
-
-        public bool SaveToFile(string filename)
-        {
-            using var fileHandle = Internal.NonNullablePlatformStringOwnedHandle.Create(filename);
-            bool result = g_key_file_save_to_file(Handle, fileHandle, out Internal.ErrorOwnedHandle error);
-            if (!error.IsInvalid)
-            {
-                throw new GException(error);
-            }
-            return result;
-        }
-
         public void Dispose() => Handle.Dispose();
 
         [DllImport("GLib")] private static extern IntPtr g_key_file_new();
-        [DllImport("GLib")] private static extern bool g_key_file_load_from_file(Internal.KeyFileHandle keyFile, Internal.NonNullablePlatformStringHandle file, KeyFileFlags flags, out Internal.ErrorOwnedHandle error);
-        [DllImport("GLib")] private static extern bool g_key_file_save_to_file(Internal.KeyFileHandle keyFile, Internal.NonNullablePlatformStringHandle filename, out Internal.ErrorOwnedHandle error);
     }
 }

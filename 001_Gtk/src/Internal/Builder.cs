@@ -84,12 +84,6 @@ namespace Gtk.Internal {
 		[DllImport("Gtk", EntryPoint = "gtk_builder_get_object")]
 		public static extern nint GetObject(nint builder, GLib.Internal.NonNullableUtf8StringHandle name);
 
-		/// <summary>
-		/// A GSList that the caller frees, of objects that stay the builder's.
-		/// </summary>
-		[DllImport("Gtk", EntryPoint = "gtk_builder_get_objects")]
-		public static extern nint GetObjects(nint builder);
-
 		[DllImport("Gtk", EntryPoint = "gtk_builder_get_scope")]
 		public static extern nint GetScope(nint builder);
 
