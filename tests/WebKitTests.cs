@@ -138,7 +138,7 @@ namespace Welbetor.Tests
                 var seen = new List<string>();
                 context.RegisterUriScheme("app", request =>
                 {
-                    seen.Add($"{request.GetUri()} {request.GetScheme()} {request.GetPath()} {request.GetHttpMethod()}");
+                    seen.Add($"{request.GetUri()} {request.GetScheme()} {request.GetPath()} {request.GetHttpMethod()} {request.GetHttpBody() == null}");
                     if (request.GetPath() == "/broken")
                     {
                         request.FinishError(GLib.Error.NewLiteral(GLib.Functions.QuarkFromString("test"), 1, "no such page"));
@@ -157,8 +157,10 @@ namespace Welbetor.Tests
                 Assert.IsType<WebContext>(view.GetContext());
                 view.LoadUri("app://local/index");
                 Assert.True(TitleBecomes(view, "from app://local/index"), view.GetTitle());
-                Assert.Equal("app://local/index app /index GET", seen[0]);
+                Assert.Equal("app://local/index app /index GET True", seen[0]);
                 Assert.Equal(200u, view.GetMainResource()!.GetResponse()!.GetStatusCode());
+                // Not HTTP: the response has no HTTP headers.
+                Assert.Null(view.GetMainResource()!.GetResponse()!.GetHttpHeaders());
 
                 string? failed = null;
                 view.OnLoadFailed += (_, args) => { failed = args.FailingUri; return false; };
@@ -178,6 +180,7 @@ namespace Welbetor.Tests
                 var request = URIRequest.New("http://127.0.0.1/x");
                 request.SetUri(server.Address + "page");
                 Assert.Equal(server.Address + "page", request.GetUri());
+                Assert.Null(URIRequest.New("about:blank").GetHttpHeaders());
 
                 var view = View();
                 view.LoadUri(request.GetUri());
@@ -187,7 +190,7 @@ namespace Welbetor.Tests
                 Assert.Equal(200u, response.GetStatusCode());
                 Assert.Equal("text/html", response.GetMimeType());
                 Assert.Equal((ulong)"<title>served</title>".Length, response.GetContentLength());
-                Assert.Equal("yes", response.GetHttpHeaders().GetOne("X-Test"));
+                Assert.Equal("yes", response.GetHttpHeaders()!.GetOne("X-Test"));
                 return Task.CompletedTask;
             });
         }

@@ -195,13 +195,22 @@ namespace Welbetor.Tests
                     var query = args.Query;
                     name = query.GetName();
                     host = query.GetSecurityOrigin().GetHost();
-                    query.Finish(PermissionState.Granted);
+                    // A handler may keep the query and finish it later, or leave it (false) to WebKit.
+                    if (name == "camera") return false;
+                    Gui.Later(() => query.Finish(PermissionState.Granted), 200);
                     return true;
                 };
-                view.LoadHtml("<script>navigator.permissions.query({ name: 'geolocation' }).then(s => document.title = 'state ' + s.state);</script>", "http://localhost/");
+                void Query(WebView page, string permission) => page.LoadHtml("<script>navigator.permissions.query({ name: '" + permission + "' }).then(s => document.title = 'state ' + s.state);</script>", "http://localhost/");
+                Query(view, "geolocation");
                 TitleIs(view, "state granted");
                 Assert.Equal("geolocation", name);
                 Assert.Equal("localhost", host);
+                // Left unanswered, with a handler or without, the query gets "prompt" at once.
+                Query(view, "camera");
+                TitleIs(view, "state prompt");
+                var bare = View();
+                Query(bare, "camera");
+                TitleIs(bare, "state prompt");
             });
         }
 
@@ -238,24 +247,24 @@ namespace Welbetor.Tests
             InProgram(() =>
             {
                 var (view, window) = Shown("select");
-                var items = new List<(string, bool, bool)>();
+                var items = new List<(string, bool, bool, string?)>();
                 view.OnShowOptionMenu += (_, args) =>
                 {
                     var menu = args.Menu;
                     for (uint i = 0; i < menu.GetNItems(); i++)
                     {
                         var item = menu.GetItem(i);
-                        items.Add((item.GetLabel(), item.IsSelected(), item.IsEnabled()));
+                        items.Add((item.GetLabel(), item.IsSelected(), item.IsEnabled(), item.GetTooltip()));
                     }
                     Gui.Later(() => { menu.SelectItem(3); menu.Close(); });
                     return true;
                 };
-                view.LoadHtml("<select id=s onchange='document.title = s.value'><option>one<option selected>two<option disabled>three<option>four</select>"
+                view.LoadHtml("<select id=s onchange='document.title = s.value'><option title=tip>one<option selected>two<option disabled>three<option>four</select>"
                     + "<script>document.title = 'loaded'</script>", "http://localhost/");
                 TitleIs(view, "loaded");
                 Click("select", 20, 10);
                 TitleIs(view, "four");
-                Assert.Equal(new[] { ("one", false, true), ("two", true, true), ("three", false, false), ("four", false, true) }, items);
+                Assert.Equal(new[] { ("one", false, true, "tip"), ("two", true, true, null), ("three", false, false, null), ("four", false, true, null) }, items);
                 window.Destroy();
             });
         }
@@ -328,6 +337,7 @@ namespace Welbetor.Tests
                 inspector.OnAttach += (_, _) => { seen.Add("attach"); return false; };
                 inspector.OnDetach += (_, _) => { seen.Add("detach"); return false; };
                 inspector.OnClosed += (_, _) => seen.Add("closed");
+                Assert.Null(inspector.GetWebView());
                 inspector.Show();
                 // A view this big gets its inspector docked.
                 Assert.True(Gui.Pump(() => inspector.IsAttached() && inspector.GetWebView() != null), string.Join(",", seen));

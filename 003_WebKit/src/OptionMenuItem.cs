@@ -42,16 +42,16 @@ namespace WebKit {
 		[Version ("2.18")]
 		public string GetLabel ()
 		{
-			// Label and tooltip are both read as non-nullable strings, and no null case is handled
-			// here.
+			// The label is read as a non-nullable string; the tooltip is null for an item without
+			// one.
 			var result = ((GLib.Internal.NonNullableUtf8StringHandle) Internal.OptionMenuItem.GetLabel (Handle)).ConvertToString ();
 
 			return result;
 		}
 		[Version ("2.18")]
-		public string GetTooltip ()
+		public string? GetTooltip ()
 		{
-			var result = ((GLib.Internal.NonNullableUtf8StringHandle) Internal.OptionMenuItem.GetTooltip (Handle)).ConvertToString ();
+			var result = ((GLib.Internal.NullableUtf8StringHandle) Internal.OptionMenuItem.GetTooltip (Handle)).ConvertToString ();
 
 			return result;
 		}

@@ -23,10 +23,11 @@ namespace WebKit {
 			return (GObject.Type) WebKit.Internal.URIRequest.GetGType ();
 		}
 
-		public Soup.MessageHeaders GetHttpHeaders() {
+		public Soup.MessageHeaders? GetHttpHeaders() {
 			// OwnedCopy gives the returned MessageHeaders a handle of its own rather than the
-			// request's handle.
-			return new Soup.MessageHeaders(((Soup.Internal.MessageHeadersHandle)WebKit.Internal.URIRequest.GetHttpHeaders(Handle)).OwnedCopy());
+			// request's handle. A request that is not HTTP (about:blank, say) has none: null.
+			var headers = WebKit.Internal.URIRequest.GetHttpHeaders(Handle);
+			return headers.IsInvalid ? null : new Soup.MessageHeaders(headers.OwnedCopy());
 		}
 
 		[VersionAttribute("2.12")]

@@ -33,10 +33,11 @@ namespace WebKit {
 		}
 
 		[VersionAttribute("2.6")]
-		public Soup.MessageHeaders GetHttpHeaders() {
+		public Soup.MessageHeaders? GetHttpHeaders() {
 			// OwnedCopy keeps the returned headers independent of the handle the response hands
-			// out.
-			return new Soup.MessageHeaders(((Soup.Internal.MessageHeadersHandle)WebKit.Internal.URIResponse.GetHttpHeaders(Handle)).OwnedCopy());
+			// out. A response that is not HTTP (of a custom URI scheme, say) has none: null.
+			var headers = WebKit.Internal.URIResponse.GetHttpHeaders(Handle);
+			return headers.IsInvalid ? null : new Soup.MessageHeaders(headers.OwnedCopy());
 		}
 
 		public string GetMimeType() {

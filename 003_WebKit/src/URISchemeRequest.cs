@@ -34,9 +34,10 @@ namespace WebKit {
 		}
 
 		[VersionAttribute("2.40")]
-		public Gio.InputStream GetHttpBody() {
-			// true: the wrapper takes ownership of the returned stream reference.
-			return GObject.Internal.ObjectWrapper.WrapHandle<Gio.InputStream>(WebKit.Internal.URISchemeRequest.GetHttpBody(Handle), true);
+		public Gio.InputStream? GetHttpBody() {
+			// true: the wrapper takes ownership of the returned stream reference. A request
+			// without a body (GET) gives null.
+			return GObject.Internal.ObjectWrapper.WrapNullableHandle<Gio.InputStream>(WebKit.Internal.URISchemeRequest.GetHttpBody(Handle), true);
 		}
 
 		[VersionAttribute("2.36")]

@@ -42,11 +42,11 @@ namespace WebKit
         {
             return WebKit.Internal.WebInspector.GetInspectedUri(Handle).ConvertToString();
         }
-        public WebViewBase GetWebView()
+        public WebViewBase? GetWebView()
         {
             // Wrapped with ownedRef false, so the returned view wrapper does not own its
-            // reference.
-            return GObject.Internal.ObjectWrapper.WrapHandle<WebViewBase>(WebKit.Internal.WebInspector.GetWebView(Handle), false);
+            // reference. Before Show the inspector has no view: null.
+            return GObject.Internal.ObjectWrapper.WrapNullableHandle<WebViewBase>(WebKit.Internal.WebInspector.GetWebView(Handle), false);
         }
         public bool IsAttached()
         {

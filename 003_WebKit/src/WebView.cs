@@ -151,13 +151,23 @@ namespace WebKit
         public static readonly GObject.ReturningSignal<WebView, WebView.QueryPermissionStateSignalArgs, bool> QueryPermissionStateSignal = new GObject.ReturningSignal<WebView, WebView.QueryPermissionStateSignalArgs, bool>("query-permission-state", "OnQueryPermissionState");
         public event GObject.ReturningSignalHandler<WebView, WebView.QueryPermissionStateSignalArgs, bool> OnQueryPermissionState
         {
-            add => QueryPermissionStateSignal.Connect(this, value);
-            remove => QueryPermissionStateSignal.Disconnect(this, value);
+            add => QueryPermissionStateSignal.Connect(this, Releasing(value));
+            remove => QueryPermissionStateSignal.Disconnect(this, Releasing(value));
         }
+
+        /// <summary>
+        /// A handler that leaves the query (returns false) drops its wrapper's reference at once,
+        /// so that WebKit answers the query ("prompt") without waiting for a garbage collection.
+        /// </summary>
+        private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<GObject.ReturningSignalHandler<WebView, WebView.QueryPermissionStateSignalArgs, bool>, GObject.ReturningSignalHandler<WebView, WebView.QueryPermissionStateSignalArgs, bool>> QueryPermissionStateHandlers = new();
+        private static GObject.ReturningSignalHandler<WebView, WebView.QueryPermissionStateSignalArgs, bool> Releasing(GObject.ReturningSignalHandler<WebView, WebView.QueryPermissionStateSignalArgs, bool> handler)
+            => QueryPermissionStateHandlers.GetValue(handler, h => (sender, args) => h(sender, args) || args.Release());
 
         public sealed class QueryPermissionStateSignalArgs : GObject.SignalArgs
         {
-            public PermissionStateQuery Query => Extract<PermissionStateQuery>(Args[1]);
+            private PermissionStateQuery? query;
+            public PermissionStateQuery Query => query ??= Extract<PermissionStateQuery>(Args[1]);
+            internal bool Release() { query?.Handle.Dispose(); return false; }
         }
 
         public static readonly GObject.ReturningSignal<WebView, WebView.ScriptDialogSignalArgs, bool> ScriptDialogSignal = new GObject.ReturningSignal<WebView, WebView.ScriptDialogSignalArgs, bool>("script-dialog", "OnScriptDialog");

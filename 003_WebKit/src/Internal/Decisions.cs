@@ -142,7 +142,7 @@ namespace WebKit.Internal {
 		public static extern NonNullableUtf8StringUnownedHandle GetLabel(OptionMenuItemHandle item);
 
 		[DllImport("WebKit", EntryPoint = "webkit_option_menu_item_get_tooltip")]
-		public static extern NonNullableUtf8StringUnownedHandle GetTooltip(OptionMenuItemHandle item);
+		public static extern NullableUtf8StringUnownedHandle GetTooltip(OptionMenuItemHandle item);
 
 		[DllImport("WebKit", EntryPoint = "webkit_option_menu_item_is_enabled")]
 		public static extern bool IsEnabled(OptionMenuItemHandle item);
