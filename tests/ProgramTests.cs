@@ -61,6 +61,10 @@ namespace Welbetor.Tests
                     return dialog != IntPtr.Zero;
                 });
                 Assert.NotEqual(IntPtr.Zero, dialog);
+                // As a user, first look at the dialog: GTK 4.8's chooser loses the Accept after a
+                // change of folder made while it still loads its first folder, just after it shows.
+                var seenAt = DateTime.UtcNow.AddMilliseconds(500);
+                Gui.Pump(() => DateTime.UtcNow > seenAt);
                 seen.Title = Marshal.PtrToStringUTF8(gtk_window_get_title(dialog))!;
                 seen.Name = Marshal.PtrToStringUTF8(gtk_file_chooser_get_current_name(dialog))!;
                 IntPtr current = gtk_file_chooser_get_current_folder(dialog);
