@@ -69,9 +69,17 @@ namespace GObject.Internal
         /// </summary>
         public static T? WrapNullableHandle<T>(IntPtr handle, bool ownsHandle) where T : class
         {
-            System.Type? standsFor = typeof(T).GetInterfaces().FirstOrDefault(i => i.FullName + "Helper" == typeof(T).FullName);
+            System.Type? standsFor = HelperOf<T>.StandsFor;
             object? wrapper = Wrap(handle, ownsHandle, standsFor ?? typeof(T));
             return wrapper is T || standsFor == null ? (T?)wrapper : System.Runtime.CompilerServices.Unsafe.As<T>(wrapper);
+        }
+
+        /// <summary>
+        /// The interface that T stands for if T is its helper class, looked up once for each T.
+        /// </summary>
+        private static class HelperOf<T>
+        {
+            public static readonly System.Type? StandsFor = typeof(T).GetInterfaces().FirstOrDefault(i => i.FullName + "Helper" == typeof(T).FullName);
         }
 
         /// <summary>
