@@ -29,6 +29,12 @@ namespace Welbetor.Tests
         [DllImport("libgobject-2.0.so.0")]
         private static extern void g_type_class_unref(IntPtr gClass);
 
+        [DllImport("libgtk-4.so.1")]
+        private static extern IntPtr gdk_content_formats_parse(string text);
+
+        [DllImport("libgtk-4.so.1")]
+        private static extern IntPtr gdk_content_formats_ref(IntPtr formats);
+
         private static uint ClassSize(nuint type)
         {
             g_type_query(type, out var query);
@@ -126,6 +132,25 @@ namespace Welbetor.Tests
                 {
                     g_type_class_unref(klass);
                 }
+                return Task.CompletedTask;
+            });
+        }
+
+        /// <summary>
+        /// The asynchronous drop target lends its formats: releasing what GetFormats gave leaves
+        /// the target's reference alone.
+        /// </summary>
+        [Fact]
+        public void DropTargetAsyncLendsItsFormats()
+        {
+            Gui.InProgram(() =>
+            {
+                IntPtr formats = gdk_content_formats_ref(gdk_content_formats_parse("text/plain"));
+                IntPtr target = Gtk.Internal.DropTargetAsync.New(new Gdk.Internal.ContentFormatsUnownedHandle(formats), Gdk.DragAction.Copy);
+                Gtk.Internal.DropTargetAsync.GetFormats(target).Dispose();
+                // GdkContentFormats starts with its reference count: the target's and this test's.
+                Assert.Equal(2, Marshal.ReadInt32(formats));
+                GObject.Internal.Object.Unref(target);
                 return Task.CompletedTask;
             });
         }

@@ -11,24 +11,6 @@ namespace Gdk.Internal
         public override bool IsInvalid => handle == IntPtr.Zero;
     }
 
-    /// <summary>
-    /// A reference of its own, dropped on release.
-    /// </summary>
-    public class ContentFormatsOwnedHandle : ContentFormatsHandle
-    {
-        public ContentFormatsOwnedHandle() : base(true) { }
-
-        public ContentFormatsOwnedHandle(IntPtr ptr) : base(true) { SetHandle(ptr); }
-
-        protected override bool ReleaseHandle()
-        {
-            gdk_content_formats_unref(handle);
-            return true;
-        }
-
-        [DllImport("Gdk")] private static extern void gdk_content_formats_unref(IntPtr formats);
-    }
-
     public class ContentFormatsUnownedHandle : ContentFormatsHandle
     {
         public ContentFormatsUnownedHandle() : base(false) { }

@@ -16,7 +16,7 @@ namespace Gtk.Internal {
 		public static unsafe extern Gdk.DragAction GetActions(nint self);
 
 		[DllImport("Gtk", EntryPoint = "gtk_drop_target_async_get_formats")]
-		public static unsafe extern Gdk.Internal.ContentFormatsOwnedHandle GetFormats(nint self);
+		public static unsafe extern Gdk.Internal.ContentFormatsUnownedHandle GetFormats(nint self);
 
 		[DllImport("Gtk", EntryPoint = "gtk_drop_target_async_reject_drop")]
 		public static unsafe extern void RejectDrop(nint self, nint drop);
