@@ -108,13 +108,13 @@ namespace Welbetor.Tests
         }
 
         /// <summary>
-        /// Stand-in browsers that write their name and the address they got.
+        /// Stand-in browsers that write their name and the arguments they got.
         /// </summary>
         private static void Browsers(Sandbox sandbox, params string[] names)
         {
             foreach (string name in names)
             {
-                sandbox.Command(name, $"echo \"{name} $1\" > '{sandbox.Root}/opened'");
+                sandbox.Command(name, $"echo \"{name} $*\" > '{sandbox.Root}/opened'");
             }
         }
 
@@ -131,7 +131,7 @@ namespace Welbetor.Tests
                 $"[Desktop Entry]\nName=My\nExec={sandbox.Bin}/mybrowser --new-window %U\nExec=firefox\n");
 
             await new OpenInBrowser().Open(new Uri("https://example.org/a?b=1"));
-            Assert.Equal("mybrowser https://example.org/a?b=1", WaitForFile(Path.Combine(sandbox.Root, "opened")));
+            Assert.Equal("mybrowser --new-window https://example.org/a?b=1", WaitForFile(Path.Combine(sandbox.Root, "opened")));
         }
 
         [Fact]

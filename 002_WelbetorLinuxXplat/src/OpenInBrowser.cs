@@ -134,10 +134,10 @@ namespace Welbetor.Linux.Xplat
                     {
                         if (line.StartsWith("Exec="))
                         {
-                            // Only the first Exec= line is read, and only its first
-                            // space-separated token is kept, e.g. "Exec=/usr/bin/brave
-                            // --new-window %U" gives "/usr/bin/brave".
-                            string exec = line.Substring(5).Trim().Split(' ')[0];
+                            // Only the first Exec= line is read, and the whole command is
+                            // kept, e.g. "Exec=/usr/bin/brave --new-window %U" gives
+                            // "/usr/bin/brave --new-window %U".
+                            string exec = line.Substring(5).Trim();
                             return string.IsNullOrEmpty(exec) ? null : exec;
                         }
                     }
@@ -154,7 +154,26 @@ namespace Welbetor.Linux.Xplat
             {
                 // This returns false only when starting throws, e.g. when the command is not
                 // found.
-                Process.Start(browser, url);
+                string[] parts = browser.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+                var psi = new ProcessStartInfo(parts[0]);
+                bool urlAdded = false;
+                for (int i = 1; i < parts.Length; i++)
+                {
+                    if (!parts[i].StartsWith("%"))
+                    {
+                        psi.ArgumentList.Add(parts[i]);
+                    }
+                    else if (!urlAdded && (parts[i] == "%u" || parts[i] == "%U" || parts[i] == "%f" || parts[i] == "%F"))
+                    {
+                        psi.ArgumentList.Add(url);
+                        urlAdded = true;
+                    }
+                }
+                if (!urlAdded)
+                {
+                    psi.ArgumentList.Add(url);
+                }
+                Process.Start(psi);
                 return true;
             }
             catch
