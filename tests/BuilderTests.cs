@@ -7,7 +7,7 @@ using Xunit;
 namespace Welbetor.Tests
 {
     /// <summary>
-    /// G18: Gtk.Builder builds objects from UI XML, with a Gtk.BuilderCScope for the callbacks
+    /// Gtk.Builder builds objects from UI XML, with a Gtk.BuilderCScope for the callbacks
     /// that the XML names.
     /// </summary>
     public class BuilderTests

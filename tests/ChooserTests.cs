@@ -8,7 +8,7 @@ using Xunit;
 namespace Welbetor.Tests
 {
     /// <summary>
-    /// G19 to G21: the application, colour and font choosers, used inside the running program.
+    /// The application, colour and font choosers, used inside the running program.
     /// </summary>
     public class ChooserTests
     {

@@ -7,7 +7,7 @@ using Xunit;
 namespace Welbetor.Tests
 {
     /// <summary>
-    /// G10 to G12: DrawingArea, GLArea and Snapshot, run in the program on GTK 4.8.
+    /// DrawingArea, GLArea and Snapshot, run in the program on GTK 4.8.
     /// </summary>
     public class DrawingTests
     {

@@ -6,7 +6,7 @@ using Xunit;
 namespace Welbetor.Tests
 {
     /// <summary>
-    /// The rest of 001_Gtk/src/Internal (JOBS G27): the files build and bind to the host's GTK 4.8.
+    /// The rest of 001_Gtk/src/Internal: the files build and bind to the host's GTK 4.8.
     /// GraphicsOffload (GTK 4.14) and PopoverBin (GTK 4.22) are not in GTK 4.8 and are not called.
     /// </summary>
     public class InternalBindingsTests

@@ -9,7 +9,7 @@ using Xunit;
 namespace Welbetor.Tests
 {
     /// <summary>
-    /// G13 to G15: list views over selection models, sorters and filters, drop-downs.
+    /// List views over selection models, sorters and filters, drop-downs.
     /// </summary>
     public class ListTests
     {

@@ -10,7 +10,7 @@ using Xunit;
 namespace Welbetor.Tests
 {
     /// <summary>
-    /// G22 and G23: page setups, the page setup dialog, GTK's printers and a print job to the
+    /// Page setups, the page setup dialog, GTK's printers and a print job to the
     /// "Print to File" printer.
     /// </summary>
     public class PrintingTests

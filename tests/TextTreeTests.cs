@@ -8,7 +8,7 @@ using Xunit;
 namespace Welbetor.Tests
 {
     /// <summary>
-    /// G16 (TreeStore, TreeViewColumn, CellView) and G17 (TextBuffer, TextTagTable), run inside
+    /// TreeStore, TreeViewColumn, CellView, TextBuffer and TextTagTable, run inside
     /// the program as a library user would call them.
     /// </summary>
     public class TextTreeTests

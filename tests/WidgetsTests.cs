@@ -6,8 +6,8 @@ using Xunit;
 namespace Welbetor.Tests
 {
     /// <summary>
-    /// The 001 bindings of boxes, buttons, labels, scales, scrolling, popovers and window parts
-    /// (JOBS G1 to G9), used as a library user uses them inside the running program.
+    /// The Gtk bindings of boxes, buttons, labels, scales, scrolling, popovers and window parts,
+    /// used as a library user uses them inside the running program.
     /// </summary>
     public class WidgetsTests
     {
