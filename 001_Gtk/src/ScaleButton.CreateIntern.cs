@@ -8,7 +8,7 @@ namespace Gtk {
 	/// its own adjustment.
 	/// </summary>
 	public partial class ScaleButton : Gtk.Widget, Gtk.Accessible, GObject.NativeObject, GObject.GTypeProvider, IDisposable, Gtk.AccessibleRange, Gtk.Buildable, Gtk.ConstraintTarget, Gtk.Orientable, GObject.InstanceFactory {
-		// The members that Scale.cs also declares are kept there, once; this file adds the
+		// The members that ScaleButton.cs also declares are kept there, once; this file adds the
 		// older style's wrapper constructor.
 		static ScaleButton CreateIntern(nint handle, bool ownsHandle) => new Gtk.ScaleButton(new Gtk.Internal.ScaleButtonHandle(handle, ownsHandle));
 
