@@ -16,11 +16,11 @@ namespace WebKit {
 
 		/// <summary>
 		/// contentType may be null and goes over as a null string. streamLength is passed
-		/// unchanged. The stream is cast to GObject.Object to reach its handle.
+		/// unchanged.
 		/// </summary>
 		public void Finish(Gio.InputStream stream, long streamLength, string contentType) {
 			using var contentType_native = GLib.Internal.NullableUtf8StringOwnedHandle.Create (contentType);
-			WebKit.Internal.URISchemeRequest.Finish(Handle, ((GObject.Object) stream).Handle, streamLength, contentType_native);
+			WebKit.Internal.URISchemeRequest.Finish(Handle, stream.Handle, streamLength, contentType_native);
 		}
 
 		[VersionAttribute("2.2")]
@@ -42,7 +42,7 @@ namespace WebKit {
 
 		[VersionAttribute("2.36")]
 		public Soup.MessageHeaders GetHttpHeaders() {
-			return new Soup.MessageHeaders(((Soup.Internal.MessageHeadersHandle)WebKit.Internal.URISchemeRequest.GetHttpHeaders(Handle)).OwnedCopy());
+			return new Soup.MessageHeaders(WebKit.Internal.URISchemeRequest.GetHttpHeaders(Handle).OwnedCopy());
 		}
 
 		[VersionAttribute("2.36")]

@@ -11,7 +11,7 @@ namespace WebKit {
 		public static WebKit.URISchemeResponse New(Gio.InputStream inputStream, long streamLength) {
 			// streamLength is passed through unchanged. The wrapper owns the new response
 			// reference.
-			return new WebKit.URISchemeResponse(WebKit.Internal.URISchemeResponse.New(((GObject.Object) inputStream).Handle, streamLength), true);
+			return new WebKit.URISchemeResponse(WebKit.Internal.URISchemeResponse.New(inputStream.Handle, streamLength), true);
 		}
 
 		protected internal URISchemeResponse (nint ptr, bool ownedRef) : base (ptr, ownedRef) { }
@@ -32,7 +32,7 @@ namespace WebKit {
 		public void SetHttpHeaders(Soup.MessageHeaders headers) {
 			 // The headers go over as an UnownedCopy of the wrapper's handle; the caller keeps its
 			 // MessageHeaders object.
-			 WebKit.Internal.URISchemeResponse.SetHttpHeaders(Handle, ((Soup.Internal.MessageHeadersHandle)headers.Handle).UnownedCopy());
+			 WebKit.Internal.URISchemeResponse.SetHttpHeaders(Handle, headers.Handle.UnownedCopy());
 		}
 
 		[VersionAttribute("2.36")]

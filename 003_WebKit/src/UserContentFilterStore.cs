@@ -67,7 +67,7 @@ namespace WebKit {
 		[VersionAttribute("2.24")]
 		public string[] FetchIdentifiersFinish(Gio.AsyncResult result) {
 			// A null array throws. Any other array, even an empty one, is returned as it is.
-			return ((GLib.Internal.Utf8StringArrayNullTerminatedHandle)WebKit.Internal.UserContentFilterStore.FetchIdentifiersFinish(Handle, ((GLib.IHandle) result).Handle)).ConvertToStringArray () ?? throw new System.Exception ("Unexpected null value");
+			return ((GLib.Internal.Utf8StringArrayNullTerminatedHandle)WebKit.Internal.UserContentFilterStore.FetchIdentifiersFinish(Handle, result.Handle)).ConvertToStringArray () ?? throw new System.Exception ("Unexpected null value");
 		}
 
 		[VersionAttribute("2.24")]
@@ -79,10 +79,10 @@ namespace WebKit {
 		public WebKit.UserContentFilter LoadFinish(Gio.AsyncResult result) {
 			// The error out-handle is checked before the result is used.
 			GLib.Internal.ErrorOwnedHandle outError;
-			var result_ = WebKit.Internal.UserContentFilterStore.LoadFinish(Handle, ((GLib.IHandle) result).Handle, out outError);
+			var result_ = WebKit.Internal.UserContentFilterStore.LoadFinish(Handle, result.Handle, out outError);
 			// A valid error handle means the native call failed. The result is then ignored, and
 			// GException is thrown around the error.
-			if (!((System.Runtime.InteropServices.SafeHandle)outError).IsInvalid) {
+			if (!outError.IsInvalid) {
 				var err = new GLib.GException (outError);
 				throw err;
 			}
@@ -95,8 +95,8 @@ namespace WebKit {
 			GLib.Internal.ErrorOwnedHandle outError;
 			// Failure surfaces as a GException, never as a false return; the bool comes back only
 			// when no error was set.
-			var result_ = WebKit.Internal.UserContentFilterStore.RemoveFinish(Handle, ((GLib.IHandle) result).Handle, out outError);
-			if (!((System.Runtime.InteropServices.SafeHandle)outError).IsInvalid) {
+			var result_ = WebKit.Internal.UserContentFilterStore.RemoveFinish(Handle, result.Handle, out outError);
+			if (!outError.IsInvalid) {
 				var err = new GLib.GException (outError);
 				throw err;
 			}
@@ -108,8 +108,8 @@ namespace WebKit {
 			GLib.Internal.ErrorOwnedHandle outError;
 			// Same error pattern as LoadFinish: the error is checked first, and the filter is
 			// wrapped only on success.
-			var result_ = WebKit.Internal.UserContentFilterStore.SaveFinish(Handle, ((GLib.IHandle) result).Handle, out outError);
-			if (!((System.Runtime.InteropServices.SafeHandle)outError).IsInvalid) {
+			var result_ = WebKit.Internal.UserContentFilterStore.SaveFinish(Handle, result.Handle, out outError);
+			if (!outError.IsInvalid) {
 				var err = new GLib.GException (outError);
 				throw err;
 			}
@@ -119,8 +119,8 @@ namespace WebKit {
 		[VersionAttribute("2.24")]
 		public WebKit.UserContentFilter SaveFromFileFinish(Gio.AsyncResult result) {
 			GLib.Internal.ErrorOwnedHandle outError;
-			var result_ = WebKit.Internal.UserContentFilterStore.SaveFromFileFinish(Handle, ((GLib.IHandle) result).Handle, out outError);
-			if (!((System.Runtime.InteropServices.SafeHandle)outError).IsInvalid) {
+			var result_ = WebKit.Internal.UserContentFilterStore.SaveFromFileFinish(Handle, result.Handle, out outError);
+			if (!outError.IsInvalid) {
 				var err = new GLib.GException (outError);
 				throw err;
 			}
