@@ -83,8 +83,7 @@ namespace WebKit {
 			// A valid error handle means the native call failed. The result is then ignored, and
 			// GException is thrown around the error.
 			if (!outError.IsInvalid) {
-				var err = new GLib.GException (outError);
-				throw err;
+				throw new GLib.GException (outError);
 			}
 			// The wrapper adopts the filter handle returned by the native call.
 			return new WebKit.UserContentFilter(result_);
@@ -97,8 +96,7 @@ namespace WebKit {
 			// when no error was set.
 			var result_ = WebKit.Internal.UserContentFilterStore.RemoveFinish(Handle, result.Handle, out outError);
 			if (!outError.IsInvalid) {
-				var err = new GLib.GException (outError);
-				throw err;
+				throw new GLib.GException (outError);
 			}
 			return result_;
 		}
@@ -110,8 +108,7 @@ namespace WebKit {
 			// wrapped only on success.
 			var result_ = WebKit.Internal.UserContentFilterStore.SaveFinish(Handle, result.Handle, out outError);
 			if (!outError.IsInvalid) {
-				var err = new GLib.GException (outError);
-				throw err;
+				throw new GLib.GException (outError);
 			}
 			return new WebKit.UserContentFilter(result_);
 		}
@@ -121,8 +118,7 @@ namespace WebKit {
 			GLib.Internal.ErrorOwnedHandle outError;
 			var result_ = WebKit.Internal.UserContentFilterStore.SaveFromFileFinish(Handle, result.Handle, out outError);
 			if (!outError.IsInvalid) {
-				var err = new GLib.GException (outError);
-				throw err;
+				throw new GLib.GException (outError);
 			}
 			return new WebKit.UserContentFilter(result_);
 		}
