@@ -40,7 +40,7 @@ namespace WebKit {
 		{
 			var raw_ret = Internal.NetworkSession.GetDefault ();
 			// The default session is wrapped with ownedRef false, so the native reference is not
-			// taken over. The result may be null.
+			// taken over. WrapHandle throws on a null pointer, so the result is never null.
 			var ret = GObject.Internal.ObjectWrapper.WrapHandle<NetworkSession> (raw_ret, false);
 
 			return ret;
@@ -66,8 +66,8 @@ namespace WebKit {
 		{
 			using var uri_native = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create (uri);
 
-			// The download is wrapped as owned. The ! only silences the nullable warning, and no
-			// null check is made.
+			// The download is wrapped as owned. WrapHandle already throws on a null pointer, so
+			// the ! changes nothing.
 			var result = GObject.Internal.ObjectWrapper.WrapHandle<Download> (Internal.NetworkSession.DownloadUri (Handle, uri_native), true)!;
 
 			return result;

@@ -3,7 +3,7 @@ namespace WebKit
     using System;
     using System.Runtime.Versioning;
 
-    // Classes that the type registration names and whose members nothing calls yet: each wraps
+    // Classes that the type registration names, with few or no members of their own: each wraps
     // its native instances.
 
     [UnsupportedOSPlatform("OSX")]

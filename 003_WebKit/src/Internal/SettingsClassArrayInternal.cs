@@ -61,8 +61,9 @@ namespace WebKit.Internal {
 
 		/// <summary>
 		/// Packs by-value copies of every element contiguously on the global heap, which
-		/// ReleaseHandle frees with FreeHGlobal. For example, 3 elements of 40 bytes take 120
-		/// bytes. The source elements keep their own memory.
+		/// ReleaseHandle frees with FreeHGlobal. For example, 3 elements of 136 bytes (a
+		/// GObjectClass on a 64-bit system) take 408 bytes. The source elements keep their own
+		/// memory.
 		/// </summary>
 		public static SettingsClassArrayOwnedHandle Create(WebKit.SettingsClass[] data)
 		{
