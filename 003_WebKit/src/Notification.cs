@@ -26,7 +26,7 @@ namespace WebKit {
 		{
 			// Title and body are read as non-nullable strings, so a null native value is not
 			// handled here. Only the tag is read as nullable.
-			var result = ((GLib.Internal.NonNullableUtf8StringHandle) Internal.Notification.GetBody (Handle)).ConvertToString ();
+			var result = Internal.Notification.GetBody (Handle).ConvertToString ();
 
 			return result;
 		}
@@ -42,14 +42,14 @@ namespace WebKit {
 		{
 			// The tag may be absent, in which case this returns null.
 			var raw_ret = Internal.Notification.GetTag (Handle);
-			string? ret = ((GLib.Internal.NullableUtf8StringHandle) raw_ret).ConvertToString ();
+			string? ret = raw_ret.ConvertToString ();
 
 			return ret;
 		}
 		[Version ("2.8")]
 		public string GetTitle ()
 		{
-			var result = ((GLib.Internal.NonNullableUtf8StringHandle) Internal.Notification.GetTitle (Handle)).ConvertToString ();
+			var result = Internal.Notification.GetTitle (Handle).ConvertToString ();
 
 			return result;
 		}

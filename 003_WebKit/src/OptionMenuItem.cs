@@ -44,14 +44,14 @@ namespace WebKit {
 		{
 			// The label is read as a non-nullable string; the tooltip is null for an item without
 			// one.
-			var result = ((GLib.Internal.NonNullableUtf8StringHandle) Internal.OptionMenuItem.GetLabel (Handle)).ConvertToString ();
+			var result = Internal.OptionMenuItem.GetLabel (Handle).ConvertToString ();
 
 			return result;
 		}
 		[Version ("2.18")]
 		public string? GetTooltip ()
 		{
-			var result = ((GLib.Internal.NullableUtf8StringHandle) Internal.OptionMenuItem.GetTooltip (Handle)).ConvertToString ();
+			var result = Internal.OptionMenuItem.GetTooltip (Handle).ConvertToString ();
 
 			return result;
 		}

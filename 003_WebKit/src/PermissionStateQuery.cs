@@ -34,7 +34,7 @@ namespace WebKit {
 		public string GetName ()
 		{
 			// The name is read as a non-nullable string, so a null native value is not handled.
-			var result = ((GLib.Internal.NonNullableUtf8StringHandle) Internal.PermissionStateQuery.GetName (Handle)).ConvertToString ();
+			var result = Internal.PermissionStateQuery.GetName (Handle).ConvertToString ();
 
 			return result;
 		}

@@ -32,11 +32,11 @@ namespace WebKit {
 
 		[VersionAttribute("2.12")]
 		public string GetHttpMethod() {
-			return ((GLib.Internal.NonNullableUtf8StringHandle)WebKit.Internal.URIRequest.GetHttpMethod(Handle)).ConvertToString();
+			return WebKit.Internal.URIRequest.GetHttpMethod(Handle).ConvertToString();
 		}
 
 		public string GetUri() {
-			return ((GLib.Internal.NonNullableUtf8StringHandle)WebKit.Internal.URIRequest.GetUri(Handle)).ConvertToString();
+			return WebKit.Internal.URIRequest.GetUri(Handle).ConvertToString();
 		}
 
 		public void SetUri(string uri) {

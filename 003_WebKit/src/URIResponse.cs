@@ -41,7 +41,7 @@ namespace WebKit {
 		}
 
 		public string GetMimeType() {
-			return ((GLib.Internal.NonNullableUtf8StringHandle)WebKit.Internal.URIResponse.GetMimeType(Handle)).ConvertToString();
+			return WebKit.Internal.URIResponse.GetMimeType(Handle).ConvertToString();
 		}
 
 		public uint GetStatusCode() {
@@ -49,11 +49,11 @@ namespace WebKit {
 		}
 
 		public string GetSuggestedFilename() {
-			return ((GLib.Internal.NonNullableUtf8StringHandle)WebKit.Internal.URIResponse.GetSuggestedFilename(Handle)).ConvertToString();
+			return WebKit.Internal.URIResponse.GetSuggestedFilename(Handle).ConvertToString();
 		}
 
 		public string GetUri() {
-			return ((GLib.Internal.NonNullableUtf8StringHandle)WebKit.Internal.URIResponse.GetUri(Handle)).ConvertToString();
+			return WebKit.Internal.URIResponse.GetUri(Handle).ConvertToString();
 		}
 
 		public static readonly GObject.Property<Soup.MessageHeaders, WebKit.URIResponse> HttpHeadersPropertyDefinition = new GObject.Property<Soup.MessageHeaders, WebKit.URIResponse> ("http-headers", "HttpHeaders");

@@ -47,19 +47,19 @@ namespace WebKit {
 
 		[VersionAttribute("2.36")]
 		public string GetHttpMethod() {
-			return ((GLib.Internal.NonNullableUtf8StringHandle)WebKit.Internal.URISchemeRequest.GetHttpMethod(Handle)).ConvertToString();
+			return WebKit.Internal.URISchemeRequest.GetHttpMethod(Handle).ConvertToString();
 		}
 
 		public string GetPath() {
-			return ((GLib.Internal.NonNullableUtf8StringHandle)WebKit.Internal.URISchemeRequest.GetPath(Handle)).ConvertToString();
+			return WebKit.Internal.URISchemeRequest.GetPath(Handle).ConvertToString();
 		}
 
 		public string GetScheme() {
-			return ((GLib.Internal.NonNullableUtf8StringHandle)WebKit.Internal.URISchemeRequest.GetScheme(Handle)).ConvertToString();
+			return WebKit.Internal.URISchemeRequest.GetScheme(Handle).ConvertToString();
 		}
 
 		public string GetUri() {
-			return ((GLib.Internal.NonNullableUtf8StringHandle)WebKit.Internal.URISchemeRequest.GetUri(Handle)).ConvertToString();
+			return WebKit.Internal.URISchemeRequest.GetUri(Handle).ConvertToString();
 		}
 
 		public WebKit.WebView GetWebView() {

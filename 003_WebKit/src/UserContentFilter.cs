@@ -26,7 +26,7 @@ namespace WebKit {
 
 		[VersionAttribute("2.24")]
 		public string GetIdentifier() {
-			return ((GLib.Internal.NonNullableUtf8StringHandle)WebKit.Internal.UserContentFilter.GetIdentifier(Handle)).ConvertToString();
+			return WebKit.Internal.UserContentFilter.GetIdentifier(Handle).ConvertToString();
 		}
 
 		[VersionAttribute("2.24")]

@@ -67,12 +67,12 @@ namespace WebKit {
 		[VersionAttribute("2.24")]
 		public string[] FetchIdentifiersFinish(Gio.AsyncResult result) {
 			// A null array throws. Any other array, even an empty one, is returned as it is.
-			return ((GLib.Internal.Utf8StringArrayNullTerminatedHandle)WebKit.Internal.UserContentFilterStore.FetchIdentifiersFinish(Handle, result.Handle)).ConvertToStringArray () ?? throw new System.Exception ("Unexpected null value");
+			return WebKit.Internal.UserContentFilterStore.FetchIdentifiersFinish(Handle, result.Handle).ConvertToStringArray () ?? throw new System.Exception ("Unexpected null value");
 		}
 
 		[VersionAttribute("2.24")]
 		public string GetPath() {
-			return ((GLib.Internal.NonNullableUtf8StringHandle)WebKit.Internal.UserContentFilterStore.GetPath(Handle)).ConvertToString();
+			return WebKit.Internal.UserContentFilterStore.GetPath(Handle).ConvertToString();
 		}
 
 		[VersionAttribute("2.24")]
