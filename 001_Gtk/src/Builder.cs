@@ -130,7 +130,7 @@ public class Builder : GObject.Object, GObject.GTypeProvider, GObject.InstanceFa
 		};
 	}
 
-	public static new GObject.Type GetGType() => (GObject.Type) Gtk.Internal.Builder.GetGType();
+	public static new GObject.Type GetGType() => Gtk.Internal.Builder.GetGType();
 
 	/// <summary>
 	/// This factory wraps pointers the runtime meets elsewhere. It drops no reference, unlike
@@ -363,7 +363,7 @@ public class Builder : GObject.Object, GObject.GTypeProvider, GObject.InstanceFa
 	{
 		using var typeNameOwnedHandle = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(typeName);
 		var retVal = Gtk.Internal.Builder.GetTypeFromName(Handle.DangerousGetHandle(), typeNameOwnedHandle);
-		return (GObject.Type) retVal;
+		return retVal;
 	}
 
 	/// <summary>

@@ -87,7 +87,7 @@ public class BuilderCScope : GObject.Object, Gtk.BuilderScope, GObject.NativeObj
 		};
 	}
 
-	public static new GObject.Type GetGType() => (GObject.Type) Gtk.Internal.BuilderCScope.GetGType();
+	public static new GObject.Type GetGType() => Gtk.Internal.BuilderCScope.GetGType();
 
 	/// <summary>
 	/// Wraps pointers met elsewhere. It drops no reference and ignores the ownership flag.

@@ -107,7 +107,7 @@ public class BuilderListItemFactory : Gtk.ListItemFactory, GObject.GTypeProvider
 		};
 	}
 
-	public static new GObject.Type GetGType() => (GObject.Type) Gtk.Internal.BuilderListItemFactory.GetGType();
+	public static new GObject.Type GetGType() => Gtk.Internal.BuilderListItemFactory.GetGType();
 
 	/// <summary>
 	/// Wraps pointers met elsewhere. No reference is dropped and the ownership flag is ignored.

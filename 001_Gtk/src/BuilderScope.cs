@@ -11,5 +11,5 @@ public interface BuilderScope : GObject.NativeObject, GObject.GTypeProvider, Sys
 	/// <summary>
 	/// Reports the native interface type, so implementers share one type id.
 	/// </summary>
-	static GObject.Type GObject.GTypeProvider.GetGType() => (GObject.Type) Gtk.Internal.BuilderScope.GetGType();
+	static GObject.Type GObject.GTypeProvider.GetGType() => Gtk.Internal.BuilderScope.GetGType();
 }

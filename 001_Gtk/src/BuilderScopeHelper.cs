@@ -35,6 +35,6 @@ public sealed class BuilderScopeHelper : GObject.Object, Gtk.BuilderScope, GObje
 	/// Returns the interface's type, not a class type, since the helper stands for any
 	/// implementation.
 	/// </summary>
-	public static new GObject.Type GetGType() => (GObject.Type) Gtk.Internal.BuilderScope.GetGType();
+	public static new GObject.Type GetGType() => Gtk.Internal.BuilderScope.GetGType();
 
 }

@@ -107,7 +107,7 @@ namespace Gtk
         }
         public static new GObject.Type GetGType()
         {
-            return (GObject.Type)Gtk.Internal.Button.GetGType();
+            return Gtk.Internal.Button.GetGType();
         }
         /// <summary>
         /// Unlike CreateInstance, this sinks and drops nothing. The toggle reference is added on

@@ -133,7 +133,7 @@ namespace Gtk
 		}
 		
 		/// <summary>Retrieves the GType of this class.</summary> 
-		public static new GObject.Type GetGType() => (GObject.Type) Gtk.Internal.CellView.GetGType();
+		public static new GObject.Type GetGType() => Gtk.Internal.CellView.GetGType();
 
 		/// <summary>
 		/// Only registers the toggle reference. Unlike CreateInstance, it neither sinks nor

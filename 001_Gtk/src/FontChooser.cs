@@ -13,7 +13,7 @@ namespace Gtk
 	/// </summary>
 	public interface FontChooser : GObject.NativeObject, GObject.GTypeProvider
 	{
-		static GObject.Type GObject.GTypeProvider.GetGType() => (GObject.Type) Gtk.Internal.FontChooser.GetGType();
+		static GObject.Type GObject.GTypeProvider.GetGType() => Gtk.Internal.FontChooser.GetGType();
 
 		/// <summary>
 		/// Property definitions name the native property ("font") and its managed member ("Font");

@@ -32,7 +32,7 @@ namespace Gtk
 		{
 		}
 
-		public static new GObject.Type GetGType() => (GObject.Type) Gtk.Internal.FontChooserDialog.GetGType();
+		public static new GObject.Type GetGType() => Gtk.Internal.FontChooserDialog.GetGType();
 
 		/// <summary>
 		/// Lets the binding layer wrap a native pointer of this type without knowing the concrete

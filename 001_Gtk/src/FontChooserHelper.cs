@@ -24,7 +24,7 @@ namespace Gtk
 		/// <summary>
 		/// Reports the interface type, not a concrete class type.
 		/// </summary>
-		public new static GObject.Type GetGType() => (GObject.Type) Gtk.Internal.FontChooser.GetGType();
+		public new static GObject.Type GetGType() => Gtk.Internal.FontChooser.GetGType();
 		
 		public System.String GetFont(){
 			var __result = (Gtk.Internal.FontChooser.GetFont(Handle.DangerousGetHandle ()));
