@@ -45,7 +45,7 @@ public class Builder : GObject.Object, GObject.GTypeProvider, GObject.InstanceFa
 	{
 		// With ownsHandle false the wrapper adds its own reference, so the caller keeps and must
 		// still release the one it holds. With true the wrapper takes over the caller's reference.
-		return (Builder)GObject.Internal.InstanceWrapper.WrapHandle<Builder>(ptr, ownsHandle);
+		return GObject.Internal.InstanceWrapper.WrapHandle<Builder>(ptr, ownsHandle);
 	}
 
 	public static Builder New()

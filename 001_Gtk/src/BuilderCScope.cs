@@ -43,7 +43,7 @@ public class BuilderCScope : GObject.Object, Gtk.BuilderScope, GObject.NativeObj
 	{
 		// ownsHandle false makes the wrapper add its own reference, and true takes over the
 		// caller's.
-		return (BuilderCScope)GObject.Internal.InstanceWrapper.WrapHandle<BuilderCScope>(ptr, ownsHandle);
+		return GObject.Internal.InstanceWrapper.WrapHandle<BuilderCScope>(ptr, ownsHandle);
 	}
 
 	/// <summary>

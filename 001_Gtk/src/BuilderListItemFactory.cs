@@ -42,7 +42,7 @@ public class BuilderListItemFactory : Gtk.ListItemFactory, GObject.GTypeProvider
 	{
 		// With ownsHandle false the wrapper adds its own reference. With true it takes over the
 		// caller's.
-		return (BuilderListItemFactory)GObject.Internal.InstanceWrapper.WrapHandle<BuilderListItemFactory>(ptr, ownsHandle);
+		return GObject.Internal.InstanceWrapper.WrapHandle<BuilderListItemFactory>(ptr, ownsHandle);
 	}
 
 	/// <summary>

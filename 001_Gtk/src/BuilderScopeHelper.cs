@@ -20,7 +20,7 @@ public sealed class BuilderScopeHelper : GObject.Object, Gtk.BuilderScope, GObje
 	public static new BuilderScopeHelper NewFromPointer(nint ptr, bool ownsHandle)
 	{
 		// ownsHandle false makes the wrapper add its own reference. true takes over the caller's.
-		return (BuilderScopeHelper)GObject.Internal.InstanceWrapper.WrapHandle<BuilderScopeHelper>(ptr, ownsHandle);
+		return GObject.Internal.InstanceWrapper.WrapHandle<BuilderScopeHelper>(ptr, ownsHandle);
 	}
 
 	static object GObject.InstanceFactory.Create(nint ptr, bool ownsHandle)

@@ -302,7 +302,7 @@ namespace Gtk
 		{
 			// The false flag means the returned reference is borrowed, not taken over. Null comes
 			// back as null.
-			var result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.CellArea>(Gtk.Internal.CellLayout.GetArea(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle()), false) as Gtk.CellArea;
+			var result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.CellArea>(Gtk.Internal.CellLayout.GetArea(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle()), false);
 			return result;
 		}
 		/// <summary>Packs the `cell` into the end of `cell_layout`.</summary>

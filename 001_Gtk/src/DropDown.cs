@@ -128,7 +128,7 @@ namespace Gtk
         /// </summary>
         public static DropDown NewFromPointer(IntPtr ptr, bool ownsHandle)
         {
-            return (DropDown)GObject.Internal.InstanceWrapper.WrapHandle<DropDown>(ptr, ownsHandle);
+            return GObject.Internal.InstanceWrapper.WrapHandle<DropDown>(ptr, ownsHandle);
         }
 
         /// <summary>
@@ -210,7 +210,7 @@ namespace Gtk
         [Version("4.10")]
         public Gtk.ATContext GetAtContext()
         {
-            return (Gtk.ATContext)GObject.Internal.InstanceWrapper.WrapHandle<Gtk.ATContext>(Gtk.Internal.Accessible.GetAtContext(Handle.DangerousGetHandle()), true);
+            return GObject.Internal.InstanceWrapper.WrapHandle<Gtk.ATContext>(Gtk.Internal.Accessible.GetAtContext(Handle.DangerousGetHandle()), true);
         }
 
         [Version("4.10")]
@@ -301,20 +301,20 @@ namespace Gtk
         public Gtk.ListItemFactory? GetFactory()
         {
             // false: the widget keeps its own reference and the wrapper takes a separate one.
-            return (Gtk.ListItemFactory?)GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.ListItemFactory>(Gtk.Internal.DropDown.GetFactory(Handle.DangerousGetHandle()), false);
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.ListItemFactory>(Gtk.Internal.DropDown.GetFactory(Handle.DangerousGetHandle()), false);
         }
 
         [return: MarshalNullable]
         [Version("4.12")]
         public Gtk.ListItemFactory? GetHeaderFactory()
         {
-            return (Gtk.ListItemFactory?)GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.ListItemFactory>(Gtk.Internal.DropDown.GetHeaderFactory(Handle.DangerousGetHandle()), false);
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.ListItemFactory>(Gtk.Internal.DropDown.GetHeaderFactory(Handle.DangerousGetHandle()), false);
         }
 
         [return: MarshalNullable]
         public Gtk.ListItemFactory? GetListFactory()
         {
-            return (Gtk.ListItemFactory?)GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.ListItemFactory>(Gtk.Internal.DropDown.GetListFactory(Handle.DangerousGetHandle()), false);
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.ListItemFactory>(Gtk.Internal.DropDown.GetListFactory(Handle.DangerousGetHandle()), false);
         }
 
         [return: MarshalNullable]
@@ -341,7 +341,7 @@ namespace Gtk
         public GObject.Object? GetSelectedItem()
         {
             // Null when nothing is selected or no model is set.
-            return (GObject.Object?)GObject.Internal.InstanceWrapper.WrapNullableHandle<GObject.Object>(Gtk.Internal.DropDown.GetSelectedItem(Handle.DangerousGetHandle()), false);
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<GObject.Object>(Gtk.Internal.DropDown.GetSelectedItem(Handle.DangerousGetHandle()), false);
         }
 
         [Version("4.6")]
