@@ -344,7 +344,7 @@ public class Builder : GObject.Object, GObject.GTypeProvider, GObject.InstanceFa
 		var retVal = Gtk.Internal.Builder.GetScope(Handle.DangerousGetHandle());
 		// The scope's concrete class is not known here, so it is wrapped as the helper type and
 		// returned through the interface.
-		return (Gtk.BuilderScope)GObject.Internal.InstanceWrapper.WrapHandle<Gtk.BuilderScopeHelper>(retVal, false);
+		return GObject.Internal.InstanceWrapper.WrapHandle<Gtk.BuilderScopeHelper>(retVal, false);
 	}
 
 	/// <summary>

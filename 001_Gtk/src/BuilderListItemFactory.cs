@@ -147,7 +147,7 @@ public class BuilderListItemFactory : Gtk.ListItemFactory, GObject.GTypeProvider
 		var retVal = Gtk.Internal.BuilderListItemFactory.GetScope(Handle.DangerousGetHandle());
 		// A factory created from bytes may have no scope, so a null pointer comes back as null.
 		// Because the concrete class is unknown, the scope is wrapped as the helper type.
-		return (Gtk.BuilderScope?)GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.BuilderScopeHelper>(retVal, false);
+		return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.BuilderScopeHelper>(retVal, false);
 	}
 
 	/// <summary>

@@ -175,7 +175,7 @@ namespace Gtk
 			// Wrapped through AccessibleHelper because the result type is an interface. The true
 			// flag means the wrapper takes over the returned reference. A top-level object yields
 			// null.
-			var result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetAccessibleParent(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle()), true) as Gtk.Accessible;
+			var result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetAccessibleParent(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle()), true);
 			return result;
 		}
 		/// <summary>Retrieves the [enum@Gtk.AccessibleRole] for the given [iface@Gtk.Accessible].</summary>
@@ -209,7 +209,7 @@ namespace Gtk
 		{
 			// Like GetAccessibleParent, null means there is no first child. The wrapper takes over
 			// the returned reference.
-			var result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetFirstAccessibleChild(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle()), true) as Gtk.Accessible;
+			var result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetFirstAccessibleChild(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle()), true);
 			return result;
 		}
 		/// <summary>Retrieves the accessible's next sibling in the accessibility tree.</summary>
@@ -218,7 +218,7 @@ namespace Gtk
 		public Gtk.Accessible GetNextAccessibleSibling()
 		{
 			// Null means this is the last sibling. The wrapper takes over the returned reference.
-			var result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetNextAccessibleSibling(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle()), true) as Gtk.Accessible;
+			var result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetNextAccessibleSibling(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle()), true);
 			return result;
 		}
 		/// <summary>Queries a platform state, such as focus.</summary>
@@ -417,7 +417,7 @@ namespace Gtk
 		{
 			// Wrapped through TreeModelHelper because TreeModel is an interface. The false flag
 			// means the wrapper does not take over the returned reference.
-			var result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.TreeModelHelper>(Gtk.Internal.CellView.GetModel(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle()), false) as Gtk.TreeModel;
+			var result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.TreeModelHelper>(Gtk.Internal.CellView.GetModel(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle()), false);
 			return result;
 		}
 		/// <summary>Sets the row of the model that is currently displayed by the Gtk.CellView.</summary>

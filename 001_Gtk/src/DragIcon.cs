@@ -88,8 +88,8 @@ namespace Gtk
         {
             var result = Gtk.Internal.Accessible.GetAccessibleParent((((GObject.Object) this).Handle).DangerousGetHandle());
             // The parent may be any class that implements Accessible, so it is wrapped as the
-            // generic AccessibleHelper and then cast to the interface.
-            return (Gtk.Accessible?) GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(result, true);
+            // generic AccessibleHelper and returned as the interface.
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(result, true);
         }
 
         public Gtk.AccessibleRole GetAccessibleRole()
@@ -120,14 +120,14 @@ namespace Gtk
         public Gtk.Accessible? GetFirstAccessibleChild()
         {
             var result = Gtk.Internal.Accessible.GetFirstAccessibleChild((((GObject.Object) this).Handle).DangerousGetHandle());
-            return (Gtk.Accessible?) GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(result, true);
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(result, true);
         }
 
         [Version("4.10")]
         public Gtk.Accessible? GetNextAccessibleSibling()
         {
             var result = Gtk.Internal.Accessible.GetNextAccessibleSibling((((GObject.Object) this).Handle).DangerousGetHandle());
-            return (Gtk.Accessible?) GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(result, true);
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(result, true);
         }
 
         [Version("4.10")]

@@ -53,8 +53,8 @@ namespace Gtk
         public Gtk.Accessible? GetAccessibleParent()
         {
             var result = Gtk.Internal.Accessible.GetAccessibleParent((((GObject.Object) this).Handle).DangerousGetHandle());
-            // Cast to the Accessible interface from the generic helper wrapper.
-            return (Gtk.Accessible?) GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(result, true);
+            // Returned as the Accessible interface from the generic helper wrapper.
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(result, true);
         }
 
         public Gtk.AccessibleRole GetAccessibleRole()
@@ -83,14 +83,14 @@ namespace Gtk
         public Gtk.Accessible? GetFirstAccessibleChild()
         {
             var result = Gtk.Internal.Accessible.GetFirstAccessibleChild((((GObject.Object) this).Handle).DangerousGetHandle());
-            return (Gtk.Accessible?) GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(result, true);
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(result, true);
         }
 
         [Version("4.10")]
         public Gtk.Accessible? GetNextAccessibleSibling()
         {
             var result = Gtk.Internal.Accessible.GetNextAccessibleSibling((((GObject.Object) this).Handle).DangerousGetHandle());
-            return (Gtk.Accessible?) GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(result, true);
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(result, true);
         }
 
         [Version("4.10")]

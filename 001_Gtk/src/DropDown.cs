@@ -199,7 +199,7 @@ namespace Gtk
         {
             // true means the returned reference is taken over by the wrapper. The factory and
             // model getters pass false instead.
-            return (Gtk.Accessible?)GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetAccessibleParent(Handle.DangerousGetHandle()), true);
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetAccessibleParent(Handle.DangerousGetHandle()), true);
         }
 
         public Gtk.AccessibleRole GetAccessibleRole()
@@ -225,14 +225,14 @@ namespace Gtk
         [Version("4.10")]
         public Gtk.Accessible? GetFirstAccessibleChild()
         {
-            return (Gtk.Accessible?)GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetFirstAccessibleChild(Handle.DangerousGetHandle()), true);
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetFirstAccessibleChild(Handle.DangerousGetHandle()), true);
         }
 
         [return: MarshalNullable]
         [Version("4.10")]
         public Gtk.Accessible? GetNextAccessibleSibling()
         {
-            return (Gtk.Accessible?)GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetNextAccessibleSibling(Handle.DangerousGetHandle()), true);
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetNextAccessibleSibling(Handle.DangerousGetHandle()), true);
         }
 
         [Version("4.10")]
@@ -320,7 +320,7 @@ namespace Gtk
         [return: MarshalNullable]
         public Gio.ListModel? GetModel()
         {
-            return (Gio.ListModel?)GObject.Internal.InstanceWrapper.WrapNullableHandle<Gio.ListModelHelper>(Gtk.Internal.DropDown.GetModel(Handle.DangerousGetHandle()), false);
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gio.ListModelHelper>(Gtk.Internal.DropDown.GetModel(Handle.DangerousGetHandle()), false);
         }
 
         [Version("4.12")]
