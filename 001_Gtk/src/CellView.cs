@@ -164,7 +164,7 @@ namespace Gtk
 		public string GetAccessibleId()
 		{
 			// The nullable handle type covers an unset id, where the native string is NULL.
-			var result = ((GLib.Internal.NullableUtf8StringHandle)Gtk.Internal.Accessible.GetAccessibleId(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle())).ConvertToString();
+			var result = Gtk.Internal.Accessible.GetAccessibleId(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle()).ConvertToString();
 			return result;
 		}
 		/// <summary>Retrieves the accessible parent for an accessible object.</summary>
@@ -271,7 +271,7 @@ namespace Gtk
 		public string GetBuildableId()
 		{
 			// The nullable handle type covers an object built without an id.
-			var result = ((GLib.Internal.NullableUtf8StringHandle)Gtk.Internal.Buildable.GetBuildableId(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle())).ConvertToString();
+			var result = Gtk.Internal.Buildable.GetBuildableId(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle()).ConvertToString();
 			return result;
 		}
 		/// <summary>Adds an attribute mapping to self.</summary>

@@ -143,7 +143,7 @@ namespace Gtk
 			Pango.FontDescription _result;
 			// An invalid owned handle means no font is selected; null is returned instead of
 			// wrapping it.
-			if (((Pango.Internal.FontDescriptionOwnedHandle) __result).IsInvalid) {
+			if (__result.IsInvalid) {
 				_result = null;
 			} else {
 				// The description takes the owned handle, so the native copy is freed with the

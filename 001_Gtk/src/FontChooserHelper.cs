@@ -36,7 +36,7 @@ namespace Gtk
 			var __result = Gtk.Internal.FontChooser.GetFontDesc(Handle.DangerousGetHandle ());
 			Pango.FontDescription _result;
 			// No selection yields an invalid handle, mapped to null.
-			if (((Pango.Internal.FontDescriptionOwnedHandle) __result).IsInvalid) {
+			if (__result.IsInvalid) {
 				_result = null;
 			} else {
 				_result = new Pango.FontDescription (__result);
