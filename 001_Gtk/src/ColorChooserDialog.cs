@@ -397,15 +397,15 @@ namespace Gtk {
 		}
 
 		/// <summary>
-		/// Handlers are attached through the shared interface signal. The cast fixes the sender
-		/// type as Gtk.ColorChooser.
+		/// Handlers are attached through ColorActivatedSignal, whose sender type is
+		/// Gtk.ColorChooser.
 		/// </summary>
 		public new event GObject.SignalHandler<Gtk.ColorChooser, Gtk.ColorChooser.ColorActivatedSignalArgs> OnColorActivated {
 			add {
-				ColorActivatedSignal.Connect((Gtk.ColorChooser) this, value, false, null);
+				ColorActivatedSignal.Connect(this, value, false, null);
 			}
 			remove {
-				ColorActivatedSignal.Disconnect((Gtk.ColorChooser) this, value);
+				ColorActivatedSignal.Disconnect(this, value);
 			}
 		}
 

@@ -97,14 +97,14 @@ namespace Gtk {
 		}
 
 		/// <summary>
-		/// The cast fixes the sender type as Gtk.ColorChooser when handlers are connected.
+		/// Handlers receive the sender as Gtk.ColorChooser, the sender type of ColorActivatedSignal.
 		/// </summary>
 		public new event GObject.SignalHandler<Gtk.ColorChooser, Gtk.ColorChooser.ColorActivatedSignalArgs> OnColorActivated {
 			add {
-				ColorActivatedSignal.Connect((Gtk.ColorChooser) this, value, false, null);
+				ColorActivatedSignal.Connect(this, value, false, null);
 			}
 			remove {
-				ColorActivatedSignal.Disconnect((Gtk.ColorChooser) this, value);
+				ColorActivatedSignal.Disconnect(this, value);
 			}
 		}
 

@@ -294,10 +294,10 @@ namespace Gtk {
 
 		public new event GObject.SignalHandler<Gtk.ColorChooser, Gtk.ColorChooser.ColorActivatedSignalArgs> OnColorActivated {
 			add {
-				ColorActivatedSignal.Connect((Gtk.ColorChooser) this, value, false, null);
+				ColorActivatedSignal.Connect(this, value, false, null);
 			}
 			remove {
-				ColorActivatedSignal.Disconnect((Gtk.ColorChooser) this, value);
+				ColorActivatedSignal.Disconnect(this, value);
 			}
 		}
 

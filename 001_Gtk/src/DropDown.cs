@@ -418,7 +418,7 @@ namespace Gtk
             }
             set
             {
-                Accessible.AccessibleRolePropertyDefinition.Set((Gtk.Accessible)this, value);
+                Accessible.AccessibleRolePropertyDefinition.Set(this, value);
             }
         }
 
