@@ -32,8 +32,8 @@ namespace Gtk
 		{
 			// Goes through CreateInstance, so an object built from properties ends with the same
 			// single toggle reference as the other constructors.
-			var self = GObject.Internal.Object.NewWithProperties(GetGType(), constructArguments);
-			return CreateInstance(self);
+			var result = GObject.Internal.Object.NewWithProperties(GetGType(), constructArguments);
+			return CreateInstance(result);
 		}
 		
 		/// <summary>Creates a GObject wrapper from a given pointer. Depending on the ownershipt he ref count might be increased. Prefer to use <see cref="GObject.Internal.InstanceWrapper.WrapHandle" /> or <see cref="GObject.Internal.InstanceWrapper.WrapNullableHandle" /> if possible.</summary> 

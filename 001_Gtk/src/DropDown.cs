@@ -117,7 +117,7 @@ namespace Gtk
         /// Adds only a toggle reference, with no sink or unref, so the reference count handed in is
         /// kept as it is.
         /// </summary>
-        static object GObject.InstanceFactory.Create(IntPtr ptr, bool borrowed)
+        static object GObject.InstanceFactory.Create(IntPtr ptr, bool ownsHandle)
         {
             var instance = new Gtk.DropDown(new Gtk.Internal.DropDownHandle(ptr));
             GObject.Internal.InstanceCache.AddToggleRef(instance);
