@@ -10,8 +10,8 @@ namespace Gtk {
 			// released when the method returns, so the native call must not keep the pointer
 			// beyond it.
 			using var contentType_owned = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create (contentType);
-			// ownsHandle is false here, so the wrapper does not take a reference of its own for
-			// the new native button.
+			// ownsHandle is false here, so the wrapper adds a reference of its own instead of
+			// taking over the one the native constructor returned.
 			var result = CreateIntern (Gtk.Internal.AppChooserButton.New (contentType_owned), false);
 			return result;
 		}
@@ -23,8 +23,8 @@ namespace Gtk {
 		public AppChooserButton (Gtk.Internal.AppChooserButtonHandle handle) : base (handle) {}
 		
 		/// <summary>
-		/// Builds a fresh native instance of this managed type from the given construct properties,
-		/// so subclasses get their own registered type.
+		/// Builds a fresh native instance of the AppChooserButton type from the given construct
+		/// properties; a subclass calling it gets that type, not one of its own.
 		/// </summary>
 		public AppChooserButton (params GObject.ConstructArgument [] constructArguments) : this (Gtk.Internal.AppChooserButtonHandle.For<AppChooserButton> (constructArguments)) { }
 

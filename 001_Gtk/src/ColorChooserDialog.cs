@@ -362,8 +362,8 @@ namespace Gtk {
 		}
 
 		/// <summary>
-		/// Hides the inherited member. Reads go straight to the native getter, while writes go
-		/// through the GObject property definition.
+		/// Declared new although nothing of this name is inherited. Reads go straight to the native
+		/// getter, while writes go through the GObject property definition.
 		/// </summary>
 		public new Gtk.AccessibleRole AccessibleRole {
 			get {

@@ -13,14 +13,14 @@ namespace Gtk
     public class DragIcon : Gtk.Widget, GObject.GTypeProvider, GObject.InstanceFactory, Gtk.Accessible, Gtk.Buildable, Gtk.ConstraintTarget, Gtk.Native, Gtk.Root
     {
         /// <summary>
-        /// The returned wrapper is created with ownsHandle false, so it does not take a reference
-        /// of its own on the icon tied to the drag.
+        /// The returned wrapper is created with ownsHandle false, so it adds a reference of its
+        /// own rather than taking over the drag's reference to the icon.
         /// </summary>
         public static new Gtk.DragIcon GetForDrag(Gdk.Drag drag)
         {
             var result = Gtk.Internal.DragIcon.GetForDrag((((GObject.Object) drag).Handle).DangerousGetHandle());
-            // False here means the wrapper must not release the native object when it is
-            // collected.
+            // False here means the icon stays owned by the drag; the wrapper releases only its
+            // own reference when it is collected.
             return CreateIntern(result, false);
         }
 

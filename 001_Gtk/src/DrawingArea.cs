@@ -183,8 +183,8 @@ namespace Gtk
             // callback is not collected while it is still registered; the user data pointer is
             // unused (IntPtr.Zero).
             var drawFuncWrapper = new Gtk.Internal.DrawingAreaDrawFuncNotifiedHandler(drawFunc);
-            // Passing a null drawFunc still builds a wrapper, and the native call receives its
-            // callback together with the destroy notify.
+            // Passing a null drawFunc still builds a wrapper, but its callback and destroy notify
+            // are then null, so the native call unsets the draw function.
             Gtk.Internal.DrawingArea.SetDrawFunc((((GObject.Object) this).Handle).DangerousGetHandle(), drawFuncWrapper.NativeCallback, IntPtr.Zero, drawFuncWrapper.DestroyNotify);
         }
 

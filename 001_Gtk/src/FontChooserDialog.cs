@@ -345,7 +345,7 @@ namespace Gtk
 			remove { FontActivatedSignal.Disconnect (this, value); }
 		}
 		/// <summary>
-		/// Declared new to hide a signal of the same name in a base class; the string must match
+		/// Declared new although no base class has a signal of this name; the string must match
 		/// the native signal name.
 		/// </summary>
 		public static readonly new GObject.Signal<Gtk.FontChooser, Gtk.FontChooser.FontActivatedSignalArgs> FontActivatedSignal = new GObject.Signal<Gtk.FontChooser, Gtk.FontChooser.FontActivatedSignalArgs> (
