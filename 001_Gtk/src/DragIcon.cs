@@ -25,10 +25,10 @@ namespace Gtk
         }
 
         /// <summary>
-        /// The handle is cast down to a WidgetHandle so the Widget base class can hold it; both
+        /// The Widget base class holds the handle as the WidgetHandle it derives from; both
         /// refer to the same native instance.
         /// </summary>
-        public DragIcon(Gtk.Internal.DragIconHandle handle) : base((Gtk.Internal.WidgetHandle) handle)
+        public DragIcon(Gtk.Internal.DragIconHandle handle) : base(handle)
         {
         }
 

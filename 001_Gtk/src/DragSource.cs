@@ -18,7 +18,7 @@ namespace Gtk
             return CreateIntern(result, true);
         }
 
-        public DragSource(Gtk.Internal.DragSourceHandle handle) : base((Gtk.Internal.GestureSingleHandle) handle)
+        public DragSource(Gtk.Internal.DragSourceHandle handle) : base(handle)
         {
         }
 

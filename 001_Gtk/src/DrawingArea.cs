@@ -18,7 +18,7 @@ namespace Gtk
             return CreateIntern(result, false);
         }
 
-        public DrawingArea(Gtk.Internal.DrawingAreaHandle handle) : base((Gtk.Internal.WidgetHandle) handle)
+        public DrawingArea(Gtk.Internal.DrawingAreaHandle handle) : base(handle)
         {
         }
 
