@@ -45,7 +45,7 @@ public class Builder : GObject.Object, GObject.GTypeProvider, GObject.InstanceFa
 	{
 		// With ownsHandle false the wrapper adds its own reference, so the caller keeps and must
 		// still release the one it holds. With true the wrapper takes over the caller's reference.
-		return (Builder)GObject.Internal.InstanceWrapper.WrapHandle<Builder>(ptr, ownsHandle);
+		return GObject.Internal.InstanceWrapper.WrapHandle<Builder>(ptr, ownsHandle);
 	}
 
 	public static Builder New()
@@ -130,7 +130,7 @@ public class Builder : GObject.Object, GObject.GTypeProvider, GObject.InstanceFa
 		};
 	}
 
-	public static new GObject.Type GetGType() => (GObject.Type) Gtk.Internal.Builder.GetGType();
+	public static new GObject.Type GetGType() => Gtk.Internal.Builder.GetGType();
 
 	/// <summary>
 	/// This factory wraps pointers the runtime meets elsewhere. It drops no reference, unlike
@@ -344,7 +344,7 @@ public class Builder : GObject.Object, GObject.GTypeProvider, GObject.InstanceFa
 		var retVal = Gtk.Internal.Builder.GetScope(Handle.DangerousGetHandle());
 		// The scope's concrete class is not known here, so it is wrapped as the helper type and
 		// returned through the interface.
-		return (Gtk.BuilderScope)GObject.Internal.InstanceWrapper.WrapHandle<Gtk.BuilderScopeHelper>(retVal, false);
+		return GObject.Internal.InstanceWrapper.WrapHandle<Gtk.BuilderScopeHelper>(retVal, false);
 	}
 
 	/// <summary>
@@ -363,7 +363,7 @@ public class Builder : GObject.Object, GObject.GTypeProvider, GObject.InstanceFa
 	{
 		using var typeNameOwnedHandle = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(typeName);
 		var retVal = Gtk.Internal.Builder.GetTypeFromName(Handle.DangerousGetHandle(), typeNameOwnedHandle);
-		return (GObject.Type) retVal;
+		return retVal;
 	}
 
 	/// <summary>

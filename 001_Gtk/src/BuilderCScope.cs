@@ -43,7 +43,7 @@ public class BuilderCScope : GObject.Object, Gtk.BuilderScope, GObject.NativeObj
 	{
 		// ownsHandle false makes the wrapper add its own reference, and true takes over the
 		// caller's.
-		return (BuilderCScope)GObject.Internal.InstanceWrapper.WrapHandle<BuilderCScope>(ptr, ownsHandle);
+		return GObject.Internal.InstanceWrapper.WrapHandle<BuilderCScope>(ptr, ownsHandle);
 	}
 
 	/// <summary>
@@ -87,7 +87,7 @@ public class BuilderCScope : GObject.Object, Gtk.BuilderScope, GObject.NativeObj
 		};
 	}
 
-	public static new GObject.Type GetGType() => (GObject.Type) Gtk.Internal.BuilderCScope.GetGType();
+	public static new GObject.Type GetGType() => Gtk.Internal.BuilderCScope.GetGType();
 
 	/// <summary>
 	/// Wraps pointers met elsewhere. It drops no reference and ignores the ownership flag.

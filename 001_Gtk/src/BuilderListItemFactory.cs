@@ -42,7 +42,7 @@ public class BuilderListItemFactory : Gtk.ListItemFactory, GObject.GTypeProvider
 	{
 		// With ownsHandle false the wrapper adds its own reference. With true it takes over the
 		// caller's.
-		return (BuilderListItemFactory)GObject.Internal.InstanceWrapper.WrapHandle<BuilderListItemFactory>(ptr, ownsHandle);
+		return GObject.Internal.InstanceWrapper.WrapHandle<BuilderListItemFactory>(ptr, ownsHandle);
 	}
 
 	/// <summary>
@@ -107,7 +107,7 @@ public class BuilderListItemFactory : Gtk.ListItemFactory, GObject.GTypeProvider
 		};
 	}
 
-	public static new GObject.Type GetGType() => (GObject.Type) Gtk.Internal.BuilderListItemFactory.GetGType();
+	public static new GObject.Type GetGType() => Gtk.Internal.BuilderListItemFactory.GetGType();
 
 	/// <summary>
 	/// Wraps pointers met elsewhere. No reference is dropped and the ownership flag is ignored.
@@ -147,7 +147,7 @@ public class BuilderListItemFactory : Gtk.ListItemFactory, GObject.GTypeProvider
 		var retVal = Gtk.Internal.BuilderListItemFactory.GetScope(Handle.DangerousGetHandle());
 		// A factory created from bytes may have no scope, so a null pointer comes back as null.
 		// Because the concrete class is unknown, the scope is wrapped as the helper type.
-		return (Gtk.BuilderScope?)GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.BuilderScopeHelper>(retVal, false);
+		return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.BuilderScopeHelper>(retVal, false);
 	}
 
 	/// <summary>

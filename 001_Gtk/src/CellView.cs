@@ -32,8 +32,8 @@ namespace Gtk
 		{
 			// Goes through CreateInstance, so an object built from properties ends with the same
 			// single toggle reference as the other constructors.
-			var self = GObject.Internal.Object.NewWithProperties(GetGType(), constructArguments);
-			return CreateInstance(self);
+			var result = GObject.Internal.Object.NewWithProperties(GetGType(), constructArguments);
+			return CreateInstance(result);
 		}
 		
 		/// <summary>Creates a GObject wrapper from a given pointer. Depending on the ownershipt he ref count might be increased. Prefer to use <see cref="GObject.Internal.InstanceWrapper.WrapHandle" /> or <see cref="GObject.Internal.InstanceWrapper.WrapNullableHandle" /> if possible.</summary> 
@@ -133,7 +133,7 @@ namespace Gtk
 		}
 		
 		/// <summary>Retrieves the GType of this class.</summary> 
-		public static new GObject.Type GetGType() => (GObject.Type) Gtk.Internal.CellView.GetGType();
+		public static new GObject.Type GetGType() => Gtk.Internal.CellView.GetGType();
 
 		/// <summary>
 		/// Only registers the toggle reference. Unlike CreateInstance, it neither sinks nor
@@ -164,7 +164,7 @@ namespace Gtk
 		public string GetAccessibleId()
 		{
 			// The nullable handle type covers an unset id, where the native string is NULL.
-			var result = ((GLib.Internal.NullableUtf8StringHandle)Gtk.Internal.Accessible.GetAccessibleId(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle())).ConvertToString();
+			var result = Gtk.Internal.Accessible.GetAccessibleId(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle()).ConvertToString();
 			return result;
 		}
 		/// <summary>Retrieves the accessible parent for an accessible object.</summary>
@@ -175,7 +175,7 @@ namespace Gtk
 			// Wrapped through AccessibleHelper because the result type is an interface. The true
 			// flag means the wrapper takes over the returned reference. A top-level object yields
 			// null.
-			var result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetAccessibleParent(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle()), true) as Gtk.Accessible;
+			var result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetAccessibleParent(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle()), true);
 			return result;
 		}
 		/// <summary>Retrieves the [enum@Gtk.AccessibleRole] for the given [iface@Gtk.Accessible].</summary>
@@ -209,7 +209,7 @@ namespace Gtk
 		{
 			// Like GetAccessibleParent, null means there is no first child. The wrapper takes over
 			// the returned reference.
-			var result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetFirstAccessibleChild(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle()), true) as Gtk.Accessible;
+			var result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetFirstAccessibleChild(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle()), true);
 			return result;
 		}
 		/// <summary>Retrieves the accessible's next sibling in the accessibility tree.</summary>
@@ -218,7 +218,7 @@ namespace Gtk
 		public Gtk.Accessible GetNextAccessibleSibling()
 		{
 			// Null means this is the last sibling. The wrapper takes over the returned reference.
-			var result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetNextAccessibleSibling(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle()), true) as Gtk.Accessible;
+			var result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetNextAccessibleSibling(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle()), true);
 			return result;
 		}
 		/// <summary>Queries a platform state, such as focus.</summary>
@@ -271,7 +271,7 @@ namespace Gtk
 		public string GetBuildableId()
 		{
 			// The nullable handle type covers an object built without an id.
-			var result = ((GLib.Internal.NullableUtf8StringHandle)Gtk.Internal.Buildable.GetBuildableId(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle())).ConvertToString();
+			var result = Gtk.Internal.Buildable.GetBuildableId(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle()).ConvertToString();
 			return result;
 		}
 		/// <summary>Adds an attribute mapping to self.</summary>
@@ -302,7 +302,7 @@ namespace Gtk
 		{
 			// The false flag means the returned reference is borrowed, not taken over. Null comes
 			// back as null.
-			var result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.CellArea>(Gtk.Internal.CellLayout.GetArea(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle()), false) as Gtk.CellArea;
+			var result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.CellArea>(Gtk.Internal.CellLayout.GetArea(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle()), false);
 			return result;
 		}
 		/// <summary>Packs the `cell` into the end of `cell_layout`.</summary>
@@ -417,7 +417,7 @@ namespace Gtk
 		{
 			// Wrapped through TreeModelHelper because TreeModel is an interface. The false flag
 			// means the wrapper does not take over the returned reference.
-			var result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.TreeModelHelper>(Gtk.Internal.CellView.GetModel(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle()), false) as Gtk.TreeModel;
+			var result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.TreeModelHelper>(Gtk.Internal.CellView.GetModel(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle()), false);
 			return result;
 		}
 		/// <summary>Sets the row of the model that is currently displayed by the Gtk.CellView.</summary>

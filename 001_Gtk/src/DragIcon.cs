@@ -13,22 +13,22 @@ namespace Gtk
     public class DragIcon : Gtk.Widget, GObject.GTypeProvider, GObject.InstanceFactory, Gtk.Accessible, Gtk.Buildable, Gtk.ConstraintTarget, Gtk.Native, Gtk.Root
     {
         /// <summary>
-        /// The returned wrapper is created with ownsHandle false, so it does not take a reference
-        /// of its own on the icon tied to the drag.
+        /// The returned wrapper is created with ownsHandle false, so it adds a reference of its
+        /// own rather than taking over the drag's reference to the icon.
         /// </summary>
         public static new Gtk.DragIcon GetForDrag(Gdk.Drag drag)
         {
             var result = Gtk.Internal.DragIcon.GetForDrag((((GObject.Object) drag).Handle).DangerousGetHandle());
-            // False here means the wrapper must not release the native object when it is
-            // collected.
+            // False here means the icon stays owned by the drag; the wrapper releases only its
+            // own reference when it is collected.
             return CreateIntern(result, false);
         }
 
         /// <summary>
-        /// The handle is cast down to a WidgetHandle so the Widget base class can hold it; both
+        /// The Widget base class holds the handle as the WidgetHandle it derives from; both
         /// refer to the same native instance.
         /// </summary>
-        public DragIcon(Gtk.Internal.DragIconHandle handle) : base((Gtk.Internal.WidgetHandle) handle)
+        public DragIcon(Gtk.Internal.DragIconHandle handle) : base(handle)
         {
         }
 
@@ -88,8 +88,8 @@ namespace Gtk
         {
             var result = Gtk.Internal.Accessible.GetAccessibleParent((((GObject.Object) this).Handle).DangerousGetHandle());
             // The parent may be any class that implements Accessible, so it is wrapped as the
-            // generic AccessibleHelper and then cast to the interface.
-            return (Gtk.Accessible?) GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(result, true);
+            // generic AccessibleHelper and returned as the interface.
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(result, true);
         }
 
         public Gtk.AccessibleRole GetAccessibleRole()
@@ -120,14 +120,14 @@ namespace Gtk
         public Gtk.Accessible? GetFirstAccessibleChild()
         {
             var result = Gtk.Internal.Accessible.GetFirstAccessibleChild((((GObject.Object) this).Handle).DangerousGetHandle());
-            return (Gtk.Accessible?) GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(result, true);
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(result, true);
         }
 
         [Version("4.10")]
         public Gtk.Accessible? GetNextAccessibleSibling()
         {
             var result = Gtk.Internal.Accessible.GetNextAccessibleSibling((((GObject.Object) this).Handle).DangerousGetHandle());
-            return (Gtk.Accessible?) GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(result, true);
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(result, true);
         }
 
         [Version("4.10")]

@@ -18,7 +18,7 @@ namespace Gtk
             return CreateIntern(result, false);
         }
 
-        public DrawingArea(Gtk.Internal.DrawingAreaHandle handle) : base((Gtk.Internal.WidgetHandle) handle)
+        public DrawingArea(Gtk.Internal.DrawingAreaHandle handle) : base(handle)
         {
         }
 
@@ -53,8 +53,8 @@ namespace Gtk
         public Gtk.Accessible? GetAccessibleParent()
         {
             var result = Gtk.Internal.Accessible.GetAccessibleParent((((GObject.Object) this).Handle).DangerousGetHandle());
-            // Cast to the Accessible interface from the generic helper wrapper.
-            return (Gtk.Accessible?) GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(result, true);
+            // Returned as the Accessible interface from the generic helper wrapper.
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(result, true);
         }
 
         public Gtk.AccessibleRole GetAccessibleRole()
@@ -83,14 +83,14 @@ namespace Gtk
         public Gtk.Accessible? GetFirstAccessibleChild()
         {
             var result = Gtk.Internal.Accessible.GetFirstAccessibleChild((((GObject.Object) this).Handle).DangerousGetHandle());
-            return (Gtk.Accessible?) GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(result, true);
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(result, true);
         }
 
         [Version("4.10")]
         public Gtk.Accessible? GetNextAccessibleSibling()
         {
             var result = Gtk.Internal.Accessible.GetNextAccessibleSibling((((GObject.Object) this).Handle).DangerousGetHandle());
-            return (Gtk.Accessible?) GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(result, true);
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(result, true);
         }
 
         [Version("4.10")]
@@ -183,8 +183,8 @@ namespace Gtk
             // callback is not collected while it is still registered; the user data pointer is
             // unused (IntPtr.Zero).
             var drawFuncWrapper = new Gtk.Internal.DrawingAreaDrawFuncNotifiedHandler(drawFunc);
-            // Passing a null drawFunc still builds a wrapper, and the native call receives its
-            // callback together with the destroy notify.
+            // Passing a null drawFunc still builds a wrapper, but its callback and destroy notify
+            // are then null, so the native call unsets the draw function.
             Gtk.Internal.DrawingArea.SetDrawFunc((((GObject.Object) this).Handle).DangerousGetHandle(), drawFuncWrapper.NativeCallback, IntPtr.Zero, drawFuncWrapper.DestroyNotify);
         }
 

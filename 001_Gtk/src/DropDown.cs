@@ -117,7 +117,7 @@ namespace Gtk
         /// Adds only a toggle reference, with no sink or unref, so the reference count handed in is
         /// kept as it is.
         /// </summary>
-        static object GObject.InstanceFactory.Create(IntPtr ptr, bool borrowed)
+        static object GObject.InstanceFactory.Create(IntPtr ptr, bool ownsHandle)
         {
             var instance = new Gtk.DropDown(new Gtk.Internal.DropDownHandle(ptr));
             GObject.Internal.InstanceCache.AddToggleRef(instance);
@@ -128,7 +128,7 @@ namespace Gtk
         /// </summary>
         public static DropDown NewFromPointer(IntPtr ptr, bool ownsHandle)
         {
-            return (DropDown)GObject.Internal.InstanceWrapper.WrapHandle<DropDown>(ptr, ownsHandle);
+            return GObject.Internal.InstanceWrapper.WrapHandle<DropDown>(ptr, ownsHandle);
         }
 
         /// <summary>
@@ -199,7 +199,7 @@ namespace Gtk
         {
             // true means the returned reference is taken over by the wrapper. The factory and
             // model getters pass false instead.
-            return (Gtk.Accessible?)GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetAccessibleParent(Handle.DangerousGetHandle()), true);
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetAccessibleParent(Handle.DangerousGetHandle()), true);
         }
 
         public Gtk.AccessibleRole GetAccessibleRole()
@@ -210,7 +210,7 @@ namespace Gtk
         [Version("4.10")]
         public Gtk.ATContext GetAtContext()
         {
-            return (Gtk.ATContext)GObject.Internal.InstanceWrapper.WrapHandle<Gtk.ATContext>(Gtk.Internal.Accessible.GetAtContext(Handle.DangerousGetHandle()), true);
+            return GObject.Internal.InstanceWrapper.WrapHandle<Gtk.ATContext>(Gtk.Internal.Accessible.GetAtContext(Handle.DangerousGetHandle()), true);
         }
 
         [Version("4.10")]
@@ -225,14 +225,14 @@ namespace Gtk
         [Version("4.10")]
         public Gtk.Accessible? GetFirstAccessibleChild()
         {
-            return (Gtk.Accessible?)GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetFirstAccessibleChild(Handle.DangerousGetHandle()), true);
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetFirstAccessibleChild(Handle.DangerousGetHandle()), true);
         }
 
         [return: MarshalNullable]
         [Version("4.10")]
         public Gtk.Accessible? GetNextAccessibleSibling()
         {
-            return (Gtk.Accessible?)GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetNextAccessibleSibling(Handle.DangerousGetHandle()), true);
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetNextAccessibleSibling(Handle.DangerousGetHandle()), true);
         }
 
         [Version("4.10")]
@@ -301,26 +301,26 @@ namespace Gtk
         public Gtk.ListItemFactory? GetFactory()
         {
             // false: the widget keeps its own reference and the wrapper takes a separate one.
-            return (Gtk.ListItemFactory?)GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.ListItemFactory>(Gtk.Internal.DropDown.GetFactory(Handle.DangerousGetHandle()), false);
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.ListItemFactory>(Gtk.Internal.DropDown.GetFactory(Handle.DangerousGetHandle()), false);
         }
 
         [return: MarshalNullable]
         [Version("4.12")]
         public Gtk.ListItemFactory? GetHeaderFactory()
         {
-            return (Gtk.ListItemFactory?)GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.ListItemFactory>(Gtk.Internal.DropDown.GetHeaderFactory(Handle.DangerousGetHandle()), false);
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.ListItemFactory>(Gtk.Internal.DropDown.GetHeaderFactory(Handle.DangerousGetHandle()), false);
         }
 
         [return: MarshalNullable]
         public Gtk.ListItemFactory? GetListFactory()
         {
-            return (Gtk.ListItemFactory?)GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.ListItemFactory>(Gtk.Internal.DropDown.GetListFactory(Handle.DangerousGetHandle()), false);
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.ListItemFactory>(Gtk.Internal.DropDown.GetListFactory(Handle.DangerousGetHandle()), false);
         }
 
         [return: MarshalNullable]
         public Gio.ListModel? GetModel()
         {
-            return (Gio.ListModel?)GObject.Internal.InstanceWrapper.WrapNullableHandle<Gio.ListModelHelper>(Gtk.Internal.DropDown.GetModel(Handle.DangerousGetHandle()), false);
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gio.ListModelHelper>(Gtk.Internal.DropDown.GetModel(Handle.DangerousGetHandle()), false);
         }
 
         [Version("4.12")]
@@ -341,7 +341,7 @@ namespace Gtk
         public GObject.Object? GetSelectedItem()
         {
             // Null when nothing is selected or no model is set.
-            return (GObject.Object?)GObject.Internal.InstanceWrapper.WrapNullableHandle<GObject.Object>(Gtk.Internal.DropDown.GetSelectedItem(Handle.DangerousGetHandle()), false);
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<GObject.Object>(Gtk.Internal.DropDown.GetSelectedItem(Handle.DangerousGetHandle()), false);
         }
 
         [Version("4.6")]
@@ -418,7 +418,7 @@ namespace Gtk
             }
             set
             {
-                Accessible.AccessibleRolePropertyDefinition.Set((Gtk.Accessible)this, value);
+                Accessible.AccessibleRolePropertyDefinition.Set(this, value);
             }
         }
 

@@ -32,7 +32,7 @@ namespace Gtk
 		{
 		}
 
-		public static new GObject.Type GetGType() => (GObject.Type) Gtk.Internal.FontChooserDialog.GetGType();
+		public static new GObject.Type GetGType() => Gtk.Internal.FontChooserDialog.GetGType();
 
 		/// <summary>
 		/// Lets the binding layer wrap a native pointer of this type without knowing the concrete
@@ -143,7 +143,7 @@ namespace Gtk
 			Pango.FontDescription _result;
 			// An invalid owned handle means no font is selected; null is returned instead of
 			// wrapping it.
-			if (((Pango.Internal.FontDescriptionOwnedHandle) __result).IsInvalid) {
+			if (__result.IsInvalid) {
 				_result = null;
 			} else {
 				// The description takes the owned handle, so the native copy is freed with the
@@ -345,7 +345,7 @@ namespace Gtk
 			remove { FontActivatedSignal.Disconnect (this, value); }
 		}
 		/// <summary>
-		/// Declared new to hide a signal of the same name in a base class; the string must match
+		/// Declared new although no base class has a signal of this name; the string must match
 		/// the native signal name.
 		/// </summary>
 		public static readonly new GObject.Signal<Gtk.FontChooser, Gtk.FontChooser.FontActivatedSignalArgs> FontActivatedSignal = new GObject.Signal<Gtk.FontChooser, Gtk.FontChooser.FontActivatedSignalArgs> (

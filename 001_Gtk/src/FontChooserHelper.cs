@@ -24,7 +24,7 @@ namespace Gtk
 		/// <summary>
 		/// Reports the interface type, not a concrete class type.
 		/// </summary>
-		public new static GObject.Type GetGType() => (GObject.Type) Gtk.Internal.FontChooser.GetGType();
+		public new static GObject.Type GetGType() => Gtk.Internal.FontChooser.GetGType();
 		
 		public System.String GetFont(){
 			var __result = (Gtk.Internal.FontChooser.GetFont(Handle.DangerousGetHandle ()));
@@ -36,7 +36,7 @@ namespace Gtk
 			var __result = Gtk.Internal.FontChooser.GetFontDesc(Handle.DangerousGetHandle ());
 			Pango.FontDescription _result;
 			// No selection yields an invalid handle, mapped to null.
-			if (((Pango.Internal.FontDescriptionOwnedHandle) __result).IsInvalid) {
+			if (__result.IsInvalid) {
 				_result = null;
 			} else {
 				_result = new Pango.FontDescription (__result);
