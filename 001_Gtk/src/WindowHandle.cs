@@ -24,7 +24,7 @@ namespace Gtk
         /// Constructs a GObject.Object.
         /// </summary>
         /// <param name="constructArguments">The construction arguments required for initializing properties and constructs.</param>
-        [global::System.Obsolete("Regular C# constructors on native classes will be removed in a future version. Please see the linked documentation for more details. It contains scenarios and possible solutions to prepare for the upcoming changes.", DiagnosticId = "SelbeRa1007", UrlFormat = "https://selbera.github.io/docs/integration/diagnostic/1007.html")]
+        [global::System.Obsolete("Regular C# constructors on native classes will be removed in a future version. Please see the linked documentation for more details. It contains scenarios and possible solutions to prepare for the upcoming changes.", DiagnosticId = "GirCore1007", UrlFormat = "https://gircore.github.io/docs/integration/diagnostic/1007.html")]
         public WindowHandle(params GObject.ConstructArgument[] constructArguments) : this(CreateLegacy(constructArguments))
         {
         }
