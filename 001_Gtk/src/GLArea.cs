@@ -179,10 +179,10 @@ namespace Gtk {
 		}
 
 		public GLib.Error GetError() {
-			var tmp = Gtk.Internal.GLArea.GetError(Handle.DangerousGetHandle());
+			var errorHandle = Gtk.Internal.GLArea.GetError(Handle.DangerousGetHandle());
 			// An invalid handle means no error is set and gives null; otherwise the error is
 			// copied, so the result stays valid if the widget's error later changes.
-			return tmp.IsInvalid ? null : new GLib.Error(tmp.OwnedCopy());
+			return errorHandle.IsInvalid ? null : new GLib.Error(errorHandle.OwnedCopy());
 		}
 
 		public bool GetHasDepthBuffer() {

@@ -110,15 +110,13 @@ namespace Gtk {
 
 		[VersionAttribute("4.10")]
 		public unsafe void SetAccessibleParent(Gtk.Accessible? parent, Gtk.Accessible? nextSibling) {
-			// Named parent_handle, but this is the handle of this ListView, the object whose
-			// accessible parent is being set.
-			nint parent_handle = this.Handle.DangerousGetHandle();
+			nint this_handle = this.Handle.DangerousGetHandle();
 			GObject.Object parentOwnedRef = (GObject.Object)parent;
 			nint parentOwnedRef_Handle = parentOwnedRef?.Handle.DangerousGetHandle() ?? IntPtr.Zero;
 			GObject.Object nextSiblingOwnedRef = (GObject.Object)nextSibling;
 			nint nextSiblingOwnedRef_Handle = nextSiblingOwnedRef?.Handle.DangerousGetHandle() ?? IntPtr.Zero;
 			// A zero parent or sibling handle comes from passing null for that argument.
-			Gtk.Internal.Accessible.SetAccessibleParent(parent_handle, parentOwnedRef_Handle, nextSiblingOwnedRef_Handle);
+			Gtk.Internal.Accessible.SetAccessibleParent(this_handle, parentOwnedRef_Handle, nextSiblingOwnedRef_Handle);
 		}
 
 		[VersionAttribute("4.10")]

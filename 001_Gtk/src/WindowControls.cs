@@ -135,8 +135,8 @@ namespace Gtk
         {
             // The message must not be null. The using declaration keeps the native copy alive
             // until the method ends, after the native call has returned.
-            using var messageNativeUnownedHandle = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(message);
-            Gtk.Internal.Accessible.Announce(Handle.DangerousGetHandle(), messageNativeUnownedHandle, priority);
+            using var messageOwnedHandle = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(message);
+            Gtk.Internal.Accessible.Announce(Handle.DangerousGetHandle(), messageOwnedHandle, priority);
         }
 
         [Version("4.22")]
@@ -295,8 +295,8 @@ namespace Gtk
         {
             // A null layout is passed on as a null pointer, which leaves the layout to the
             // toolkit's default setting.
-            using var layoutNativeUnownedHandle = GLib.Internal.NullableUtf8StringOwnedHandle.Create(layout);
-            Gtk.Internal.WindowControls.SetDecorationLayout(Handle.DangerousGetHandle(), layoutNativeUnownedHandle);
+            using var layoutOwnedHandle = GLib.Internal.NullableUtf8StringOwnedHandle.Create(layout);
+            Gtk.Internal.WindowControls.SetDecorationLayout(Handle.DangerousGetHandle(), layoutOwnedHandle);
         }
 
         public void SetSide(PackType side)

@@ -124,8 +124,8 @@ namespace Gtk
         {
             // The message must not be null. Its native copy lives until the method ends, after the
             // native call.
-            using var messageNativeUnownedHandle = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(message);
-            Gtk.Internal.Accessible.Announce(Handle.DangerousGetHandle(), messageNativeUnownedHandle, priority);
+            using var messageOwnedHandle = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(message);
+            Gtk.Internal.Accessible.Announce(Handle.DangerousGetHandle(), messageOwnedHandle, priority);
         }
 
         [Version("4.22")]
