@@ -63,7 +63,7 @@ namespace Gtk
             return CreateInstance(ptr);
         }
 
-        public static Snapshot NewFromPointer(nint ptr, bool ownsHandle) => (Gtk.Snapshot)GObject.Internal.InstanceWrapper.WrapHandle<Gtk.Snapshot>(ptr, ownsHandle);
+        public static Snapshot NewFromPointer(nint ptr, bool ownsHandle) => GObject.Internal.InstanceWrapper.WrapHandle<Gtk.Snapshot>(ptr, ownsHandle);
 
         /// <summary>
         ///  Creates a new <see cref="Gtk.Snapshot"/> object.

@@ -47,7 +47,7 @@ namespace Gtk
             return CreateInstance(ptr);
         }
 
-        public static Sorter NewFromPointer(nint ptr, bool ownsHandle) => (Gtk.Sorter)GObject.Internal.InstanceWrapper.WrapHandle<Gtk.Sorter>(ptr, ownsHandle);
+        public static Sorter NewFromPointer(nint ptr, bool ownsHandle) => GObject.Internal.InstanceWrapper.WrapHandle<Gtk.Sorter>(ptr, ownsHandle);
 
         /// <summary>
         /// The toggle reference must be added before Unref. Reversing the two could finalize the

@@ -31,7 +31,7 @@ namespace Gtk {
 		/// </summary>
 		public ListView(params GObject.ConstructArgument[] constructArguments) : this(Gtk.Internal.ListViewHandle.For<ListView>(constructArguments)) { }
 		public static new GObject.Type GetGType() {
-			return (GObject.Type)Gtk.Internal.ListView.GetGType();
+			return Gtk.Internal.ListView.GetGType();
 		}
 
 		/// <summary>
@@ -55,7 +55,7 @@ namespace Gtk {
 		public unsafe Gtk.Accessible GetAccessibleParent() {
 			// The flag true means the wrapper takes over the reference the native getter returns.
 			// A zero handle yields null, meaning there is no accessible parent.
-			var __result = (Gtk.AccessibleHelper)GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetAccessibleParent(this.Handle.DangerousGetHandle()), true);
+			var __result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetAccessibleParent(this.Handle.DangerousGetHandle()), true);
 			return __result;
 		}
 
@@ -66,7 +66,7 @@ namespace Gtk {
 
 		[VersionAttribute("4.10")]
 		public unsafe Gtk.ATContext GetAtContext() {
-			var __result = (Gtk.ATContext)GObject.Internal.InstanceWrapper.WrapHandle<Gtk.ATContext>(Gtk.Internal.Accessible.GetAtContext(this.Handle.DangerousGetHandle()), true);
+			var __result = GObject.Internal.InstanceWrapper.WrapHandle<Gtk.ATContext>(Gtk.Internal.Accessible.GetAtContext(this.Handle.DangerousGetHandle()), true);
 			return __result;
 		}
 
@@ -80,13 +80,13 @@ namespace Gtk {
 
 		[VersionAttribute("4.10")]
 		public unsafe Gtk.Accessible GetFirstAccessibleChild() {
-			var __result = (Gtk.AccessibleHelper)GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetFirstAccessibleChild(this.Handle.DangerousGetHandle()), true);
+			var __result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetFirstAccessibleChild(this.Handle.DangerousGetHandle()), true);
 			return __result;
 		}
 
 		[VersionAttribute("4.10")]
 		public unsafe Gtk.Accessible GetNextAccessibleSibling() {
-			var __result = (Gtk.AccessibleHelper)GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetNextAccessibleSibling(this.Handle.DangerousGetHandle()), true);
+			var __result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetNextAccessibleSibling(this.Handle.DangerousGetHandle()), true);
 			return __result;
 		}
 
@@ -191,7 +191,7 @@ namespace Gtk {
 		public unsafe Gtk.Adjustment GetHadjustment() {
 			// The flag false means the adjustment reference is borrowed from the widget and not
 			// owned by the wrapper. The result is null when no adjustment is set.
-			var __result = (Gtk.Adjustment)GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.Adjustment>(Gtk.Internal.Scrollable.GetHadjustment(this.Handle.DangerousGetHandle()), false);
+			var __result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.Adjustment>(Gtk.Internal.Scrollable.GetHadjustment(this.Handle.DangerousGetHandle()), false);
 			return __result;
 		}
 
@@ -201,7 +201,7 @@ namespace Gtk {
 		}
 
 		public unsafe Gtk.Adjustment GetVadjustment() {
-			var __result = (Gtk.Adjustment)GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.Adjustment>(Gtk.Internal.Scrollable.GetVadjustment(this.Handle.DangerousGetHandle()), false);
+			var __result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.Adjustment>(Gtk.Internal.Scrollable.GetVadjustment(this.Handle.DangerousGetHandle()), false);
 			return __result;
 		}
 
@@ -277,13 +277,13 @@ namespace Gtk {
 		public unsafe Gtk.ListItemFactory GetFactory() {
 			// The factory is borrowed from the widget. The result is null when no factory has been
 			// set.
-			var __result = (Gtk.ListItemFactory)GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.ListItemFactory>(Gtk.Internal.ListView.GetFactory(this.Handle.DangerousGetHandle()), false);
+			var __result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.ListItemFactory>(Gtk.Internal.ListView.GetFactory(this.Handle.DangerousGetHandle()), false);
 			return __result;
 		}
 
 		[VersionAttribute("4.12")]
 		public unsafe Gtk.ListItemFactory GetHeaderFactory() {
-			var __result = (Gtk.ListItemFactory)GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.ListItemFactory>(Gtk.Internal.ListView.GetHeaderFactory(this.Handle.DangerousGetHandle()), false);
+			var __result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.ListItemFactory>(Gtk.Internal.ListView.GetHeaderFactory(this.Handle.DangerousGetHandle()), false);
 			return __result;
 		}
 

@@ -148,7 +148,7 @@ namespace Gtk
         {
             // Passing true gives the returned reference to the wrapper, so none is added or
             // dropped here.
-            return (GObject.Object) GObject.Internal.InstanceWrapper.WrapNullableHandle<GObject.Object>(Gio.Internal.ListModel.GetObject(Handle.DangerousGetHandle(), position), true);
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<GObject.Object>(Gio.Internal.ListModel.GetObject(Handle.DangerousGetHandle(), position), true);
         }
 
         /// <summary>

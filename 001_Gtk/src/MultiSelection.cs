@@ -181,7 +181,7 @@ namespace Gtk
         public new GObject.Object GetObject(uint position)
         {
             // true gives the returned reference to the wrapper.
-            return (GObject.Object) GObject.Internal.InstanceWrapper.WrapNullableHandle<GObject.Object>(Gio.Internal.ListModel.GetObject(Handle.DangerousGetHandle(), position), true);
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<GObject.Object>(Gio.Internal.ListModel.GetObject(Handle.DangerousGetHandle(), position), true);
         }
 
         /// <summary>

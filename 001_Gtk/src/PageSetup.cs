@@ -136,7 +136,7 @@ namespace Gtk
         {
             // The copy is a new native object, so it is wrapped as owned; WrapHandle may return an
             // existing wrapper for that pointer.
-            var result = GObject.Internal.InstanceWrapper.WrapHandle<Gtk.PageSetup>(Gtk.Internal.PageSetup.Copy(Handle.DangerousGetHandle()), true) as Gtk.PageSetup;
+            var result = GObject.Internal.InstanceWrapper.WrapHandle<Gtk.PageSetup>(Gtk.Internal.PageSetup.Copy(Handle.DangerousGetHandle()), true);
             return result!;
         }
         

@@ -121,8 +121,8 @@ namespace Gtk
         [VersionAttribute("4.10")]
         public new Gtk.ATContext? GetAtContext()
         {
-            // Wrapped as owned; the cast returns null when no context exists.
-            var result = GObject.Internal.InstanceWrapper.WrapHandle<Gtk.ATContext>(Gtk.Internal.Accessible.GetAtContext(Handle.DangerousGetHandle()), true) as Gtk.ATContext;
+            // Wrapped as owned; WrapHandle does not accept a null pointer.
+            var result = GObject.Internal.InstanceWrapper.WrapHandle<Gtk.ATContext>(Gtk.Internal.Accessible.GetAtContext(Handle.DangerousGetHandle()), true);
             return result;
         }
         
@@ -274,7 +274,7 @@ namespace Gtk
         {
             // Null parent or sibling is passed as a zero pointer, which clears that link on the
             // native side.
-            Gtk.Internal.Accessible.SetAccessibleParent(Handle.DangerousGetHandle(), (((GObject.Object) parent) is null) ? IntPtr.Zero : ((GObject.Object)((GObject.Object) parent)).Handle.DangerousGetHandle(), (((GObject.Object) nextSibling) is null) ? IntPtr.Zero : ((GObject.Object)((GObject.Object) nextSibling)).Handle.DangerousGetHandle());
+            Gtk.Internal.Accessible.SetAccessibleParent(Handle.DangerousGetHandle(), (((GObject.Object) parent) is null) ? IntPtr.Zero : ((GObject.Object) parent).Handle.DangerousGetHandle(), (((GObject.Object) nextSibling) is null) ? IntPtr.Zero : ((GObject.Object) nextSibling).Handle.DangerousGetHandle());
         }
         
         /// <summary>
@@ -290,7 +290,7 @@ namespace Gtk
         public new void UpdateNextAccessibleSibling(Gtk.Accessible? newSibling)
         {
             // A null sibling is passed as zero, marking this accessible as having no next sibling.
-            Gtk.Internal.Accessible.UpdateNextAccessibleSibling(Handle.DangerousGetHandle(), (((GObject.Object) newSibling) is null) ? IntPtr.Zero : ((GObject.Object)((GObject.Object) newSibling)).Handle.DangerousGetHandle());
+            Gtk.Internal.Accessible.UpdateNextAccessibleSibling(Handle.DangerousGetHandle(), (((GObject.Object) newSibling) is null) ? IntPtr.Zero : ((GObject.Object) newSibling).Handle.DangerousGetHandle());
         }
         
         /// <summary>
@@ -398,7 +398,7 @@ namespace Gtk
         /// </returns>
         public new Gdk.Display GetDisplay()
         {
-            var result = GObject.Internal.InstanceWrapper.WrapHandle<Gdk.Display>(Gtk.Internal.Root.GetDisplay(Handle.DangerousGetHandle()), false) as Gdk.Display;
+            var result = GObject.Internal.InstanceWrapper.WrapHandle<Gdk.Display>(Gtk.Internal.Root.GetDisplay(Handle.DangerousGetHandle()), false);
             return result!;
         }
         
@@ -444,7 +444,7 @@ namespace Gtk
         {
             // The page setup is borrowed from the dialog, so it is wrapped without ownership and
             // reflects the dialog's current selection.
-            var result = GObject.Internal.InstanceWrapper.WrapHandle<Gtk.PageSetup>(Gtk.Internal.PageSetupUnixDialog.GetPageSetup(Handle.DangerousGetHandle()), false) as Gtk.PageSetup;
+            var result = GObject.Internal.InstanceWrapper.WrapHandle<Gtk.PageSetup>(Gtk.Internal.PageSetupUnixDialog.GetPageSetup(Handle.DangerousGetHandle()), false);
             return result!;
         }
         

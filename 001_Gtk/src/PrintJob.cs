@@ -42,7 +42,7 @@ public class PrintJob : GObject.Object, GObject.GTypeProvider, GObject.InstanceF
 	{
 		// The native constructor returns an object with a single reference owned by this call, and
 		// CreateInstance takes it over.
-		var ptr = GObject.Internal.Object.NewWithProperties((nuint) GetGType(), constructArguments);
+		var ptr = GObject.Internal.Object.NewWithProperties(GetGType(), constructArguments);
 		
 		return CreateInstance(ptr);
 	}
@@ -52,7 +52,7 @@ public class PrintJob : GObject.Object, GObject.GTypeProvider, GObject.InstanceF
 	/// </summary>
 	public static PrintJob NewFromPointer(IntPtr ptr, bool ownsHandle)
 	{
-		return (PrintJob)GObject.Internal.InstanceWrapper.WrapHandle<PrintJob>(ptr, ownsHandle);
+		return GObject.Internal.InstanceWrapper.WrapHandle<PrintJob>(ptr, ownsHandle);
 	}
 
 	
@@ -75,7 +75,7 @@ public class PrintJob : GObject.Object, GObject.GTypeProvider, GObject.InstanceF
 	{
 		// The handle is created first. The reference swap waits for Setup, because the toggle ref
 		// needs the constructed wrapper.
-		var handle = new Gtk.Internal.PrintJobHandle(GObject.Internal.Object.NewWithProperties((nuint) GetGType(), arguments));
+		var handle = new Gtk.Internal.PrintJobHandle(GObject.Internal.Object.NewWithProperties(GetGType(), arguments));
 		
 		return new GObject.CreationData
 		{
@@ -90,7 +90,7 @@ public class PrintJob : GObject.Object, GObject.GTypeProvider, GObject.InstanceF
 		};
 	}
 
-	public static new GObject.Type GetGType() => (GObject.Type)Gtk.Internal.PrintJob.GetGType();
+	public static new GObject.Type GetGType() => Gtk.Internal.PrintJob.GetGType();
 	
 	/// <summary>
 	/// Unlike CreateInstance, this drops no reference.
@@ -212,7 +212,7 @@ public class PrintJob : GObject.Object, GObject.GTypeProvider, GObject.InstanceF
 	{
 		// false means the wrapper borrows the job's reference. The printer stays owned by the job,
 		// and the wrapper is not given that reference.
-		var gtkResult = (Gtk.Printer)GObject.Internal.InstanceWrapper.WrapHandle<Gtk.Printer>(Gtk.Internal.PrintJob.GetPrinter(Handle.DangerousGetHandle()), false);
+		var gtkResult = GObject.Internal.InstanceWrapper.WrapHandle<Gtk.Printer>(Gtk.Internal.PrintJob.GetPrinter(Handle.DangerousGetHandle()), false);
 		return gtkResult;
 		
 	}
@@ -270,7 +270,7 @@ public class PrintJob : GObject.Object, GObject.GTypeProvider, GObject.InstanceF
 	{
 		// false: the settings stay owned by the job. Changes made through the wrapper act on the
 		// job's own settings object.
-		var gtkResult = (Gtk.PrintSettings)GObject.Internal.InstanceWrapper.WrapHandle<Gtk.PrintSettings>(Gtk.Internal.PrintJob.GetSettings(Handle.DangerousGetHandle()), false);
+		var gtkResult = GObject.Internal.InstanceWrapper.WrapHandle<Gtk.PrintSettings>(Gtk.Internal.PrintJob.GetSettings(Handle.DangerousGetHandle()), false);
 		return gtkResult;
 		
 	}

@@ -42,7 +42,7 @@ public class Printer : GObject.Object, GObject.GTypeProvider, GObject.InstanceFa
 	{
 		// The native constructor returns an object whose single reference belongs to this call,
 		// and CreateInstance takes that reference over.
-		var ptr = GObject.Internal.Object.NewWithProperties((nuint) GetGType(), constructArguments);
+		var ptr = GObject.Internal.Object.NewWithProperties(GetGType(), constructArguments);
 		
 		return CreateInstance(ptr);
 	}
@@ -53,7 +53,7 @@ public class Printer : GObject.Object, GObject.GTypeProvider, GObject.InstanceFa
 	/// </summary>
 	public static Printer NewFromPointer(IntPtr ptr, bool ownsHandle)
 	{
-		return (Printer)GObject.Internal.InstanceWrapper.WrapHandle<Printer>(ptr, ownsHandle);
+		return GObject.Internal.InstanceWrapper.WrapHandle<Printer>(ptr, ownsHandle);
 	}
 
 	
@@ -77,7 +77,7 @@ public class Printer : GObject.Object, GObject.GTypeProvider, GObject.InstanceFa
 	{
 		// The handle is created before the managed object exists. The reference swap is deferred
 		// to Setup, because the toggle ref needs the finished wrapper instance.
-		var handle = new Gtk.Internal.PrinterHandle(GObject.Internal.Object.NewWithProperties((nuint) GetGType(), arguments));
+		var handle = new Gtk.Internal.PrinterHandle(GObject.Internal.Object.NewWithProperties(GetGType(), arguments));
 		
 		return new GObject.CreationData
 		{
@@ -92,7 +92,7 @@ public class Printer : GObject.Object, GObject.GTypeProvider, GObject.InstanceFa
 		};
 	}
 
-	public static new GObject.Type GetGType() => (GObject.Type)Gtk.Internal.Printer.GetGType();
+	public static new GObject.Type GetGType() => Gtk.Internal.Printer.GetGType();
 	
 	/// <summary>
 	/// Unlike CreateInstance, no reference is dropped here, so the pointer keeps whatever
@@ -214,7 +214,7 @@ public class Printer : GObject.Object, GObject.GTypeProvider, GObject.InstanceFa
 	{
 		// true hands the returned reference to the wrapper. The native docs say the caller must
 		// unref the result, so the wrapper now carries that duty.
-		var gtkResult = (Gtk.PageSetup)GObject.Internal.InstanceWrapper.WrapHandle<Gtk.PageSetup>(Gtk.Internal.Printer.GetDefaultPageSize(Handle.DangerousGetHandle()), true);
+		var gtkResult = GObject.Internal.InstanceWrapper.WrapHandle<Gtk.PageSetup>(Gtk.Internal.Printer.GetDefaultPageSize(Handle.DangerousGetHandle()), true);
 		return gtkResult;
 		
 	}

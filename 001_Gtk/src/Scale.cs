@@ -49,7 +49,7 @@ namespace Gtk
 		/// caller's reference.
 		/// </summary>
 		public static new Scale NewFromPointer(nint ptr, bool ownsHandle)
-			=> (Scale) global::GObject.Internal.InstanceWrapper.WrapHandle<Scale>(ptr, ownsHandle);
+			=> global::GObject.Internal.InstanceWrapper.WrapHandle<Scale>(ptr, ownsHandle);
 
 		/// <summary>
 		/// A null adjustment is passed as a null pointer, in which case GTK creates a fresh
@@ -216,7 +216,7 @@ namespace Gtk
 		public global::Gtk.ATContext GetAtContext()
 		{
 			var native = global::Gtk.Internal.Accessible.GetAtContext(Handle.DangerousGetHandle());
-			return (global::Gtk.ATContext) global::GObject.Internal.InstanceWrapper.WrapHandle<global::Gtk.ATContext>(native, true);
+			return global::GObject.Internal.InstanceWrapper.WrapHandle<global::Gtk.ATContext>(native, true);
 		}
 
 		/// <summary>
@@ -573,7 +573,7 @@ namespace Gtk
 			var native = global::Gtk.Internal.Scale.GetLayout(Handle.DangerousGetHandle());
 			// The false flag leaves ownership with the scale, so the wrapper does not release the
 			// layout. The nullable wrap gives null while draw-value is false.
-			return (global::Pango.Layout) global::GObject.Internal.InstanceWrapper.WrapNullableHandle<global::Pango.Layout>(native, false);
+			return global::GObject.Internal.InstanceWrapper.WrapNullableHandle<global::Pango.Layout>(native, false);
 		}
 
 		/// <summary>

@@ -44,7 +44,7 @@ namespace Gtk
 		/// moves to the wrapper.
 		/// </summary>
 		public static new ScaleButton NewFromPointer(nint ptr, bool ownsHandle)
-			=> (ScaleButton) global::GObject.Internal.InstanceWrapper.WrapHandle<ScaleButton>(ptr, ownsHandle);
+			=> global::GObject.Internal.InstanceWrapper.WrapHandle<ScaleButton>(ptr, ownsHandle);
 
 		/// <summary>
 		/// min, max and step are passed through unchecked.
@@ -196,7 +196,7 @@ namespace Gtk
 		public global::Gtk.ATContext GetAtContext()
 		{
 			var native = global::Gtk.Internal.Accessible.GetAtContext(Handle.DangerousGetHandle());
-			return (global::Gtk.ATContext) global::GObject.Internal.InstanceWrapper.WrapHandle<global::Gtk.ATContext>(native, true);
+			return global::GObject.Internal.InstanceWrapper.WrapHandle<global::Gtk.ATContext>(native, true);
 		}
 
 		/// <summary>
@@ -442,7 +442,7 @@ namespace Gtk
 			var native = global::Gtk.Internal.ScaleButton.GetAdjustment(Handle.DangerousGetHandle());
 			// The false flag leaves ownership with the button, so the wrapper does not release the
 			// adjustment.
-			return (global::Gtk.Adjustment) global::GObject.Internal.InstanceWrapper.WrapHandle<global::Gtk.Adjustment>(native, false);
+			return global::GObject.Internal.InstanceWrapper.WrapHandle<global::Gtk.Adjustment>(native, false);
 		}
 
 		/// <summary>
@@ -469,7 +469,7 @@ namespace Gtk
 			var native = global::Gtk.Internal.ScaleButton.GetMinusButton(Handle.DangerousGetHandle());
 			// The minus button is owned by the scale button and is wrapped without taking
 			// ownership.
-			return (global::Gtk.Widget) global::GObject.Internal.InstanceWrapper.WrapHandle<global::Gtk.Widget>(native, false);
+			return global::GObject.Internal.InstanceWrapper.WrapHandle<global::Gtk.Widget>(native, false);
 		}
 
 		/// <summary>
@@ -483,7 +483,7 @@ namespace Gtk
 			var native = global::Gtk.Internal.ScaleButton.GetPlusButton(Handle.DangerousGetHandle());
 			// The plus button is owned by the scale button and is wrapped without taking
 			// ownership.
-			return (global::Gtk.Widget) global::GObject.Internal.InstanceWrapper.WrapHandle<global::Gtk.Widget>(native, false);
+			return global::GObject.Internal.InstanceWrapper.WrapHandle<global::Gtk.Widget>(native, false);
 		}
 
 		/// <summary>
@@ -496,7 +496,7 @@ namespace Gtk
 		{
 			var native = global::Gtk.Internal.ScaleButton.GetPopup(Handle.DangerousGetHandle());
 			// The popup is owned by the scale button and is wrapped without taking ownership.
-			return (global::Gtk.Widget) global::GObject.Internal.InstanceWrapper.WrapHandle<global::Gtk.Widget>(native, false);
+			return global::GObject.Internal.InstanceWrapper.WrapHandle<global::Gtk.Widget>(native, false);
 		}
 
 		/// <summary>

@@ -58,7 +58,7 @@ namespace Gtk {
 		/// Retrieves the <see cref="GObject.Type" /> that was registered with GLib for this class.
 		/// </summary>
 		/// <returns>The <see cref="GObject.Type" /> for this object.</returns>
-		static GObject.Type GObject.GTypeProvider.GetGType() => (GObject.Type)Gtk.Internal.Scrollable.GetGType();
+		static GObject.Type GObject.GTypeProvider.GetGType() => Gtk.Internal.Scrollable.GetGType();
 	}
 #endregion
 }

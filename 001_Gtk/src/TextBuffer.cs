@@ -22,7 +22,7 @@ namespace Gtk {
 
 		public new static global::GObject.Type GetGType()
 		{
-			return (global::GObject.Type)global::Gtk.Internal.TextBuffer.GetGType();
+			return global::Gtk.Internal.TextBuffer.GetGType();
 		}
 
 		static object global::GObject.InstanceFactory.Create(global::System.IntPtr handle, bool ownsHandle) => CreateIntern(handle, ownsHandle);

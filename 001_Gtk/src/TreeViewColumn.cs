@@ -34,7 +34,7 @@ namespace Gtk {
 
 		public static GObject.Type GetGType ()
 		{
-			return (GObject.Type) Gtk.Internal.TreeViewColumn.GetGType ();
+			return Gtk.Internal.TreeViewColumn.GetGType ();
 		}
 
 		/// <summary>

@@ -30,7 +30,7 @@ public class Viewport : Widget, Accessible, GObject.NativeObject, GObject.GTypeP
 	public static Viewport NewWithProperties(GObject.ConstructArgument[] constructArguments)
 	{
 		// The returned pointer is sunk and handed to the wrapper in CreateInstance.
-		return CreateInstance(GObject.Internal.Object.NewWithProperties((nuint) GetGType(), constructArguments));
+		return CreateInstance(GObject.Internal.Object.NewWithProperties(GetGType(), constructArguments));
 	}
 
 	public static Viewport NewFromPointer(nint ptr, bool ownsHandle)
@@ -67,7 +67,7 @@ public class Viewport : Widget, Accessible, GObject.NativeObject, GObject.GTypeP
 	/// </summary>
 	private static GObject.CreationData CreateLegacy(GObject.ConstructArgument[] arguments)
 	{
-		var handle = new Gtk.Internal.ViewportHandle(GObject.Internal.Object.NewWithProperties((nuint) GetGType(), arguments));
+		var handle = new Gtk.Internal.ViewportHandle(GObject.Internal.Object.NewWithProperties(GetGType(), arguments));
 		return new GObject.CreationData
 		{
 			Handle = handle,
@@ -84,7 +84,7 @@ public class Viewport : Widget, Accessible, GObject.NativeObject, GObject.GTypeP
 	/// <summary>
 	/// GTypeProvider GetGType implementation.
 	/// </summary>
-	public static new GObject.Type GetGType() => (GObject.Type) Gtk.Internal.Viewport.GetGType();
+	public static new GObject.Type GetGType() => Gtk.Internal.Viewport.GetGType();
 
 	/// <summary>
 	/// This only adds the toggle reference. Unlike CreateInstance it neither sinks nor drops a

@@ -39,7 +39,7 @@ public class VolumeButton : ScaleButton, Accessible, GObject.NativeObject, GObje
 
 	public static VolumeButton NewWithProperties(GObject.ConstructArgument[] constructArguments)
 	{
-		return CreateInstance(GObject.Internal.Object.NewWithProperties((nuint) GetGType(), constructArguments));
+		return CreateInstance(GObject.Internal.Object.NewWithProperties(GetGType(), constructArguments));
 	}
 
 	public static VolumeButton NewFromPointer(nint ptr, bool ownsHandle)
@@ -74,7 +74,7 @@ public class VolumeButton : ScaleButton, Accessible, GObject.NativeObject, GObje
 	/// </summary>
 	private static GObject.CreationData CreateLegacy(GObject.ConstructArgument[] arguments)
 	{
-		var handle = new Gtk.Internal.VolumeButtonHandle(GObject.Internal.Object.NewWithProperties((nuint) GetGType(), arguments));
+		var handle = new Gtk.Internal.VolumeButtonHandle(GObject.Internal.Object.NewWithProperties(GetGType(), arguments));
 		return new GObject.CreationData
 		{
 			Handle = handle,
@@ -91,7 +91,7 @@ public class VolumeButton : ScaleButton, Accessible, GObject.NativeObject, GObje
 	/// <summary>
 	/// GTypeProvider GetGType implementation.
 	/// </summary>
-	public static new GObject.Type GetGType() => (GObject.Type) Gtk.Internal.VolumeButton.GetGType();
+	public static new GObject.Type GetGType() => Gtk.Internal.VolumeButton.GetGType();
 
 	/// <summary>
 	/// This only registers the toggle reference and does not sink or drop one.

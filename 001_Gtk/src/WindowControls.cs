@@ -47,7 +47,7 @@ namespace Gtk
         {
             // The pointer goes through CreateInstance, so it gets the same toggle-ref, sink and
             // unref steps as New.
-            var ptr = GObject.Internal.Object.NewWithProperties((nuint) GetGType(), constructArguments);
+            var ptr = GObject.Internal.Object.NewWithProperties(GetGType(), constructArguments);
             var newObject = CreateInstance(ptr);
             return newObject;
         }
@@ -57,7 +57,7 @@ namespace Gtk
         /// <param name="ptr">The native pointer of the object.</param>
         /// <param name="ownsHandle">True if the C#-object owns the handle and thus is responsible to unref it. Otherwise false.</param>
         /// <returns>A Gtk.WindowControls object.</returns>
-        public static new WindowControls NewFromPointer(nint ptr, bool ownsHandle) => (WindowControls) GObject.Internal.InstanceWrapper.WrapHandle<WindowControls>(ptr, ownsHandle);
+        public static new WindowControls NewFromPointer(nint ptr, bool ownsHandle) => GObject.Internal.InstanceWrapper.WrapHandle<WindowControls>(ptr, ownsHandle);
         /// <summary>
         /// Creates a new WindowControls.
         /// </summary>
@@ -99,7 +99,7 @@ namespace Gtk
         /// </summary>
         private static GObject.CreationData CreateLegacy(GObject.ConstructArgument[] arguments)
         {
-            var handle = new Gtk.Internal.WindowControlsHandle(GObject.Internal.Object.NewWithProperties((nuint) GetGType(), arguments));
+            var handle = new Gtk.Internal.WindowControlsHandle(GObject.Internal.Object.NewWithProperties(GetGType(), arguments));
             var data = new GObject.CreationData
             {
                 Handle = handle,

@@ -44,7 +44,7 @@ namespace Gtk
         public static WindowGroup NewWithProperties(GObject.ConstructArgument[] constructArguments)
         {
             // Goes through CreateInstance so it gets the same toggle-ref and unref steps as New.
-            var ptr = GObject.Internal.Object.NewWithProperties((nuint) GetGType(), constructArguments);
+            var ptr = GObject.Internal.Object.NewWithProperties(GetGType(), constructArguments);
             var newObject = CreateInstance(ptr);
             return newObject;
         }
@@ -55,7 +55,7 @@ namespace Gtk
         /// <param name="ptr">The native pointer of the object.</param>
         /// <param name="ownsHandle">True if the C#-object owns the handle and thus is responsible to unref it. Otherwise false.</param>
         /// <returns>A Gtk.WindowGroup object.</returns>
-        public static new WindowGroup NewFromPointer(nint ptr, bool ownsHandle) => (WindowGroup) GObject.Internal.InstanceWrapper.WrapHandle<WindowGroup>(ptr, ownsHandle);
+        public static new WindowGroup NewFromPointer(nint ptr, bool ownsHandle) => GObject.Internal.InstanceWrapper.WrapHandle<WindowGroup>(ptr, ownsHandle);
         /// <summary>
         /// Returns a new <see cref="WindowGroup"/>.
         /// </summary>
@@ -86,7 +86,7 @@ namespace Gtk
         /// </summary>
         private static GObject.CreationData CreateLegacy(GObject.ConstructArgument[] arguments)
         {
-            var handle = new Gtk.Internal.WindowGroupHandle(GObject.Internal.Object.NewWithProperties((nuint) GetGType(), arguments));
+            var handle = new Gtk.Internal.WindowGroupHandle(GObject.Internal.Object.NewWithProperties(GetGType(), arguments));
             var data = new GObject.CreationData
             {
                 Handle = handle,

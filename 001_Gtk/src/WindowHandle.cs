@@ -43,7 +43,7 @@ namespace Gtk
         public static WindowHandle NewWithProperties(GObject.ConstructArgument[] constructArguments)
         {
             // Goes through CreateInstance so it gets the same reference steps as New.
-            var ptr = GObject.Internal.Object.NewWithProperties((nuint) GetGType(), constructArguments);
+            var ptr = GObject.Internal.Object.NewWithProperties(GetGType(), constructArguments);
             var newObject = CreateInstance(ptr);
             return newObject;
         }
@@ -53,7 +53,7 @@ namespace Gtk
         /// <param name="ptr">The native pointer of the object.</param>
         /// <param name="ownsHandle">True if the C#-object owns the handle and thus is responsible to unref it. Otherwise false.</param>
         /// <returns>A Gtk.WindowHandle object.</returns>
-        public static new WindowHandle NewFromPointer(nint ptr, bool ownsHandle) => (WindowHandle) GObject.Internal.InstanceWrapper.WrapHandle<WindowHandle>(ptr, ownsHandle);
+        public static new WindowHandle NewFromPointer(nint ptr, bool ownsHandle) => GObject.Internal.InstanceWrapper.WrapHandle<WindowHandle>(ptr, ownsHandle);
         /// <summary>
         /// Creates a new <see cref="WindowHandle"/>.
         /// </summary>
@@ -89,7 +89,7 @@ namespace Gtk
         /// </summary>
         private static GObject.CreationData CreateLegacy(GObject.ConstructArgument[] arguments)
         {
-            var handle = new Gtk.Internal.WindowHandleHandle(GObject.Internal.Object.NewWithProperties((nuint) GetGType(), arguments));
+            var handle = new Gtk.Internal.WindowHandleHandle(GObject.Internal.Object.NewWithProperties(GetGType(), arguments));
             var data = new GObject.CreationData
             {
                 Handle = handle,
