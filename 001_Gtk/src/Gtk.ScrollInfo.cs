@@ -53,8 +53,7 @@ namespace Gtk {
 		/// </returns>
 		[Version("4.12")]
 		public bool GetEnableHorizontal() {
-			bool result = Gtk.Internal.ScrollInfo.GetEnableHorizontal(Handle);
-			return result;
+			return Gtk.Internal.ScrollInfo.GetEnableHorizontal(Handle);
 		}
 		/// <summary>
 		/// Gets whether the scrolling operation is allowed to scroll in
@@ -65,8 +64,7 @@ namespace Gtk {
 		/// </returns>
 		[Version("4.12")]
 		public bool GetEnableVertical() {
-			bool result = Gtk.Internal.ScrollInfo.GetEnableVertical(Handle);
-			return result;
+			return Gtk.Internal.ScrollInfo.GetEnableVertical(Handle);
 		}
 		/// <summary>
 		/// Increases the reference count of scroll info by 1.

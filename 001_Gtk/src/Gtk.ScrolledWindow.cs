@@ -204,8 +204,7 @@ namespace Gtk {
 		public new bool GetBounds(out int x, out int y, out int width, out int height) {
 			// The out values are only meaningful when the call returns true; callers should check
 			// the result before using the coordinates.
-			bool result = Gtk.Internal.Accessible.GetBounds(Handle.DangerousGetHandle(), out x, out y, out width, out height);
-			return result;
+			return Gtk.Internal.Accessible.GetBounds(Handle.DangerousGetHandle(), out x, out y, out width, out height);
 		}
 		/// <summary>
 		/// Retrieves the first accessible child of an accessible object.
@@ -238,8 +237,7 @@ namespace Gtk {
 		/// </returns>
 		[Version("4.10")]
 		public new bool GetPlatformState(Gtk.AccessiblePlatformState state) {
-			bool result = Gtk.Internal.Accessible.GetPlatformState(Handle.DangerousGetHandle(), state);
-			return result;
+			return Gtk.Internal.Accessible.GetPlatformState(Handle.DangerousGetHandle(), state);
 		}
 		/// <summary>
 		/// Resets the accessible <c>property</c> to its default value.
@@ -324,8 +322,7 @@ namespace Gtk {
 		public string GetBuildableId() {
 			// The native string is converted into a managed copy here, so the returned string does
 			// not depend on native memory staying alive.
-			string result = Gtk.Internal.Buildable.GetBuildableId(Handle.DangerousGetHandle()).ConvertToString();
-			return result;
+			return Gtk.Internal.Buildable.GetBuildableId(Handle.DangerousGetHandle()).ConvertToString();
 		}
 		public Gtk.AccessibleRole AccessibleRole {
 			get {
@@ -358,8 +355,7 @@ namespace Gtk {
 		/// Gets whether the scrolled window draws a frame.
 		/// </summary>
 		public bool GetHasFrame() {
-			bool result = Gtk.Internal.ScrolledWindow.GetHasFrame(Handle.DangerousGetHandle());
-			return result;
+			return Gtk.Internal.ScrolledWindow.GetHasFrame(Handle.DangerousGetHandle());
 		}
 		/// <summary>
 		/// Returns the horizontal scrollbar of <c>self</c>.
@@ -372,68 +368,59 @@ namespace Gtk {
 		/// Returns the specified kinetic scrolling behavior.
 		/// </summary>
 		public bool GetKineticScrolling() {
-			bool result = Gtk.Internal.ScrolledWindow.GetKineticScrolling(Handle.DangerousGetHandle());
-			return result;
+			return Gtk.Internal.ScrolledWindow.GetKineticScrolling(Handle.DangerousGetHandle());
 		}
 		/// <summary>
 		/// Returns the maximum content height set.
 		/// </summary>
 		public int GetMaxContentHeight() {
 			// The value is -1 when no maximum has been set.
-			int result = Gtk.Internal.ScrolledWindow.GetMaxContentHeight(Handle.DangerousGetHandle());
-			return result;
+			return Gtk.Internal.ScrolledWindow.GetMaxContentHeight(Handle.DangerousGetHandle());
 		}
 		/// <summary>
 		/// Returns the maximum content width set.
 		/// </summary>
 		public int GetMaxContentWidth() {
-			int result = Gtk.Internal.ScrolledWindow.GetMaxContentWidth(Handle.DangerousGetHandle());
-			return result;
+			return Gtk.Internal.ScrolledWindow.GetMaxContentWidth(Handle.DangerousGetHandle());
 		}
 		/// <summary>
 		/// Returns the minimal content height of <c>self</c>.
 		/// </summary>
 		public int GetMinContentHeight() {
 			// The value is -1 when no minimum has been set.
-			int result = Gtk.Internal.ScrolledWindow.GetMinContentHeight(Handle.DangerousGetHandle());
-			return result;
+			return Gtk.Internal.ScrolledWindow.GetMinContentHeight(Handle.DangerousGetHandle());
 		}
 		/// <summary>
 		/// Returns the minimum content width of <c>self</c>.
 		/// </summary>
 		public int GetMinContentWidth() {
-			int result = Gtk.Internal.ScrolledWindow.GetMinContentWidth(Handle.DangerousGetHandle());
-			return result;
+			return Gtk.Internal.ScrolledWindow.GetMinContentWidth(Handle.DangerousGetHandle());
 		}
 		/// <summary>
 		/// Returns whether overlay scrolling is enabled for this scrolled window.
 		/// </summary>
 		public bool GetOverlayScrolling() {
-			bool result = Gtk.Internal.ScrolledWindow.GetOverlayScrolling(Handle.DangerousGetHandle());
-			return result;
+			return Gtk.Internal.ScrolledWindow.GetOverlayScrolling(Handle.DangerousGetHandle());
 		}
 		/// <summary>
 		/// Gets the placement of the contents with respect to the scrollbars.
 		/// </summary>
 		public Gtk.CornerType GetPlacement() {
-			Gtk.CornerType result = Gtk.Internal.ScrolledWindow.GetPlacement(Handle.DangerousGetHandle());
-			return result;
+			return Gtk.Internal.ScrolledWindow.GetPlacement(Handle.DangerousGetHandle());
 		}
 		/// <summary>
 		/// Gets whether the natural height of the child should be calculated and propagated
 		/// through the scrolled windows parent.
 		/// </summary>
 		public bool GetPropagateNaturalHeight() {
-			bool result = Gtk.Internal.ScrolledWindow.GetPropagateNaturalHeight(Handle.DangerousGetHandle());
-			return result;
+			return Gtk.Internal.ScrolledWindow.GetPropagateNaturalHeight(Handle.DangerousGetHandle());
 		}
 		/// <summary>
 		/// Gets whether the natural width of the child should be calculated and propagated
 		/// through the scrolled windows parent.
 		/// </summary>
 		public bool GetPropagateNaturalWidth() {
-			bool result = Gtk.Internal.ScrolledWindow.GetPropagateNaturalWidth(Handle.DangerousGetHandle());
-			return result;
+			return Gtk.Internal.ScrolledWindow.GetPropagateNaturalWidth(Handle.DangerousGetHandle());
 		}
 		/// <summary>
 		/// Returns the vertical scrollbar’s adjustment.

@@ -19,8 +19,7 @@ namespace Gtk
 			{
 				// The wrapper is created with ownsHandle false, so the reference returned by the
 				// native constructor is not treated as one the wrapper must release.
-				global::Gtk.Label result = CreateIntern(global::Gtk.Internal.Label.New(str_ptr), false);
-				return result;
+				return CreateIntern(global::Gtk.Internal.Label.New(str_ptr), false);
 			}
 		}
 
@@ -28,8 +27,7 @@ namespace Gtk
 		{
 			using(var str_ptr = GLib.Internal.NullableUtf8StringOwnedHandle.Create (str))
 			{
-				global::Gtk.Label result = CreateIntern(global::Gtk.Internal.Label.NewWithMnemonic(str_ptr), false);
-				return result;
+				return CreateIntern(global::Gtk.Internal.Label.NewWithMnemonic(str_ptr), false);
 			}
 		}
 
@@ -79,8 +77,7 @@ namespace Gtk
 
 		public global::Gtk.AccessibleRole GetAccessibleRole()
 		{
-			var retValue = global::Gtk.Internal.Accessible.GetAccessibleRole(this.Handle.DangerousGetHandle());
-			return retValue;
+			return global::Gtk.Internal.Accessible.GetAccessibleRole(this.Handle.DangerousGetHandle());
 		}
 
 		[Version("4.10")]
@@ -88,15 +85,13 @@ namespace Gtk
 		{
 			// ownsHandle is true, so the wrapper owns the returned context reference. WrapHandle,
 			// unlike WrapNullableHandle, expects a non-null pointer.
-			var retValue = GObject.Internal.InstanceWrapper.WrapHandle<global::Gtk.ATContext>(global::Gtk.Internal.Accessible.GetAtContext(this.Handle.DangerousGetHandle()), true);
-			return retValue;
+			return GObject.Internal.InstanceWrapper.WrapHandle<global::Gtk.ATContext>(global::Gtk.Internal.Accessible.GetAtContext(this.Handle.DangerousGetHandle()), true);
 		}
 
 		[Version("4.10")]
 		public bool GetBounds(out int x, out int y, out int width, out int height)
 		{
-			var retValue = global::Gtk.Internal.Accessible.GetBounds(this.Handle.DangerousGetHandle(), out x, out y, out width, out height);
-			return retValue;
+			return global::Gtk.Internal.Accessible.GetBounds(this.Handle.DangerousGetHandle(), out x, out y, out width, out height);
 		}
 
 		[Version("4.10")]
@@ -116,8 +111,7 @@ namespace Gtk
 		[Version("4.10")]
 		public bool GetPlatformState(AccessiblePlatformState state)
 		{
-			var retValue = global::Gtk.Internal.Accessible.GetPlatformState(this.Handle.DangerousGetHandle(), state);
-			return retValue;
+			return global::Gtk.Internal.Accessible.GetPlatformState(this.Handle.DangerousGetHandle(), state);
 		}
 
 		public void ResetProperty(global::Gtk.AccessibleProperty property)
@@ -185,8 +179,7 @@ namespace Gtk
 		public global::Gtk.AccessibleRole AccessibleRole { 
 			get 
 			{
-				var val = global::Gtk.Internal.Accessible.GetAccessibleRole(this.Handle.DangerousGetHandle());
-				return val;
+				return global::Gtk.Internal.Accessible.GetAccessibleRole(this.Handle.DangerousGetHandle());
 			}
 			set
 			{
@@ -451,22 +444,19 @@ namespace Gtk
 
 		public new global::Pango.EllipsizeMode GetEllipsize()
 		{
-			var retValue = global::Gtk.Internal.Label.GetEllipsize(this.Handle.DangerousGetHandle());
-			return retValue;
+			return global::Gtk.Internal.Label.GetEllipsize(this.Handle.DangerousGetHandle());
 		}
 
 		public new global::Gio.MenuModel GetExtraMenu()
 		{
 			// ownsHandle is false because the label keeps its own reference to the menu model. The
 			// wrapper must not release a reference it never received.
-			var retValue = GObject.Internal.InstanceWrapper.WrapNullableHandle<global::Gio.MenuModel>(global::Gtk.Internal.Label.GetExtraMenu(this.Handle.DangerousGetHandle()), false);
-			return retValue;
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<global::Gio.MenuModel>(global::Gtk.Internal.Label.GetExtraMenu(this.Handle.DangerousGetHandle()), false);
 		}
 
 		public new global::Gtk.Justification GetJustify()
 		{
-			var retValue = global::Gtk.Internal.Label.GetJustify(this.Handle.DangerousGetHandle());
-			return retValue;
+			return global::Gtk.Internal.Label.GetJustify(this.Handle.DangerousGetHandle());
 		}
 
 		public string GetLabel()
@@ -480,8 +470,7 @@ namespace Gtk
 		{
 			// The layout belongs to the label, so the wrapper is created without owning the
 			// handle. Passing true here would release a reference the label still holds.
-			var retValue = GObject.Internal.InstanceWrapper.WrapHandle<global::Pango.Layout>(global::Gtk.Internal.Label.GetLayout(this.Handle.DangerousGetHandle()), false);
-			return retValue;
+			return GObject.Internal.InstanceWrapper.WrapHandle<global::Pango.Layout>(global::Gtk.Internal.Label.GetLayout(this.Handle.DangerousGetHandle()), false);
 		}
 
 		public void GetLayoutOffsets(out int x, out int y)
@@ -491,41 +480,35 @@ namespace Gtk
 
 		public int GetLines()
 		{
-			var retValue = global::Gtk.Internal.Label.GetLines(this.Handle.DangerousGetHandle());
-			return retValue;
+			return global::Gtk.Internal.Label.GetLines(this.Handle.DangerousGetHandle());
 		}
 
 		public int GetMaxWidthChars()
 		{
-			var retValue = global::Gtk.Internal.Label.GetMaxWidthChars(this.Handle.DangerousGetHandle());
-			return retValue;
+			return global::Gtk.Internal.Label.GetMaxWidthChars(this.Handle.DangerousGetHandle());
 		}
 
 		public uint GetMnemonicKeyval()
 		{
-			var retValue = global::Gtk.Internal.Label.GetMnemonicKeyval(this.Handle.DangerousGetHandle());
-			return retValue;
+			return global::Gtk.Internal.Label.GetMnemonicKeyval(this.Handle.DangerousGetHandle());
 		}
 
 		public global::Gtk.Widget GetMnemonicWidget()
 		{
 			// As with the layout, the mnemonic widget reference stays with the label, hence
 			// ownsHandle false. A null native pointer yields null.
-			var retValue = GObject.Internal.InstanceWrapper.WrapNullableHandle<global::Gtk.Widget>(global::Gtk.Internal.Label.GetMnemonicWidget(this.Handle.DangerousGetHandle()), false);
-			return retValue;
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<global::Gtk.Widget>(global::Gtk.Internal.Label.GetMnemonicWidget(this.Handle.DangerousGetHandle()), false);
 		}
 
 		[Version("4.6")]
 		public new global::Gtk.NaturalWrapMode GetNaturalWrapMode()
 		{
-			var retValue = global::Gtk.Internal.Label.GetNaturalWrapMode(this.Handle.DangerousGetHandle());
-			return retValue;
+			return global::Gtk.Internal.Label.GetNaturalWrapMode(this.Handle.DangerousGetHandle());
 		}
 
 		public new bool GetSelectable()
 		{
-			var retValue = global::Gtk.Internal.Label.GetSelectable(this.Handle.DangerousGetHandle());
-			return retValue;
+			return global::Gtk.Internal.Label.GetSelectable(this.Handle.DangerousGetHandle());
 		}
 
 		/// <summary>
@@ -534,14 +517,12 @@ namespace Gtk
 		/// </summary>
 		public bool GetSelectionBounds(out int start, out int end)
 		{
-			var retValue = global::Gtk.Internal.Label.GetSelectionBounds(this.Handle.DangerousGetHandle(), out start, out end);
-			return retValue;
+			return global::Gtk.Internal.Label.GetSelectionBounds(this.Handle.DangerousGetHandle(), out start, out end);
 		}
 
 		public bool GetSingleLineMode()
 		{
-			var retValue = global::Gtk.Internal.Label.GetSingleLineMode(this.Handle.DangerousGetHandle());
-			return retValue;
+			return global::Gtk.Internal.Label.GetSingleLineMode(this.Handle.DangerousGetHandle());
 		}
 
 		[Version("4.8")]
@@ -564,44 +545,37 @@ namespace Gtk
 
 		public bool GetUseMarkup()
 		{
-			var retValue = global::Gtk.Internal.Label.GetUseMarkup(this.Handle.DangerousGetHandle());
-			return retValue;
+			return global::Gtk.Internal.Label.GetUseMarkup(this.Handle.DangerousGetHandle());
 		}
 
 		public bool GetUseUnderline()
 		{
-			var retValue = global::Gtk.Internal.Label.GetUseUnderline(this.Handle.DangerousGetHandle());
-			return retValue;
+			return global::Gtk.Internal.Label.GetUseUnderline(this.Handle.DangerousGetHandle());
 		}
 
 		public int GetWidthChars()
 		{
-			var retValue = global::Gtk.Internal.Label.GetWidthChars(this.Handle.DangerousGetHandle());
-			return retValue;
+			return global::Gtk.Internal.Label.GetWidthChars(this.Handle.DangerousGetHandle());
 		}
 
 		public bool GetWrap()
 		{
-			var retValue = global::Gtk.Internal.Label.GetWrap(this.Handle.DangerousGetHandle());
-			return retValue;
+			return global::Gtk.Internal.Label.GetWrap(this.Handle.DangerousGetHandle());
 		}
 
 		public new global::Pango.WrapMode GetWrapMode()
 		{
-			var retValue = global::Gtk.Internal.Label.GetWrapMode(this.Handle.DangerousGetHandle());
-			return retValue;
+			return global::Gtk.Internal.Label.GetWrapMode(this.Handle.DangerousGetHandle());
 		}
 
 		public float GetXalign()
 		{
-			var retValue = global::Gtk.Internal.Label.GetXalign(this.Handle.DangerousGetHandle());
-			return retValue;
+			return global::Gtk.Internal.Label.GetXalign(this.Handle.DangerousGetHandle());
 		}
 
 		public float GetYalign()
 		{
-			var retValue = global::Gtk.Internal.Label.GetYalign(this.Handle.DangerousGetHandle());
-			return retValue;
+			return global::Gtk.Internal.Label.GetYalign(this.Handle.DangerousGetHandle());
 		}
 
 		public void SelectRegion(int startOffset, int endOffset)

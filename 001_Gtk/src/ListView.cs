@@ -17,9 +17,7 @@ namespace Gtk {
 				GObject.Internal.Object.Ref(model_OwnedRefHandle);
 			if (factory?.Handle != null)
 				GObject.Internal.Object.Ref(factory.Handle.DangerousGetHandle());
-			GObject.Object modelOwnedRef_ = (GObject.Object)model;
-			nint modelOwnedRef_Handle = modelOwnedRef_?.Handle.DangerousGetHandle() ?? IntPtr.Zero;
-			var __result = Gtk.Internal.ListView.New(modelOwnedRef_Handle, factory != null ? factory.Handle.DangerousGetHandle() : IntPtr.Zero);
+			var __result = Gtk.Internal.ListView.New(model_OwnedRefHandle, factory != null ? factory.Handle.DangerousGetHandle() : IntPtr.Zero);
 			// Passes false so the wrapper does not claim ownership of the handle the native
 			// constructor returned.
 			return Gtk.ListView.CreateIntern(__result, false);
@@ -55,45 +53,38 @@ namespace Gtk {
 		public unsafe Gtk.Accessible GetAccessibleParent() {
 			// The flag true means the wrapper takes over the reference the native getter returns.
 			// A zero handle yields null, meaning there is no accessible parent.
-			var __result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetAccessibleParent(this.Handle.DangerousGetHandle()), true);
-			return __result;
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetAccessibleParent(this.Handle.DangerousGetHandle()), true);
 		}
 
 		public unsafe Gtk.AccessibleRole GetAccessibleRole() {
-			var __result = Gtk.Internal.Accessible.GetAccessibleRole(this.Handle.DangerousGetHandle());
-			return __result;
+			return Gtk.Internal.Accessible.GetAccessibleRole(this.Handle.DangerousGetHandle());
 		}
 
 		[VersionAttribute("4.10")]
 		public unsafe Gtk.ATContext GetAtContext() {
-			var __result = GObject.Internal.InstanceWrapper.WrapHandle<Gtk.ATContext>(Gtk.Internal.Accessible.GetAtContext(this.Handle.DangerousGetHandle()), true);
-			return __result;
+			return GObject.Internal.InstanceWrapper.WrapHandle<Gtk.ATContext>(Gtk.Internal.Accessible.GetAtContext(this.Handle.DangerousGetHandle()), true);
 		}
 
 		[VersionAttribute("4.10")]
 		public unsafe bool GetBounds(out int x, out int y, out int width, out int height) {
 			// Returns false when no bounds are available. In that case the out values should not
 			// be used.
-			bool __result = Gtk.Internal.Accessible.GetBounds(this.Handle.DangerousGetHandle(), out x, out y, out width, out height);
-			return __result;
+			return Gtk.Internal.Accessible.GetBounds(this.Handle.DangerousGetHandle(), out x, out y, out width, out height);
 		}
 
 		[VersionAttribute("4.10")]
 		public unsafe Gtk.Accessible GetFirstAccessibleChild() {
-			var __result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetFirstAccessibleChild(this.Handle.DangerousGetHandle()), true);
-			return __result;
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetFirstAccessibleChild(this.Handle.DangerousGetHandle()), true);
 		}
 
 		[VersionAttribute("4.10")]
 		public unsafe Gtk.Accessible GetNextAccessibleSibling() {
-			var __result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetNextAccessibleSibling(this.Handle.DangerousGetHandle()), true);
-			return __result;
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetNextAccessibleSibling(this.Handle.DangerousGetHandle()), true);
 		}
 
 		[VersionAttribute("4.10")]
 		public unsafe bool GetPlatformState(Gtk.AccessiblePlatformState state) {
-			bool __result = Gtk.Internal.Accessible.GetPlatformState(this.Handle.DangerousGetHandle(), state);
-			return __result;
+			return Gtk.Internal.Accessible.GetPlatformState(this.Handle.DangerousGetHandle(), state);
 		}
 
 		public unsafe void ResetProperty(Gtk.AccessibleProperty property) {
@@ -135,8 +126,7 @@ namespace Gtk {
 
 		public Gtk.AccessibleRole AccessibleRole {
 			get {
-				var __result = Gtk.Internal.Accessible.GetAccessibleRole(this.Handle.DangerousGetHandle());
-				return __result;
+				return Gtk.Internal.Accessible.GetAccessibleRole(this.Handle.DangerousGetHandle());
 			}
 			set {
 				// The setter goes through the GObject property system, while the getter reads
@@ -148,8 +138,7 @@ namespace Gtk {
 		#region Buildable
 
 		public unsafe string GetBuildableId() {
-			var __result = Gtk.Internal.Buildable.GetBuildableId(this.Handle.DangerousGetHandle()).ConvertToString();
-			return __result;
+			return Gtk.Internal.Buildable.GetBuildableId(this.Handle.DangerousGetHandle()).ConvertToString();
 		}
 		#endregion
 		#region Orientable
@@ -160,8 +149,7 @@ namespace Gtk {
 		/// </summary>
 		Gtk.Orientation Gtk.Orientable.Orientation { 
 			get {
-				var __result = Gtk.Internal.Orientable.GetOrientation(this.Handle.DangerousGetHandle());
-				return __result;
+				return Gtk.Internal.Orientable.GetOrientation(this.Handle.DangerousGetHandle());
 			}
 			set {
 				Gtk.Internal.Orientable.SetOrientation(this.Handle.DangerousGetHandle(), value);
@@ -169,8 +157,7 @@ namespace Gtk {
 		}
 
 		public unsafe Gtk.Orientation GetOrientation() {
-			var __result = Gtk.Internal.Orientable.GetOrientation(this.Handle.DangerousGetHandle());
-			return __result;
+			return Gtk.Internal.Orientable.GetOrientation(this.Handle.DangerousGetHandle());
 		}
 
 		public unsafe void SetOrientation(Gtk.Orientation orientation) {
@@ -184,30 +171,25 @@ namespace Gtk {
 			// memory. When the call returns false, no border was supplied and the fields keep
 			// their initial values.
 			border = new Gtk.Border();
-			bool __result = Gtk.Internal.Scrollable.GetBorder(this.Handle.DangerousGetHandle(), border.Handle);
-			return __result;
+			return Gtk.Internal.Scrollable.GetBorder(this.Handle.DangerousGetHandle(), border.Handle);
 		}
 
 		public unsafe Gtk.Adjustment GetHadjustment() {
 			// The flag false means the adjustment reference is borrowed from the widget and not
 			// owned by the wrapper. The result is null when no adjustment is set.
-			var __result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.Adjustment>(Gtk.Internal.Scrollable.GetHadjustment(this.Handle.DangerousGetHandle()), false);
-			return __result;
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.Adjustment>(Gtk.Internal.Scrollable.GetHadjustment(this.Handle.DangerousGetHandle()), false);
 		}
 
 		public unsafe Gtk.ScrollablePolicy GetHscrollPolicy() {
-			var __result = Gtk.Internal.Scrollable.GetHscrollPolicy(this.Handle.DangerousGetHandle());
-			return __result;
+			return Gtk.Internal.Scrollable.GetHscrollPolicy(this.Handle.DangerousGetHandle());
 		}
 
 		public unsafe Gtk.Adjustment GetVadjustment() {
-			var __result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.Adjustment>(Gtk.Internal.Scrollable.GetVadjustment(this.Handle.DangerousGetHandle()), false);
-			return __result;
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.Adjustment>(Gtk.Internal.Scrollable.GetVadjustment(this.Handle.DangerousGetHandle()), false);
 		}
 
 		public unsafe Gtk.ScrollablePolicy GetVscrollPolicy() {
-			var __result = Gtk.Internal.Scrollable.GetVscrollPolicy(this.Handle.DangerousGetHandle());
-			return __result;
+			return Gtk.Internal.Scrollable.GetVscrollPolicy(this.Handle.DangerousGetHandle());
 		}
 
 		public unsafe void SetHadjustment(Gtk.Adjustment? hadjustment) {
@@ -230,8 +212,7 @@ namespace Gtk {
 			get {
 				// Goes through the "hadjustment" GObject property, so property notifications fire
 				// the same way as when it is set natively.
-				var __result = Gtk.Scrollable.HadjustmentPropertyDefinition.Get((Gtk.Scrollable)this);
-				return __result;
+				return Gtk.Scrollable.HadjustmentPropertyDefinition.Get((Gtk.Scrollable)this);
 			}
 			set {
 				Gtk.Scrollable.HadjustmentPropertyDefinition.Set((Gtk.Scrollable)this, value);
@@ -240,8 +221,7 @@ namespace Gtk {
 
 		public Gtk.ScrollablePolicy HscrollPolicy { 
 			get {
-				var __result = Gtk.Internal.Scrollable.GetHscrollPolicy(this.Handle.DangerousGetHandle());
-				return __result;
+				return Gtk.Internal.Scrollable.GetHscrollPolicy(this.Handle.DangerousGetHandle());
 			}
 			set {
 				Gtk.Internal.Scrollable.SetHscrollPolicy(this.Handle.DangerousGetHandle(), value);
@@ -250,8 +230,7 @@ namespace Gtk {
 
 		public Gtk.Adjustment Vadjustment { 
 			get {
-				var __result = Gtk.Scrollable.VadjustmentPropertyDefinition.Get((Gtk.Scrollable)this);
-				return __result;
+				return Gtk.Scrollable.VadjustmentPropertyDefinition.Get((Gtk.Scrollable)this);
 			}
 			set {
 				Gtk.Scrollable.VadjustmentPropertyDefinition.Set((Gtk.Scrollable)this, value);
@@ -260,8 +239,7 @@ namespace Gtk {
 
 		public Gtk.ScrollablePolicy VscrollPolicy { 
 			get {
-				var __result = Gtk.Internal.Scrollable.GetVscrollPolicy(this.Handle.DangerousGetHandle());
-				return __result;
+				return Gtk.Internal.Scrollable.GetVscrollPolicy(this.Handle.DangerousGetHandle());
 			}
 			set {
 				Gtk.Internal.Scrollable.SetVscrollPolicy(this.Handle.DangerousGetHandle(), value);
@@ -270,44 +248,37 @@ namespace Gtk {
 		#endregion
 
 		public unsafe bool GetEnableRubberband() {
-			var __result = Gtk.Internal.ListView.GetEnableRubberband(this.Handle.DangerousGetHandle());
-			return __result;
+			return Gtk.Internal.ListView.GetEnableRubberband(this.Handle.DangerousGetHandle());
 		}
 
 		public unsafe Gtk.ListItemFactory GetFactory() {
 			// The factory is borrowed from the widget. The result is null when no factory has been
 			// set.
-			var __result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.ListItemFactory>(Gtk.Internal.ListView.GetFactory(this.Handle.DangerousGetHandle()), false);
-			return __result;
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.ListItemFactory>(Gtk.Internal.ListView.GetFactory(this.Handle.DangerousGetHandle()), false);
 		}
 
 		[VersionAttribute("4.12")]
 		public unsafe Gtk.ListItemFactory GetHeaderFactory() {
-			var __result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.ListItemFactory>(Gtk.Internal.ListView.GetHeaderFactory(this.Handle.DangerousGetHandle()), false);
-			return __result;
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.ListItemFactory>(Gtk.Internal.ListView.GetHeaderFactory(this.Handle.DangerousGetHandle()), false);
 		}
 
 		public unsafe Gtk.SelectionModel GetModel() {
 			// The model is wrapped through the helper type because SelectionModel is an interface.
 			// The result is null when the list has no model.
-			var __result = (Gtk.SelectionModel)GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.SelectionModelHelper>(Gtk.Internal.ListView.GetModel(this.Handle.DangerousGetHandle()), false);
-			return __result;
+			return (Gtk.SelectionModel)GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.SelectionModelHelper>(Gtk.Internal.ListView.GetModel(this.Handle.DangerousGetHandle()), false);
 		}
 
 		public unsafe bool GetShowSeparators() {
-			var __result = Gtk.Internal.ListView.GetShowSeparators(this.Handle.DangerousGetHandle());
-			return __result;
+			return Gtk.Internal.ListView.GetShowSeparators(this.Handle.DangerousGetHandle());
 		}
 
 		public unsafe bool GetSingleClickActivate() {
-			var __result = Gtk.Internal.ListView.GetSingleClickActivate(this.Handle.DangerousGetHandle());
-			return __result;
+			return Gtk.Internal.ListView.GetSingleClickActivate(this.Handle.DangerousGetHandle());
 		}
 
 		[VersionAttribute("4.12")]
 		public unsafe Gtk.ListTabBehavior GetTabBehavior() {
-			var __result = Gtk.Internal.ListView.GetTabBehavior(this.Handle.DangerousGetHandle());
-			return __result;
+			return Gtk.Internal.ListView.GetTabBehavior(this.Handle.DangerousGetHandle());
 		}
 
 		[VersionAttribute("4.12")]
@@ -361,8 +332,7 @@ namespace Gtk {
 
 		public bool EnableRubberband { 
 			get {
-				var __result = Gtk.Internal.ListView.GetEnableRubberband(this.Handle.DangerousGetHandle());
-				return __result;
+				return Gtk.Internal.ListView.GetEnableRubberband(this.Handle.DangerousGetHandle());
 			}
 			set {
 				Gtk.Internal.ListView.SetEnableRubberband(this.Handle.DangerousGetHandle(), value);
@@ -410,8 +380,7 @@ namespace Gtk {
 
 		public bool ShowSeparators { 
 			get {
-				var __result = Gtk.Internal.ListView.GetShowSeparators(this.Handle.DangerousGetHandle());
-				return __result;
+				return Gtk.Internal.ListView.GetShowSeparators(this.Handle.DangerousGetHandle());
 			}
 			set {
 				Gtk.Internal.ListView.SetShowSeparators(this.Handle.DangerousGetHandle(), value);
@@ -422,8 +391,7 @@ namespace Gtk {
 
 		public bool SingleClickActivate { 
 			get {
-				var __result = Gtk.Internal.ListView.GetSingleClickActivate(this.Handle.DangerousGetHandle());
-				return __result;
+				return Gtk.Internal.ListView.GetSingleClickActivate(this.Handle.DangerousGetHandle());
 			}
 			set {
 				Gtk.Internal.ListView.SetSingleClickActivate(this.Handle.DangerousGetHandle(), value);
@@ -434,8 +402,7 @@ namespace Gtk {
 
 		public Gtk.ListTabBehavior TabBehavior {
 			get {
-				var __result = Gtk.Internal.ListView.GetTabBehavior(this.Handle.DangerousGetHandle());
-				return __result;
+				return Gtk.Internal.ListView.GetTabBehavior(this.Handle.DangerousGetHandle());
 			}
 			set {
 				Gtk.Internal.ListView.SetTabBehavior(this.Handle.DangerousGetHandle(), value);

@@ -136,8 +136,7 @@ namespace Gtk
         {
             // The copy is a new native object, so it is wrapped as owned; WrapHandle may return an
             // existing wrapper for that pointer.
-            var result = GObject.Internal.InstanceWrapper.WrapHandle<Gtk.PageSetup>(Gtk.Internal.PageSetup.Copy(Handle.DangerousGetHandle()), true);
-            return result!;
+            return GObject.Internal.InstanceWrapper.WrapHandle<Gtk.PageSetup>(Gtk.Internal.PageSetup.Copy(Handle.DangerousGetHandle()), true);
         }
         
         /// <summary>
@@ -151,8 +150,7 @@ namespace Gtk
         /// </returns>
         public double GetBottomMargin(Gtk.Unit unit)
         {
-            var result = Gtk.Internal.PageSetup.GetBottomMargin(Handle.DangerousGetHandle(), unit);
-            return result;
+            return Gtk.Internal.PageSetup.GetBottomMargin(Handle.DangerousGetHandle(), unit);
         }
         
         /// <summary>
@@ -166,8 +164,7 @@ namespace Gtk
         /// </returns>
         public double GetLeftMargin(Gtk.Unit unit)
         {
-            var result = Gtk.Internal.PageSetup.GetLeftMargin(Handle.DangerousGetHandle(), unit);
-            return result;
+            return Gtk.Internal.PageSetup.GetLeftMargin(Handle.DangerousGetHandle(), unit);
         }
         
         /// <summary>
@@ -180,8 +177,7 @@ namespace Gtk
         /// </returns>
         public Gtk.PageOrientation GetOrientation()
         {
-            var result = Gtk.Internal.PageSetup.GetOrientation(Handle.DangerousGetHandle());
-            return result;
+            return Gtk.Internal.PageSetup.GetOrientation(Handle.DangerousGetHandle());
         }
         
         /// <summary>
@@ -203,8 +199,7 @@ namespace Gtk
         {
             // Result accounts for orientation and margins, so it is smaller than GetPaperHeight
             // whenever the top or bottom margin is nonzero.
-            var result = Gtk.Internal.PageSetup.GetPageHeight(Handle.DangerousGetHandle(), unit);
-            return result;
+            return Gtk.Internal.PageSetup.GetPageHeight(Handle.DangerousGetHandle(), unit);
         }
         
         /// <summary>
@@ -226,8 +221,7 @@ namespace Gtk
         {
             // Result accounts for orientation and margins; for example, paper 210 wide with 10
             // left and 10 right margin gives 190 in the same unit.
-            var result = Gtk.Internal.PageSetup.GetPageWidth(Handle.DangerousGetHandle(), unit);
-            return result;
+            return Gtk.Internal.PageSetup.GetPageWidth(Handle.DangerousGetHandle(), unit);
         }
         
         /// <summary>
@@ -249,8 +243,7 @@ namespace Gtk
         {
             // Accounts for orientation but ignores margins; in landscape it returns the paper's
             // shorter side turned upright.
-            var result = Gtk.Internal.PageSetup.GetPaperHeight(Handle.DangerousGetHandle(), unit);
-            return result;
+            return Gtk.Internal.PageSetup.GetPaperHeight(Handle.DangerousGetHandle(), unit);
         }
         
         /// <summary>
@@ -265,8 +258,7 @@ namespace Gtk
         {
             // The native getter returns a borrowed paper size, so an owned copy is taken; changes
             // to the returned object do not affect this setup.
-            var result = new Gtk.PaperSize(Gtk.Internal.PageSetup.GetPaperSize(Handle.DangerousGetHandle()).OwnedCopy());
-            return result;
+            return new Gtk.PaperSize(Gtk.Internal.PageSetup.GetPaperSize(Handle.DangerousGetHandle()).OwnedCopy());
         }
         
         /// <summary>
@@ -288,8 +280,7 @@ namespace Gtk
         {
             // Accounts for orientation but not margins, so it swaps with GetPaperHeight when the
             // orientation changes.
-            var result = Gtk.Internal.PageSetup.GetPaperWidth(Handle.DangerousGetHandle(), unit);
-            return result;
+            return Gtk.Internal.PageSetup.GetPaperWidth(Handle.DangerousGetHandle(), unit);
         }
         
         /// <summary>
@@ -303,8 +294,7 @@ namespace Gtk
         /// </returns>
         public double GetRightMargin(Gtk.Unit unit)
         {
-            var result = Gtk.Internal.PageSetup.GetRightMargin(Handle.DangerousGetHandle(), unit);
-            return result;
+            return Gtk.Internal.PageSetup.GetRightMargin(Handle.DangerousGetHandle(), unit);
         }
         
         /// <summary>
@@ -318,8 +308,7 @@ namespace Gtk
         /// </returns>
         public double GetTopMargin(Gtk.Unit unit)
         {
-            var result = Gtk.Internal.PageSetup.GetTopMargin(Handle.DangerousGetHandle(), unit);
-            return result;
+            return Gtk.Internal.PageSetup.GetTopMargin(Handle.DangerousGetHandle(), unit);
         }
         
         /// <summary>
@@ -477,8 +466,7 @@ namespace Gtk
         {
             // The native call returns a floating variant; an owned copy is taken so the managed
             // wrapper holds a reference of its own.
-            var result = new GLib.Variant(Gtk.Internal.PageSetup.ToGvariant(Handle.DangerousGetHandle()).OwnedCopy());
-            return result;
+            return new GLib.Variant(Gtk.Internal.PageSetup.ToGvariant(Handle.DangerousGetHandle()).OwnedCopy());
         }
         
         /// <summary>

@@ -92,8 +92,7 @@ namespace Gtk
         {
             // The parent is returned as a new reference, so it is wrapped as owned; a null pointer
             // yields null.
-            var result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetAccessibleParent(Handle.DangerousGetHandle()), true);
-            return result;
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetAccessibleParent(Handle.DangerousGetHandle()), true);
         }
         
         /// <summary>
@@ -106,8 +105,7 @@ namespace Gtk
         /// </returns>
         public new Gtk.AccessibleRole GetAccessibleRole()
         {
-            var result = Gtk.Internal.Accessible.GetAccessibleRole(Handle.DangerousGetHandle());
-            return result;
+            return Gtk.Internal.Accessible.GetAccessibleRole(Handle.DangerousGetHandle());
         }
         
         /// <summary>
@@ -122,8 +120,7 @@ namespace Gtk
         public new Gtk.ATContext? GetAtContext()
         {
             // Wrapped as owned; WrapHandle does not accept a null pointer.
-            var result = GObject.Internal.InstanceWrapper.WrapHandle<Gtk.ATContext>(Gtk.Internal.Accessible.GetAtContext(Handle.DangerousGetHandle()), true);
-            return result;
+            return GObject.Internal.InstanceWrapper.WrapHandle<Gtk.ATContext>(Gtk.Internal.Accessible.GetAtContext(Handle.DangerousGetHandle()), true);
         }
         
         /// <summary>
@@ -163,8 +160,7 @@ namespace Gtk
         [VersionAttribute("4.10")]
         public new bool GetBounds(out int x, out int y, out int width, out int height)
         {
-            var result = Gtk.Internal.Accessible.GetBounds(Handle.DangerousGetHandle(), out x, out y, out width, out height);
-            return result;
+            return Gtk.Internal.Accessible.GetBounds(Handle.DangerousGetHandle(), out x, out y, out width, out height);
         }
         
         /// <summary>
@@ -180,8 +176,7 @@ namespace Gtk
         {
             // The child comes back as a new reference and is wrapped as owned, or null when there
             // is no child.
-            var result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetFirstAccessibleChild(Handle.DangerousGetHandle()), true);
-            return result;
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetFirstAccessibleChild(Handle.DangerousGetHandle()), true);
         }
         
         /// <summary>
@@ -195,8 +190,7 @@ namespace Gtk
         [VersionAttribute("4.10")]
         public new Gtk.Accessible? GetNextAccessibleSibling()
         {
-            var result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetNextAccessibleSibling(Handle.DangerousGetHandle()), true);
-            return result;
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetNextAccessibleSibling(Handle.DangerousGetHandle()), true);
         }
         
         /// <summary>
@@ -211,8 +205,7 @@ namespace Gtk
         [VersionAttribute("4.10")]
         public new bool GetPlatformState(Gtk.AccessiblePlatformState state)
         {
-            var result = Gtk.Internal.Accessible.GetPlatformState(Handle.DangerousGetHandle(), state);
-            return result;
+            return Gtk.Internal.Accessible.GetPlatformState(Handle.DangerousGetHandle(), state);
         }
         
         /// <summary>
@@ -315,8 +308,7 @@ namespace Gtk
         {
             // The ID string is borrowed from the native object and converted to a managed string;
             // the native memory is not freed here.
-            var result = Gtk.Internal.Buildable.GetBuildableId(Handle.DangerousGetHandle()).ConvertToString();
-            return result!;
+            return Gtk.Internal.Buildable.GetBuildableId(Handle.DangerousGetHandle()).ConvertToString()!;
         }
         
         /// <summary>
@@ -331,8 +323,7 @@ namespace Gtk
         {
             // Borrowed reference: wrapped with ownership false so the renderer is not released by
             // the wrapper.
-            var result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gsk.Renderer>(Gtk.Internal.Native.GetRenderer(Handle.DangerousGetHandle()), false);
-            return result;
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gsk.Renderer>(Gtk.Internal.Native.GetRenderer(Handle.DangerousGetHandle()), false);
         }
         
         /// <summary>
@@ -346,8 +337,7 @@ namespace Gtk
         public new Gdk.Surface? GetSurface()
         {
             // The surface is borrowed, and is null before the dialog is realized.
-            var result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gdk.Surface>(Gtk.Internal.Native.GetSurface(Handle.DangerousGetHandle()), false);
-            return result;
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gdk.Surface>(Gtk.Internal.Native.GetSurface(Handle.DangerousGetHandle()), false);
         }
         
         /// <summary>
@@ -398,8 +388,7 @@ namespace Gtk
         /// </returns>
         public new Gdk.Display GetDisplay()
         {
-            var result = GObject.Internal.InstanceWrapper.WrapHandle<Gdk.Display>(Gtk.Internal.Root.GetDisplay(Handle.DangerousGetHandle()), false);
-            return result!;
+            return GObject.Internal.InstanceWrapper.WrapHandle<Gdk.Display>(Gtk.Internal.Root.GetDisplay(Handle.DangerousGetHandle()), false);
         }
         
         /// <summary>
@@ -408,8 +397,7 @@ namespace Gtk
         /// </summary>
         Widget Root.GetFocus()
         {
-            var result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.Widget>(Gtk.Internal.Root.GetFocus(Handle.DangerousGetHandle()), false);
-            return result!;
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.Widget>(Gtk.Internal.Root.GetFocus(Handle.DangerousGetHandle()), false)!;
         }
         
         void Root.SetFocus(Widget focus)
@@ -444,8 +432,7 @@ namespace Gtk
         {
             // The page setup is borrowed from the dialog, so it is wrapped without ownership and
             // reflects the dialog's current selection.
-            var result = GObject.Internal.InstanceWrapper.WrapHandle<Gtk.PageSetup>(Gtk.Internal.PageSetupUnixDialog.GetPageSetup(Handle.DangerousGetHandle()), false);
-            return result!;
+            return GObject.Internal.InstanceWrapper.WrapHandle<Gtk.PageSetup>(Gtk.Internal.PageSetupUnixDialog.GetPageSetup(Handle.DangerousGetHandle()), false);
         }
         
         /// <summary>
@@ -459,8 +446,7 @@ namespace Gtk
         public Gtk.PrintSettings? GetPrintSettings()
         {
             // Borrowed and possibly null when no print settings have been set.
-            var result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.PrintSettings>(Gtk.Internal.PageSetupUnixDialog.GetPrintSettings(Handle.DangerousGetHandle()), false);
-            return result;
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.PrintSettings>(Gtk.Internal.PageSetupUnixDialog.GetPrintSettings(Handle.DangerousGetHandle()), false);
         }
         
         /// <summary>

@@ -28,14 +28,12 @@ namespace Gtk
 
 		public string GetName()
 		{
-			var result = Gtk.Internal.PaperSize.GetName(Handle).ConvertToString();
-			return result;
+			return Gtk.Internal.PaperSize.GetName(Handle).ConvertToString();
 		}
 
 		public bool IsEqual(Gtk.PaperSize size2)
 		{
-			var result = Gtk.Internal.PaperSize.IsEqual(Handle, size2.Handle);
-			return result;
+			return Gtk.Internal.PaperSize.IsEqual(Handle, size2.Handle);
 		}
 	}
 }

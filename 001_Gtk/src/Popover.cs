@@ -162,8 +162,7 @@ namespace Gtk
 
 		public Gtk.AccessibleRole GetAccessibleRole()
 		{
-			var __result = Gtk.Internal.Accessible.GetAccessibleRole(Handle.DangerousGetHandle());
-			return __result;
+			return Gtk.Internal.Accessible.GetAccessibleRole(Handle.DangerousGetHandle());
 		}
 
 		[Version ("4.10")]
@@ -180,8 +179,7 @@ namespace Gtk
 		{
 			// The bool result says whether the bounds are valid. When it is false, the out values
 			// should not be used.
-			var __result = Gtk.Internal.Accessible.GetBounds(Handle.DangerousGetHandle(), out x, out y, out width, out height);
-			return __result;
+			return Gtk.Internal.Accessible.GetBounds(Handle.DangerousGetHandle(), out x, out y, out width, out height);
 		}
 
 		[Version ("4.10")]
@@ -201,8 +199,7 @@ namespace Gtk
 		[Version ("4.10")]
 		public bool GetPlatformState(Gtk.AccessiblePlatformState state)
 		{
-			var __result = Gtk.Internal.Accessible.GetPlatformState(Handle.DangerousGetHandle(), state);
-			return __result;
+			return Gtk.Internal.Accessible.GetPlatformState(Handle.DangerousGetHandle(), state);
 		}
 
 		public void ResetProperty(Gtk.AccessibleProperty property)
@@ -286,14 +283,12 @@ namespace Gtk
 
 		public bool GetAutohide()
 		{
-			var __result = Gtk.Internal.Popover.GetAutohide(Handle.DangerousGetHandle());
-			return __result;
+			return Gtk.Internal.Popover.GetAutohide(Handle.DangerousGetHandle());
 		}
 
 		public bool GetCascadePopdown()
 		{
-			var __result = Gtk.Internal.Popover.GetCascadePopdown(Handle.DangerousGetHandle());
-			return __result;
+			return Gtk.Internal.Popover.GetCascadePopdown(Handle.DangerousGetHandle());
 		}
 
 		public Gtk.Widget GetChild()
@@ -304,14 +299,12 @@ namespace Gtk
 
 		public bool GetHasArrow()
 		{
-			var __result = Gtk.Internal.Popover.GetHasArrow(Handle.DangerousGetHandle());
-			return __result;
+			return Gtk.Internal.Popover.GetHasArrow(Handle.DangerousGetHandle());
 		}
 
 		public bool GetMnemonicsVisible()
 		{
-			var __result = Gtk.Internal.Popover.GetMnemonicsVisible(Handle.DangerousGetHandle());
-			return __result;
+			return Gtk.Internal.Popover.GetMnemonicsVisible(Handle.DangerousGetHandle());
 		}
 
 		public void GetOffset(out int xOffset, out int yOffset)
@@ -324,14 +317,12 @@ namespace Gtk
 			// A fresh rectangle is allocated so the native call can fill it in. Its contents mean
 			// nothing when the call returns false.
 			rect = new Gdk.Rectangle();
-			var __result = Gtk.Internal.Popover.GetPointingTo(Handle.DangerousGetHandle(), rect.Handle);
-			return __result;
+			return Gtk.Internal.Popover.GetPointingTo(Handle.DangerousGetHandle(), rect.Handle);
 		}
 
 		public Gtk.PositionType GetPosition()
 		{
-			var __result = Gtk.Internal.Popover.GetPosition(Handle.DangerousGetHandle());
-			return __result;
+			return Gtk.Internal.Popover.GetPosition(Handle.DangerousGetHandle());
 		}
 
 		public void Popdown()

@@ -101,8 +101,7 @@ namespace Gtk
 
 		public Gtk.AccessibleRole GetAccessibleRole()
 		{
-			var __result = Gtk.Internal.Accessible.GetAccessibleRole(Handle.DangerousGetHandle());
-			return __result;
+			return Gtk.Internal.Accessible.GetAccessibleRole(Handle.DangerousGetHandle());
 		}
 
 		[Version ("4.10")]
@@ -115,8 +114,7 @@ namespace Gtk
 		[Version ("4.10")]
 		public bool GetBounds(out int x, out int y, out int width, out int height)
 		{
-			var __result = Gtk.Internal.Accessible.GetBounds(Handle.DangerousGetHandle(), out x, out y, out width, out height);
-			return __result;
+			return Gtk.Internal.Accessible.GetBounds(Handle.DangerousGetHandle(), out x, out y, out width, out height);
 		}
 
 		[Version ("4.10")]
@@ -136,8 +134,7 @@ namespace Gtk
 		[Version ("4.10")]
 		public bool GetPlatformState(Gtk.AccessiblePlatformState state)
 		{
-			var __result = Gtk.Internal.Accessible.GetPlatformState(Handle.DangerousGetHandle(), state);
-			return __result;
+			return Gtk.Internal.Accessible.GetPlatformState(Handle.DangerousGetHandle(), state);
 		}
 
 		public void ResetProperty(Gtk.AccessibleProperty property)
@@ -219,15 +216,13 @@ namespace Gtk
 		public bool AddChild(Gtk.Widget child, string id)
 		{
 			using var id_NativeString = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(id);
-			var __result = Gtk.Internal.PopoverMenu.AddChild(Handle.DangerousGetHandle(), ((GObject.Object) child).Handle.DangerousGetHandle(), id_NativeString);
-			return __result;
+			return Gtk.Internal.PopoverMenu.AddChild(Handle.DangerousGetHandle(), ((GObject.Object) child).Handle.DangerousGetHandle(), id_NativeString);
 		}
 
 		[Version ("4.14")]
 		public Gtk.PopoverMenuFlags GetFlags()
 		{
-			var __result = Gtk.Internal.PopoverMenu.GetFlags(Handle.DangerousGetHandle());
-			return __result;
+			return Gtk.Internal.PopoverMenu.GetFlags(Handle.DangerousGetHandle());
 		}
 
 		public Gio.MenuModel GetMenuModel()
@@ -244,8 +239,7 @@ namespace Gtk
 		/// </summary>
 		public bool RemoveChild(Gtk.Widget child)
 		{
-			var __result = Gtk.Internal.PopoverMenu.RemoveChild(Handle.DangerousGetHandle(), ((GObject.Object) child).Handle.DangerousGetHandle());
-			return __result;
+			return Gtk.Internal.PopoverMenu.RemoveChild(Handle.DangerousGetHandle(), ((GObject.Object) child).Handle.DangerousGetHandle());
 		}
 
 		[Version ("4.14")]

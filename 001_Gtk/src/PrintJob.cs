@@ -127,8 +127,7 @@ public class PrintJob : GObject.Object, GObject.GTypeProvider, GObject.InstanceF
 	/// </returns>
 	public bool GetCollate()
 	{
-		var gtkResult = Gtk.Internal.PrintJob.GetCollate(Handle.DangerousGetHandle());
-		return gtkResult;
+		return Gtk.Internal.PrintJob.GetCollate(Handle.DangerousGetHandle());
 		
 	}
 	
@@ -141,8 +140,7 @@ public class PrintJob : GObject.Object, GObject.GTypeProvider, GObject.InstanceF
 	/// </returns>
 	public uint GetNUp()
 	{
-		var gtkResult = Gtk.Internal.PrintJob.GetNUp(Handle.DangerousGetHandle());
-		return gtkResult;
+		return Gtk.Internal.PrintJob.GetNUp(Handle.DangerousGetHandle());
 		
 	}
 	
@@ -155,8 +153,7 @@ public class PrintJob : GObject.Object, GObject.GTypeProvider, GObject.InstanceF
 	/// </returns>
 	public Gtk.NumberUpLayout GetNUpLayout()
 	{
-		var gtkResult = Gtk.Internal.PrintJob.GetNUpLayout(Handle.DangerousGetHandle());
-		return gtkResult;
+		return Gtk.Internal.PrintJob.GetNUpLayout(Handle.DangerousGetHandle());
 		
 	}
 	
@@ -169,8 +166,7 @@ public class PrintJob : GObject.Object, GObject.GTypeProvider, GObject.InstanceF
 	/// </returns>
 	public int GetNumCopies()
 	{
-		var gtkResult = Gtk.Internal.PrintJob.GetNumCopies(Handle.DangerousGetHandle());
-		return gtkResult;
+		return Gtk.Internal.PrintJob.GetNumCopies(Handle.DangerousGetHandle());
 		
 	}
 	
@@ -183,8 +179,7 @@ public class PrintJob : GObject.Object, GObject.GTypeProvider, GObject.InstanceF
 	/// </returns>
 	public Gtk.PageSet GetPageSet()
 	{
-		var gtkResult = Gtk.Internal.PrintJob.GetPageSet(Handle.DangerousGetHandle());
-		return gtkResult;
+		return Gtk.Internal.PrintJob.GetPageSet(Handle.DangerousGetHandle());
 		
 	}
 	
@@ -196,8 +191,7 @@ public class PrintJob : GObject.Object, GObject.GTypeProvider, GObject.InstanceF
 	/// </returns>
 	public Gtk.PrintPages GetPages()
 	{
-		var gtkResult = Gtk.Internal.PrintJob.GetPages(Handle.DangerousGetHandle());
-		return gtkResult;
+		return Gtk.Internal.PrintJob.GetPages(Handle.DangerousGetHandle());
 		
 	}
 	
@@ -212,8 +206,7 @@ public class PrintJob : GObject.Object, GObject.GTypeProvider, GObject.InstanceF
 	{
 		// false means the wrapper borrows the job's reference. The printer stays owned by the job,
 		// and the wrapper is not given that reference.
-		var gtkResult = GObject.Internal.InstanceWrapper.WrapHandle<Gtk.Printer>(Gtk.Internal.PrintJob.GetPrinter(Handle.DangerousGetHandle()), false);
-		return gtkResult;
+		return GObject.Internal.InstanceWrapper.WrapHandle<Gtk.Printer>(Gtk.Internal.PrintJob.GetPrinter(Handle.DangerousGetHandle()), false);
 		
 	}
 	
@@ -226,8 +219,7 @@ public class PrintJob : GObject.Object, GObject.GTypeProvider, GObject.InstanceF
 	/// </returns>
 	public bool GetReverse()
 	{
-		var gtkResult = Gtk.Internal.PrintJob.GetReverse(Handle.DangerousGetHandle());
-		return gtkResult;
+		return Gtk.Internal.PrintJob.GetReverse(Handle.DangerousGetHandle());
 		
 	}
 	
@@ -240,8 +232,7 @@ public class PrintJob : GObject.Object, GObject.GTypeProvider, GObject.InstanceF
 	/// </returns>
 	public bool GetRotate()
 	{
-		var gtkResult = Gtk.Internal.PrintJob.GetRotate(Handle.DangerousGetHandle());
-		return gtkResult;
+		return Gtk.Internal.PrintJob.GetRotate(Handle.DangerousGetHandle());
 		
 	}
 	
@@ -254,8 +245,7 @@ public class PrintJob : GObject.Object, GObject.GTypeProvider, GObject.InstanceF
 	/// </returns>
 	public double GetScale()
 	{
-		var gtkResult = Gtk.Internal.PrintJob.GetScale(Handle.DangerousGetHandle());
-		return gtkResult;
+		return Gtk.Internal.PrintJob.GetScale(Handle.DangerousGetHandle());
 		
 	}
 	
@@ -270,8 +260,7 @@ public class PrintJob : GObject.Object, GObject.GTypeProvider, GObject.InstanceF
 	{
 		// false: the settings stay owned by the job. Changes made through the wrapper act on the
 		// job's own settings object.
-		var gtkResult = GObject.Internal.InstanceWrapper.WrapHandle<Gtk.PrintSettings>(Gtk.Internal.PrintJob.GetSettings(Handle.DangerousGetHandle()), false);
-		return gtkResult;
+		return GObject.Internal.InstanceWrapper.WrapHandle<Gtk.PrintSettings>(Gtk.Internal.PrintJob.GetSettings(Handle.DangerousGetHandle()), false);
 		
 	}
 	
@@ -284,8 +273,7 @@ public class PrintJob : GObject.Object, GObject.GTypeProvider, GObject.InstanceF
 	/// </returns>
 	public Gtk.PrintStatus GetStatus()
 	{
-		var gtkResult = Gtk.Internal.PrintJob.GetStatus(Handle.DangerousGetHandle());
-		return gtkResult;
+		return Gtk.Internal.PrintJob.GetStatus(Handle.DangerousGetHandle());
 		
 	}
 	
@@ -320,15 +308,13 @@ public class PrintJob : GObject.Object, GObject.GTypeProvider, GObject.InstanceF
 	/// </returns>
 	public string GetTitle()
 	{
-		var gtkResult = Gtk.Internal.PrintJob.GetTitle(Handle.DangerousGetHandle()).ConvertToString();
-		return gtkResult;
+		return Gtk.Internal.PrintJob.GetTitle(Handle.DangerousGetHandle()).ConvertToString();
 		
 	}
 	
 	public bool GetTrackPrintStatus()
 	{
-		var gtkResult = Gtk.Internal.PrintJob.GetTrackPrintStatus(Handle.DangerousGetHandle());
-		return gtkResult;
+		return Gtk.Internal.PrintJob.GetTrackPrintStatus(Handle.DangerousGetHandle());
 		
 	}
 	

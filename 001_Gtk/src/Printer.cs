@@ -128,8 +128,7 @@ public class Printer : GObject.Object, GObject.GTypeProvider, GObject.InstanceFa
 	/// </returns>
 	public bool GetAcceptsPdf()
 	{
-		var gtkResult = Gtk.Internal.Printer.AcceptsPdf(Handle.DangerousGetHandle());
-		return gtkResult;
+		return Gtk.Internal.Printer.AcceptsPdf(Handle.DangerousGetHandle());
 		
 	}
 	
@@ -142,8 +141,7 @@ public class Printer : GObject.Object, GObject.GTypeProvider, GObject.InstanceFa
 	/// </returns>
 	public bool GetAcceptsPs()
 	{
-		var gtkResult = Gtk.Internal.Printer.AcceptsPs(Handle.DangerousGetHandle());
-		return gtkResult;
+		return Gtk.Internal.Printer.AcceptsPs(Handle.DangerousGetHandle());
 		
 	}
 	
@@ -160,8 +158,7 @@ public class Printer : GObject.Object, GObject.GTypeProvider, GObject.InstanceFa
 	{
 		// b must not be null, because its handle is read before the native call. Only 0 means a
 		// match, so test for equality with == 0.
-		var gtkResult = Gtk.Internal.Printer.Compare(Handle.DangerousGetHandle(), b.Handle.DangerousGetHandle());
-		return gtkResult;
+		return Gtk.Internal.Printer.Compare(Handle.DangerousGetHandle(), b.Handle.DangerousGetHandle());
 		
 	}
 	
@@ -174,8 +171,7 @@ public class Printer : GObject.Object, GObject.GTypeProvider, GObject.InstanceFa
 	/// </returns>
 	public Gtk.PrintBackend GetBackend()
 	{
-		var gtkResult = new Gtk.PrintBackend(Gtk.Internal.Printer.GetBackend(Handle.DangerousGetHandle()).OwnedCopy());
-		return gtkResult;
+		return new Gtk.PrintBackend(Gtk.Internal.Printer.GetBackend(Handle.DangerousGetHandle()).OwnedCopy());
 		
 	}
 	
@@ -197,8 +193,7 @@ public class Printer : GObject.Object, GObject.GTypeProvider, GObject.InstanceFa
 	{
 		// Expect 0 until HasDetails returns true. Call RequestDetails and wait for
 		// OnDetailsAcquired before relying on this value.
-		var gtkResult = Gtk.Internal.Printer.GetCapabilities(Handle.DangerousGetHandle());
-		return gtkResult;
+		return Gtk.Internal.Printer.GetCapabilities(Handle.DangerousGetHandle());
 		
 	}
 
@@ -214,8 +209,7 @@ public class Printer : GObject.Object, GObject.GTypeProvider, GObject.InstanceFa
 	{
 		// true hands the returned reference to the wrapper. The native docs say the caller must
 		// unref the result, so the wrapper now carries that duty.
-		var gtkResult = GObject.Internal.InstanceWrapper.WrapHandle<Gtk.PageSetup>(Gtk.Internal.Printer.GetDefaultPageSize(Handle.DangerousGetHandle()), true);
-		return gtkResult;
+		return GObject.Internal.InstanceWrapper.WrapHandle<Gtk.PageSetup>(Gtk.Internal.Printer.GetDefaultPageSize(Handle.DangerousGetHandle()), true);
 		
 	}
 	
@@ -228,8 +222,7 @@ public class Printer : GObject.Object, GObject.GTypeProvider, GObject.InstanceFa
 	/// </returns>
 	public string GetDescription()
 	{
-		var gtkResult = Gtk.Internal.Printer.GetDescription(Handle.DangerousGetHandle()).ConvertToString();
-		return gtkResult;
+		return Gtk.Internal.Printer.GetDescription(Handle.DangerousGetHandle()).ConvertToString();
 		
 	}
 	
@@ -262,8 +255,7 @@ public class Printer : GObject.Object, GObject.GTypeProvider, GObject.InstanceFa
 		// All four out values are always assigned here. Read them only when the method returns
 		// true. They give one set of margins for every paper size, unlike
 		// GetHardMarginsForPaperSize.
-		var gtkResult = Gtk.Internal.Printer.GetHardMargins(Handle.DangerousGetHandle(), out top, out bottom, out left, out right);
-		return gtkResult;
+		return Gtk.Internal.Printer.GetHardMargins(Handle.DangerousGetHandle(), out top, out bottom, out left, out right);
 		
 	}
 
@@ -307,8 +299,7 @@ public class Printer : GObject.Object, GObject.GTypeProvider, GObject.InstanceFa
 	{
 		// paperSize must not be null. Margins are in millimetres and apply only to this paper
 		// size. Check the return value before using them.
-		var gtkResult = Gtk.Internal.Printer.GetHardMarginsForPaperSize(Handle.DangerousGetHandle(), paperSize.Handle, out top, out bottom, out left, out right);
-		return gtkResult;
+		return Gtk.Internal.Printer.GetHardMarginsForPaperSize(Handle.DangerousGetHandle(), paperSize.Handle, out top, out bottom, out left, out right);
 		
 	}
 	
@@ -321,15 +312,13 @@ public class Printer : GObject.Object, GObject.GTypeProvider, GObject.InstanceFa
 	/// </returns>
 	public string GetIconName()
 	{
-		var gtkResult = Gtk.Internal.Printer.GetIconName(Handle.DangerousGetHandle()).ConvertToString();
-		return gtkResult;
+		return Gtk.Internal.Printer.GetIconName(Handle.DangerousGetHandle()).ConvertToString();
 		
 	}
 	
 	public int GetJobCount()
 	{
-		var gtkResult = Gtk.Internal.Printer.GetJobCount(Handle.DangerousGetHandle());
-		return gtkResult;
+		return Gtk.Internal.Printer.GetJobCount(Handle.DangerousGetHandle());
 		
 	}
 	
@@ -342,8 +331,7 @@ public class Printer : GObject.Object, GObject.GTypeProvider, GObject.InstanceFa
 	/// </returns>
 	public string GetLocation()
 	{
-		var gtkResult = Gtk.Internal.Printer.GetLocation(Handle.DangerousGetHandle()).ConvertToString();
-		return gtkResult;
+		return Gtk.Internal.Printer.GetLocation(Handle.DangerousGetHandle()).ConvertToString();
 		
 	}
 	
@@ -356,8 +344,7 @@ public class Printer : GObject.Object, GObject.GTypeProvider, GObject.InstanceFa
 	/// </returns>
 	public string GetName()
 	{
-		var gtkResult = Gtk.Internal.Printer.GetName(Handle.DangerousGetHandle()).ConvertToString();
-		return gtkResult;
+		return Gtk.Internal.Printer.GetName(Handle.DangerousGetHandle()).ConvertToString();
 		
 	}
 	
@@ -371,8 +358,7 @@ public class Printer : GObject.Object, GObject.GTypeProvider, GObject.InstanceFa
 	/// </returns>
 	public string GetStateMessage()
 	{
-		var gtkResult = Gtk.Internal.Printer.GetStateMessage(Handle.DangerousGetHandle()).ConvertToString();
-		return gtkResult;
+		return Gtk.Internal.Printer.GetStateMessage(Handle.DangerousGetHandle()).ConvertToString();
 		
 	}
 	
@@ -387,8 +373,7 @@ public class Printer : GObject.Object, GObject.GTypeProvider, GObject.InstanceFa
 	/// </returns>
 	public bool HasDetails()
 	{
-		var gtkResult = Gtk.Internal.Printer.HasDetails(Handle.DangerousGetHandle());
-		return gtkResult;
+		return Gtk.Internal.Printer.HasDetails(Handle.DangerousGetHandle());
 		
 	}
 	
@@ -401,8 +386,7 @@ public class Printer : GObject.Object, GObject.GTypeProvider, GObject.InstanceFa
 	/// </returns>
 	public bool IsAcceptingJobs()
 	{
-		var gtkResult = Gtk.Internal.Printer.IsAcceptingJobs(Handle.DangerousGetHandle());
-		return gtkResult;
+		return Gtk.Internal.Printer.IsAcceptingJobs(Handle.DangerousGetHandle());
 		
 	}
 	
@@ -416,8 +400,7 @@ public class Printer : GObject.Object, GObject.GTypeProvider, GObject.InstanceFa
 	/// </returns>
 	public bool IsActive()
 	{
-		var gtkResult = Gtk.Internal.Printer.IsActive(Handle.DangerousGetHandle());
-		return gtkResult;
+		return Gtk.Internal.Printer.IsActive(Handle.DangerousGetHandle());
 		
 	}
 	
@@ -430,8 +413,7 @@ public class Printer : GObject.Object, GObject.GTypeProvider, GObject.InstanceFa
 	/// </returns>
 	public bool IsDefault()
 	{
-		var gtkResult = Gtk.Internal.Printer.IsDefault(Handle.DangerousGetHandle());
-		return gtkResult;
+		return Gtk.Internal.Printer.IsDefault(Handle.DangerousGetHandle());
 		
 	}
 	
@@ -446,8 +428,7 @@ public class Printer : GObject.Object, GObject.GTypeProvider, GObject.InstanceFa
 	/// </returns>
 	public bool IsPaused()
 	{
-		var gtkResult = Gtk.Internal.Printer.IsPaused(Handle.DangerousGetHandle());
-		return gtkResult;
+		return Gtk.Internal.Printer.IsPaused(Handle.DangerousGetHandle());
 		
 	}
 	
@@ -463,8 +444,7 @@ public class Printer : GObject.Object, GObject.GTypeProvider, GObject.InstanceFa
 	/// </returns>
 	public bool GetIsVirtual()
 	{
-		var gtkResult = Gtk.Internal.Printer.IsVirtual(Handle.DangerousGetHandle());
-		return gtkResult;
+		return Gtk.Internal.Printer.IsVirtual(Handle.DangerousGetHandle());
 		
 	}
 	
@@ -480,8 +460,7 @@ public class Printer : GObject.Object, GObject.GTypeProvider, GObject.InstanceFa
 	{
 		// The list is wrapped as the native call returns it. Items are page setups, per the native
 		// docs.
-		var gtkResult = new GLib.List(Gtk.Internal.Printer.ListPapers(Handle.DangerousGetHandle()));
-		return gtkResult;
+		return new GLib.List(Gtk.Internal.Printer.ListPapers(Handle.DangerousGetHandle()));
 		
 	}
 	

@@ -195,8 +195,7 @@ namespace Gtk
 		/// </returns>
 		public global::Gtk.AccessibleRole GetAccessibleRole()
 		{
-			var native = global::Gtk.Internal.Accessible.GetAccessibleRole(Handle.DangerousGetHandle());
-			return native;
+			return global::Gtk.Internal.Accessible.GetAccessibleRole(Handle.DangerousGetHandle());
 		}
 
 		/// <summary>
@@ -254,8 +253,7 @@ namespace Gtk
 		public bool GetBounds(out int x, out int y, out int width, out int height)
 		{
 			// All four out values are written by the native call, even when it returns false.
-			var native = global::Gtk.Internal.Accessible.GetBounds(Handle.DangerousGetHandle(), out x, out y, out width, out height);
-			return native;
+			return global::Gtk.Internal.Accessible.GetBounds(Handle.DangerousGetHandle(), out x, out y, out width, out height);
 		}
 
 		/// <summary>
@@ -301,8 +299,7 @@ namespace Gtk
 		[VersionAttribute("4.10")]
 		public bool GetPlatformState(global::Gtk.AccessiblePlatformState state)
 		{
-			var native = global::Gtk.Internal.Accessible.GetPlatformState(Handle.DangerousGetHandle(), state);
-			return native;
+			return global::Gtk.Internal.Accessible.GetPlatformState(Handle.DangerousGetHandle(), state);
 		}
 
 		/// <summary>
@@ -426,8 +423,7 @@ namespace Gtk
 		/// </returns>
 		public global::Gtk.Orientation GetOrientation()
 		{
-			var native = global::Gtk.Internal.Orientable.GetOrientation(Handle.DangerousGetHandle());
-			return native;
+			return global::Gtk.Internal.Orientable.GetOrientation(Handle.DangerousGetHandle());
 		}
 
 		/// <summary>
@@ -446,8 +442,7 @@ namespace Gtk
 		/// a change goes through the GObject property system.
 		/// </summary>
 		public global::Gtk.AccessibleRole AccessibleRole { get {
-			var native = global::Gtk.Internal.Accessible.GetAccessibleRole(Handle.DangerousGetHandle());
-			return native;
+			return global::Gtk.Internal.Accessible.GetAccessibleRole(Handle.DangerousGetHandle());
 		}
 		set {
 			Accessible.AccessibleRolePropertyDefinition.Set(this, value);
@@ -459,8 +454,7 @@ namespace Gtk
 		/// same native functions.
 		/// </summary>
 		global::Gtk.Orientation global::Gtk.Orientable.Orientation { get {
-			var native = global::Gtk.Internal.Orientable.GetOrientation(Handle.DangerousGetHandle());
-			return native;
+			return global::Gtk.Internal.Orientable.GetOrientation(Handle.DangerousGetHandle());
 		}
 		set {
 			global::Gtk.Internal.Orientable.SetOrientation(Handle.DangerousGetHandle(), value);
@@ -529,8 +523,7 @@ namespace Gtk
 		/// </returns>
 		public int GetDigits()
 		{
-			var native = global::Gtk.Internal.Scale.GetDigits(Handle.DangerousGetHandle());
-			return native;
+			return global::Gtk.Internal.Scale.GetDigits(Handle.DangerousGetHandle());
 		}
 
 		/// <summary>
@@ -542,8 +535,7 @@ namespace Gtk
 		/// </returns>
 		public bool GetDrawValue()
 		{
-			var native = global::Gtk.Internal.Scale.GetDrawValue(Handle.DangerousGetHandle());
-			return native;
+			return global::Gtk.Internal.Scale.GetDrawValue(Handle.DangerousGetHandle());
 		}
 
 		/// <summary>
@@ -554,8 +546,7 @@ namespace Gtk
 		/// </returns>
 		public bool GetHasOrigin()
 		{
-			var native = global::Gtk.Internal.Scale.GetHasOrigin(Handle.DangerousGetHandle());
-			return native;
+			return global::Gtk.Internal.Scale.GetHasOrigin(Handle.DangerousGetHandle());
 		}
 
 		/// <summary>
@@ -600,8 +591,7 @@ namespace Gtk
 		/// </returns>
 		public global::Gtk.PositionType GetValuePos()
 		{
-			var native = global::Gtk.Internal.Scale.GetValuePos(Handle.DangerousGetHandle());
-			return native;
+			return global::Gtk.Internal.Scale.GetValuePos(Handle.DangerousGetHandle());
 		}
 
 		/// <summary>
@@ -692,8 +682,7 @@ namespace Gtk
 		/// in the same way.
 		/// </summary>
 		public int Digits { get {
-			var native = global::Gtk.Internal.Scale.GetDigits(Handle.DangerousGetHandle());
-			return native;
+			return global::Gtk.Internal.Scale.GetDigits(Handle.DangerousGetHandle());
 		}
 		set {
 			global::Gtk.Internal.Scale.SetDigits(Handle.DangerousGetHandle(), value);
@@ -703,8 +692,7 @@ namespace Gtk
 		/// Turning this off also makes GetLayout return null.
 		/// </summary>
 		public bool DrawValue { get {
-			var native = global::Gtk.Internal.Scale.GetDrawValue(Handle.DangerousGetHandle());
-			return native;
+			return global::Gtk.Internal.Scale.GetDrawValue(Handle.DangerousGetHandle());
 		}
 		set {
 			global::Gtk.Internal.Scale.SetDrawValue(Handle.DangerousGetHandle(), value);
@@ -715,8 +703,7 @@ namespace Gtk
 		/// current value.
 		/// </summary>
 		public bool HasOrigin { get {
-			var native = global::Gtk.Internal.Scale.GetHasOrigin(Handle.DangerousGetHandle());
-			return native;
+			return global::Gtk.Internal.Scale.GetHasOrigin(Handle.DangerousGetHandle());
 		}
 		set {
 			global::Gtk.Internal.Scale.SetHasOrigin(Handle.DangerousGetHandle(), value);
@@ -726,8 +713,7 @@ namespace Gtk
 		/// Only decides where the value text goes. Nothing is drawn while DrawValue is false.
 		/// </summary>
 		public global::Gtk.PositionType ValuePos { get {
-			var native = global::Gtk.Internal.Scale.GetValuePos(Handle.DangerousGetHandle());
-			return native;
+			return global::Gtk.Internal.Scale.GetValuePos(Handle.DangerousGetHandle());
 		}
 		set {
 			global::Gtk.Internal.Scale.SetValuePos(Handle.DangerousGetHandle(), value);

@@ -175,8 +175,7 @@ namespace Gtk
 		/// </returns>
 		public global::Gtk.AccessibleRole GetAccessibleRole()
 		{
-			var native = global::Gtk.Internal.Accessible.GetAccessibleRole(Handle.DangerousGetHandle());
-			return native;
+			return global::Gtk.Internal.Accessible.GetAccessibleRole(Handle.DangerousGetHandle());
 		}
 
 		/// <summary>
@@ -234,8 +233,7 @@ namespace Gtk
 		public bool GetBounds(out int x, out int y, out int width, out int height)
 		{
 			// All four out values are set by the native call, whatever it returns.
-			var native = global::Gtk.Internal.Accessible.GetBounds(Handle.DangerousGetHandle(), out x, out y, out width, out height);
-			return native;
+			return global::Gtk.Internal.Accessible.GetBounds(Handle.DangerousGetHandle(), out x, out y, out width, out height);
 		}
 
 		/// <summary>
@@ -279,8 +277,7 @@ namespace Gtk
 		[VersionAttribute("4.10")]
 		public bool GetPlatformState(global::Gtk.AccessiblePlatformState state)
 		{
-			var native = global::Gtk.Internal.Accessible.GetPlatformState(Handle.DangerousGetHandle(), state);
-			return native;
+			return global::Gtk.Internal.Accessible.GetPlatformState(Handle.DangerousGetHandle(), state);
 		}
 
 		/// <summary>
@@ -403,8 +400,7 @@ namespace Gtk
 		/// </returns>
 		public global::Gtk.Orientation GetOrientation()
 		{
-			var native = global::Gtk.Internal.Orientable.GetOrientation(Handle.DangerousGetHandle());
-			return native;
+			return global::Gtk.Internal.Orientable.GetOrientation(Handle.DangerousGetHandle());
 		}
 
 		/// <summary>
@@ -427,8 +423,7 @@ namespace Gtk
 		[VersionAttribute("4.10")]
 		public bool GetActive()
 		{
-			var native = global::Gtk.Internal.ScaleButton.GetActive(Handle.DangerousGetHandle());
-			return native;
+			return global::Gtk.Internal.ScaleButton.GetActive(Handle.DangerousGetHandle());
 		}
 
 		/// <summary>
@@ -454,8 +449,7 @@ namespace Gtk
 		[VersionAttribute("4.14")]
 		public bool GetHasFrame()
 		{
-			var native = global::Gtk.Internal.ScaleButton.GetHasFrame(Handle.DangerousGetHandle());
-			return native;
+			return global::Gtk.Internal.ScaleButton.GetHasFrame(Handle.DangerousGetHandle());
 		}
 
 		/// <summary>
@@ -507,8 +501,7 @@ namespace Gtk
 		/// </returns>
 		public double GetValue()
 		{
-			var native = global::Gtk.Internal.ScaleButton.GetValue(Handle.DangerousGetHandle());
-			return native;
+			return global::Gtk.Internal.ScaleButton.GetValue(Handle.DangerousGetHandle());
 		}
 
 		/// <summary>
@@ -580,8 +573,7 @@ namespace Gtk
 		/// Reads directly from native code, but writes through the property definition.
 		/// </summary>
 		public global::Gtk.AccessibleRole AccessibleRole { get {
-			var native = global::Gtk.Internal.Accessible.GetAccessibleRole(Handle.DangerousGetHandle());
-			return native;
+			return global::Gtk.Internal.Accessible.GetAccessibleRole(Handle.DangerousGetHandle());
 		}
 		set {
 			Accessible.AccessibleRolePropertyDefinition.Set(this, value);
@@ -592,8 +584,7 @@ namespace Gtk
 		/// SetOrientation call the same native functions.
 		/// </summary>
 		global::Gtk.Orientation global::Gtk.Orientable.Orientation { get {
-			var native = global::Gtk.Internal.Orientable.GetOrientation(Handle.DangerousGetHandle());
-			return native;
+			return global::Gtk.Internal.Orientable.GetOrientation(Handle.DangerousGetHandle());
 		}
 		set {
 			global::Gtk.Internal.Orientable.SetOrientation(Handle.DangerousGetHandle(), value);
@@ -603,8 +594,7 @@ namespace Gtk
 		/// No setter here. The popped-up state can only be read through this wrapper.
 		/// </summary>
 		public bool Active { get {
-			var native = global::Gtk.Internal.ScaleButton.GetActive(Handle.DangerousGetHandle());
-			return native;
+			return global::Gtk.Internal.ScaleButton.GetActive(Handle.DangerousGetHandle());
 		}
 		}
 
@@ -627,8 +617,7 @@ namespace Gtk
 		}
 		public static readonly GObject.Property<bool, ScaleButton> HasFramePropertyDefinition = new GObject.Property<bool, ScaleButton>("has-frame", "HasFrame");
 		public bool HasFrame { get {
-			var native = global::Gtk.Internal.ScaleButton.GetHasFrame(Handle.DangerousGetHandle());
-			return native;
+			return global::Gtk.Internal.ScaleButton.GetHasFrame(Handle.DangerousGetHandle());
 		}
 		set {
 			global::Gtk.Internal.ScaleButton.SetHasFrame(Handle.DangerousGetHandle(), value);
@@ -652,8 +641,7 @@ namespace Gtk
 		/// value-changed emission apply.
 		/// </summary>
 		public double Value { get {
-			var native = global::Gtk.Internal.ScaleButton.GetValue(Handle.DangerousGetHandle());
-			return native;
+			return global::Gtk.Internal.ScaleButton.GetValue(Handle.DangerousGetHandle());
 		}
 		set {
 			global::Gtk.Internal.ScaleButton.SetValue(Handle.DangerousGetHandle(), value);
@@ -712,8 +700,7 @@ namespace Gtk
 				{
 					// Args[0] is the emitting instance, and the new value is the first real signal
 					// argument at index 1.
-					global::System.Double gvalue1 = GObject.SignalArgs.Extract<global::System.Double>(Args[1]);
-					return gvalue1;
+					return GObject.SignalArgs.Extract<global::System.Double>(Args[1]);
 				}
 			}
 		}

@@ -45,8 +45,7 @@ namespace Gtk {
 			// The native delegate wrapper is handed both its callback and its destroy notifier, so
 			// the native side decides when the managed delegate may be released; the user-data
 			// slot is always zero because the closure travels inside the delegate.
-			var __result = global::Gtk.Internal.TextBuffer.AddCommitNotify(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), flags, commitNotifyNativeDelegate.NativeCallback, IntPtr.Zero, commitNotifyNativeDelegate.DestroyNotify);
-			return __result;
+			return global::Gtk.Internal.TextBuffer.AddCommitNotify(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), flags, commitNotifyNativeDelegate.NativeCallback, IntPtr.Zero, commitNotifyNativeDelegate.DestroyNotify);
 		}
 
 		public void AddMark(global::Gtk.TextMark mark, global::Gtk.TextIter @where) {
@@ -71,8 +70,7 @@ namespace Gtk {
 		/// non-editable text during an interactive call.
 		/// </summary>
 		public bool Backspace(global::Gtk.TextIter iter, bool interactive, bool defaultEditable) {
-			var __result = global::Gtk.Internal.TextBuffer.Backspace(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), iter.Handle, interactive, defaultEditable);
-			return __result;
+			return global::Gtk.Internal.TextBuffer.Backspace(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), iter.Handle, interactive, defaultEditable);
 		}
 
 		/// <summary>
@@ -98,8 +96,7 @@ namespace Gtk {
 		public global::Gtk.TextChildAnchor CreateChildAnchor(global::Gtk.TextIter iter) {
 			// Wrapped without ownership: the anchor belongs to the buffer, and the wrapper only
 			// adds its own reference.
-			var __result = global::GObject.Internal.InstanceWrapper.WrapHandle<global::Gtk.TextChildAnchor>(global::Gtk.Internal.TextBuffer.CreateChildAnchor(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), iter.Handle), false);
-			return __result;
+			return global::GObject.Internal.InstanceWrapper.WrapHandle<global::Gtk.TextChildAnchor>(global::Gtk.Internal.TextBuffer.CreateChildAnchor(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), iter.Handle), false);
 		}
 
 		public global::Gtk.TextMark CreateMark(string? markName, global::Gtk.TextIter @where, bool leftGravity) {
@@ -109,8 +106,7 @@ namespace Gtk {
 			// A null mark name creates an anonymous mark, which is why a nullable string handle is
 			// used here while every other name parameter rejects null. The returned mark is owned
 			// by the buffer, so the wrapper does not take ownership.
-			var __result = global::GObject.Internal.InstanceWrapper.WrapHandle<global::Gtk.TextMark>(global::Gtk.Internal.TextBuffer.CreateMark(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), markNameOwnedHandle, @where.Handle, leftGravity), false);
-			return __result;
+			return global::GObject.Internal.InstanceWrapper.WrapHandle<global::Gtk.TextMark>(global::Gtk.Internal.TextBuffer.CreateMark(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), markNameOwnedHandle, @where.Handle, leftGravity), false);
 		}
 
 		public void CutClipboard(global::Gdk.Clipboard clipboard, bool defaultEditable) {
@@ -125,8 +121,7 @@ namespace Gtk {
 		/// Deletes only the editable parts of the range and returns whether anything was removed.
 		/// </summary>
 		public bool DeleteInteractive(global::Gtk.TextIter startIter, global::Gtk.TextIter endIter, bool defaultEditable) {
-			var __result = global::Gtk.Internal.TextBuffer.DeleteInteractive(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), startIter.Handle, endIter.Handle, defaultEditable);
-			return __result;
+			return global::Gtk.Internal.TextBuffer.DeleteInteractive(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), startIter.Handle, endIter.Handle, defaultEditable);
 		}
 
 		public void DeleteMark(global::Gtk.TextMark mark) {
@@ -142,8 +137,7 @@ namespace Gtk {
 		/// Returns false when there is no selection, so this is safe to call unconditionally.
 		/// </summary>
 		public bool DeleteSelection(bool interactive, bool defaultEditable) {
-			var __result = global::Gtk.Internal.TextBuffer.DeleteSelection(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), interactive, defaultEditable);
-			return __result;
+			return global::Gtk.Internal.TextBuffer.DeleteSelection(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), interactive, defaultEditable);
 		}
 
 		public void EndIrreversibleAction() {
@@ -163,23 +157,19 @@ namespace Gtk {
 		}
 
 		public bool GetCanRedo() {
-			var __result = global::Gtk.Internal.TextBuffer.GetCanRedo(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
-			return __result;
+			return global::Gtk.Internal.TextBuffer.GetCanRedo(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
 		}
 
 		public bool GetCanUndo() {
-			var __result = global::Gtk.Internal.TextBuffer.GetCanUndo(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
-			return __result;
+			return global::Gtk.Internal.TextBuffer.GetCanUndo(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
 		}
 
 		public int GetCharCount() {
-			var __result = global::Gtk.Internal.TextBuffer.GetCharCount(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
-			return __result;
+			return global::Gtk.Internal.TextBuffer.GetCharCount(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
 		}
 
 		public bool GetEnableUndo() {
-			var __result = global::Gtk.Internal.TextBuffer.GetEnableUndo(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
-			return __result;
+			return global::Gtk.Internal.TextBuffer.GetEnableUndo(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
 		}
 
 		public void GetEndIter(out global::Gtk.TextIter iter) {
@@ -188,15 +178,13 @@ namespace Gtk {
 		}
 
 		public bool GetHasSelection() {
-			var __result = global::Gtk.Internal.TextBuffer.GetHasSelection(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
-			return __result;
+			return global::Gtk.Internal.TextBuffer.GetHasSelection(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
 		}
 
 		public global::Gtk.TextMark GetInsert() {
 			// The insert and selection-bound marks always exist, so these wrap a non-nullable
 			// handle without taking ownership.
-			var __result = global::GObject.Internal.InstanceWrapper.WrapHandle<global::Gtk.TextMark>(global::Gtk.Internal.TextBuffer.GetInsert(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle()), false);
-			return __result;
+			return global::GObject.Internal.InstanceWrapper.WrapHandle<global::Gtk.TextMark>(global::Gtk.Internal.TextBuffer.GetInsert(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle()), false);
 		}
 
 		public void GetIterAtChildAnchor(out global::Gtk.TextIter iter, global::Gtk.TextChildAnchor anchor) {
@@ -211,8 +199,7 @@ namespace Gtk {
 		/// </summary>
 		public bool GetIterAtLine(out global::Gtk.TextIter iter, int lineNumber) {
 			iter = new global::Gtk.TextIter();
-			var __result = global::Gtk.Internal.TextBuffer.GetIterAtLine(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), iter.Handle, lineNumber);
-			return __result;
+			return global::Gtk.Internal.TextBuffer.GetIterAtLine(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), iter.Handle, lineNumber);
 		}
 
 		/// <summary>
@@ -221,8 +208,7 @@ namespace Gtk {
 		/// </summary>
 		public bool GetIterAtLineIndex(out global::Gtk.TextIter iter, int lineNumber, int byteIndex) {
 			iter = new global::Gtk.TextIter();
-			var __result = global::Gtk.Internal.TextBuffer.GetIterAtLineIndex(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), iter.Handle, lineNumber, byteIndex);
-			return __result;
+			return global::Gtk.Internal.TextBuffer.GetIterAtLineIndex(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), iter.Handle, lineNumber, byteIndex);
 		}
 
 		/// <summary>
@@ -230,8 +216,7 @@ namespace Gtk {
 		/// </summary>
 		public bool GetIterAtLineOffset(out global::Gtk.TextIter iter, int lineNumber, int charOffset) {
 			iter = new global::Gtk.TextIter();
-			var __result = global::Gtk.Internal.TextBuffer.GetIterAtLineOffset(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), iter.Handle, lineNumber, charOffset);
-			return __result;
+			return global::Gtk.Internal.TextBuffer.GetIterAtLineOffset(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), iter.Handle, lineNumber, charOffset);
 		}
 
 		public void GetIterAtMark(out global::Gtk.TextIter iter, global::Gtk.TextMark mark) {
@@ -248,31 +233,26 @@ namespace Gtk {
 		}
 
 		public int GetLineCount() {
-			var __result = global::Gtk.Internal.TextBuffer.GetLineCount(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
-			return __result;
+			return global::Gtk.Internal.TextBuffer.GetLineCount(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
 		}
 
 		public global::Gtk.TextMark? GetMark(string name) {
 			using var nameOwnedHandle = global::GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(name);
 			// Returns null when no mark of that name exists; the wrapper is created only for a
 			// non-zero pointer.
-			var __result = global::GObject.Internal.InstanceWrapper.WrapNullableHandle<global::Gtk.TextMark>(global::Gtk.Internal.TextBuffer.GetMark(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), nameOwnedHandle), false);
-			return __result;
+			return global::GObject.Internal.InstanceWrapper.WrapNullableHandle<global::Gtk.TextMark>(global::Gtk.Internal.TextBuffer.GetMark(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), nameOwnedHandle), false);
 		}
 
 		public uint GetMaxUndoLevels() {
-			var __result = global::Gtk.Internal.TextBuffer.GetMaxUndoLevels(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
-			return __result;
+			return global::Gtk.Internal.TextBuffer.GetMaxUndoLevels(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
 		}
 
 		public bool GetModified() {
-			var __result = global::Gtk.Internal.TextBuffer.GetModified(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
-			return __result;
+			return global::Gtk.Internal.TextBuffer.GetModified(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
 		}
 
 		public global::Gtk.TextMark GetSelectionBound() {
-			var __result = global::GObject.Internal.InstanceWrapper.WrapHandle<global::Gtk.TextMark>(global::Gtk.Internal.TextBuffer.GetSelectionBound(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle()), false);
-			return __result;
+			return global::GObject.Internal.InstanceWrapper.WrapHandle<global::Gtk.TextMark>(global::Gtk.Internal.TextBuffer.GetSelectionBound(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle()), false);
 		}
 
 		/// <summary>
@@ -282,15 +262,13 @@ namespace Gtk {
 		public bool GetSelectionBounds(out global::Gtk.TextIter start, out global::Gtk.TextIter end) {
 			start = new global::Gtk.TextIter();
 			end = new global::Gtk.TextIter();
-			var __result = global::Gtk.Internal.TextBuffer.GetSelectionBounds(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), start.Handle, end.Handle);
-			return __result;
+			return global::Gtk.Internal.TextBuffer.GetSelectionBounds(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), start.Handle, end.Handle);
 		}
 
 		public global::Gdk.ContentProvider GetSelectionContent() {
 			// Unlike the other object getters, this wraps with ownership true, because the content
 			// provider is a new reference the caller now owns.
-			var __result = global::GObject.Internal.InstanceWrapper.WrapHandle<global::Gdk.ContentProvider>(global::Gtk.Internal.TextBuffer.GetSelectionContent(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle()), true);
-			return __result;
+			return global::GObject.Internal.InstanceWrapper.WrapHandle<global::Gdk.ContentProvider>(global::Gtk.Internal.TextBuffer.GetSelectionContent(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle()), true);
 		}
 
 		public string GetSlice(global::Gtk.TextIter start, global::Gtk.TextIter end, bool includeHiddenChars) {
@@ -307,8 +285,7 @@ namespace Gtk {
 		}
 
 		public global::Gtk.TextTagTable GetTagTable() {
-			var __result = global::GObject.Internal.InstanceWrapper.WrapHandle<global::Gtk.TextTagTable>(global::Gtk.Internal.TextBuffer.GetTagTable(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle()), false);
-			return __result;
+			return global::GObject.Internal.InstanceWrapper.WrapHandle<global::Gtk.TextTagTable>(global::Gtk.Internal.TextBuffer.GetTagTable(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle()), false);
 		}
 
 		public string GetText(global::Gtk.TextIter start, global::Gtk.TextIter end, bool includeHiddenChars) {
@@ -345,14 +322,12 @@ namespace Gtk {
 		/// </summary>
 		public bool InsertInteractive(global::Gtk.TextIter iter, string text, int len, bool defaultEditable) {
 			using var textOwnedHandle = global::GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(text);
-			var __result = global::Gtk.Internal.TextBuffer.InsertInteractive(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), iter.Handle, textOwnedHandle, len, defaultEditable);
-			return __result;
+			return global::Gtk.Internal.TextBuffer.InsertInteractive(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), iter.Handle, textOwnedHandle, len, defaultEditable);
 		}
 
 		public bool InsertInteractiveAtCursor(string text, int len, bool defaultEditable) {
 			using var textOwnedHandle = global::GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(text);
-			var __result = global::Gtk.Internal.TextBuffer.InsertInteractiveAtCursor(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), textOwnedHandle, len, defaultEditable);
-			return __result;
+			return global::Gtk.Internal.TextBuffer.InsertInteractiveAtCursor(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), textOwnedHandle, len, defaultEditable);
 		}
 
 		/// <summary>
@@ -372,8 +347,7 @@ namespace Gtk {
 		}
 
 		public bool InsertRangeInteractive(global::Gtk.TextIter iter, global::Gtk.TextIter start, global::Gtk.TextIter end, bool defaultEditable) {
-			var __result = global::Gtk.Internal.TextBuffer.InsertRangeInteractive(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), iter.Handle, start.Handle, end.Handle, defaultEditable);
-			return __result;
+			return global::Gtk.Internal.TextBuffer.InsertRangeInteractive(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), iter.Handle, start.Handle, end.Handle, defaultEditable);
 		}
 
 		public void MoveMark(global::Gtk.TextMark mark, global::Gtk.TextIter @where) {
@@ -472,8 +446,7 @@ namespace Gtk {
 		/// </summary>
 		public bool CanRedo {
 			get {
-				var __result = global::Gtk.Internal.TextBuffer.GetCanRedo(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
-				return __result;
+				return global::Gtk.Internal.TextBuffer.GetCanRedo(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
 			}
 		}
 
@@ -481,8 +454,7 @@ namespace Gtk {
 
 		public bool CanUndo {
 			get {
-				var __result = global::Gtk.Internal.TextBuffer.GetCanUndo(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
-				return __result;
+				return global::Gtk.Internal.TextBuffer.GetCanUndo(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
 			}
 		}
 
@@ -501,8 +473,7 @@ namespace Gtk {
 
 		public bool EnableUndo {
 			get {
-				var __result = global::Gtk.Internal.TextBuffer.GetEnableUndo(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
-				return __result;
+				return global::Gtk.Internal.TextBuffer.GetEnableUndo(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
 			}
 			set {
 				global::Gtk.Internal.TextBuffer.SetEnableUndo(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), value);
@@ -513,8 +484,7 @@ namespace Gtk {
 
 		public bool HasSelection {
 			get {
-				var __result = global::Gtk.Internal.TextBuffer.GetHasSelection(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
-				return __result;
+				return global::Gtk.Internal.TextBuffer.GetHasSelection(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
 			}
 		}
 

@@ -17,8 +17,7 @@ public class TextTagTable : GObject.Object, Gtk.Buildable, GObject.NativeObject,
     public static new TextTagTable New()
     {
         // True marks the new wrapper as owning the returned native reference.
-        var new_ = TextTagTable.CreateIntern(Gtk.Internal.TextTagTable.New(), true);
-        return new_;
+        return TextTagTable.CreateIntern(Gtk.Internal.TextTagTable.New(), true);
     }
     /// <summary>
     /// Internal constructor for use via the type system.
@@ -87,8 +86,7 @@ public class TextTagTable : GObject.Object, Gtk.Buildable, GObject.NativeObject,
     public bool Add(Gtk.TextTag tag)
     {
         // False means a tag with the same name is already present and this tag was not added.
-        var result_ = Gtk.Internal.TextTagTable.Add(this.Handle.DangerousGetHandle(), tag.Handle.DangerousGetHandle());
-        return result_;
+        return Gtk.Internal.TextTagTable.Add(this.Handle.DangerousGetHandle(), tag.Handle.DangerousGetHandle());
 
     }
 
@@ -117,8 +115,7 @@ public class TextTagTable : GObject.Object, Gtk.Buildable, GObject.NativeObject,
     /// </returns>
     public int GetSize()
     {
-        var result_ = Gtk.Internal.TextTagTable.GetSize(this.Handle.DangerousGetHandle());
-        return result_;
+        return Gtk.Internal.TextTagTable.GetSize(this.Handle.DangerousGetHandle());
     }
 
     /// <summary>
@@ -137,8 +134,7 @@ public class TextTagTable : GObject.Object, Gtk.Buildable, GObject.NativeObject,
         using var name_owned = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(name);
         // False means the wrapper does not take ownership, because the table keeps the tag; a
         // native null yields a null result.
-        var result_ = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.TextTag>(Gtk.Internal.TextTagTable.Lookup(this.Handle.DangerousGetHandle(), name_owned), false);
-        return result_;
+        return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.TextTag>(Gtk.Internal.TextTagTable.Lookup(this.Handle.DangerousGetHandle(), name_owned), false);
 
     }
 

@@ -12,16 +12,14 @@ namespace Gtk {
 		{
 			// The pointer comes back with ownedHandle false, so the handle does not take an extra
 			// ownership on wrapping.
-			TreeViewColumn result = CreateIntern (Gtk.Internal.TreeViewColumn.New (), false);
-			return result;
+			return CreateIntern (Gtk.Internal.TreeViewColumn.New (), false);
 		}
 
 		public static TreeViewColumn NewWithArea (CellArea area)
 		{
 			// Only the raw pointer of the area is passed on; the area wrapper itself is not kept
 			// alive by this call.
-			TreeViewColumn result = CreateIntern (Gtk.Internal.TreeViewColumn.NewWithArea (area.Handle.DangerousGetHandle ()), false);
-			return result;
+			return CreateIntern (Gtk.Internal.TreeViewColumn.NewWithArea (area.Handle.DangerousGetHandle ()), false);
 		}
 
 		public TreeViewColumn (Gtk.Internal.TreeViewColumnHandle handle) : base (handle)
@@ -48,8 +46,7 @@ namespace Gtk {
 
 		static TreeViewColumn CreateIntern (IntPtr handle, bool ownedHandle)
 		{
-			TreeViewColumn result = new TreeViewColumn (new Gtk.Internal.TreeViewColumnHandle (handle, ownedHandle));
-			return result;
+			return new TreeViewColumn (new Gtk.Internal.TreeViewColumnHandle (handle, ownedHandle));
 		}
 
 		public unsafe string GetBuildableId ()

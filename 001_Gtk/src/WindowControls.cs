@@ -48,8 +48,7 @@ namespace Gtk
             // The pointer goes through CreateInstance, so it gets the same toggle-ref, sink and
             // unref steps as New.
             var ptr = GObject.Internal.Object.NewWithProperties(GetGType(), constructArguments);
-            var newObject = CreateInstance(ptr);
-            return newObject;
+            return CreateInstance(ptr);
         }
         /// <summary>
         /// Creates a new Gtk.WindowControls object and casts the result of the native method to it.
@@ -116,8 +115,7 @@ namespace Gtk
 
         public static new GObject.Type GetGType()
         {
-            var gtype = (GObject.Type) Gtk.Internal.WindowControls.GetGType();
-            return gtype;
+            return Gtk.Internal.WindowControls.GetGType();
         }
         
         /// <summary>
@@ -143,8 +141,7 @@ namespace Gtk
         public new string? GetAccessibleId()
         {
             var result = Gtk.Internal.Accessible.GetAccessibleId(Handle.DangerousGetHandle());
-            var resultString = result.ConvertToString();
-            return resultString;
+            return result.ConvertToString();
         }
 
         [Version("4.10")]
@@ -153,53 +150,46 @@ namespace Gtk
             var result = Gtk.Internal.Accessible.GetAccessibleParent(Handle.DangerousGetHandle());
             // true means the wrapper owns the returned reference and must release it. A null
             // pointer gives a null result.
-            var resultMarshalled = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(result, true);
-            return resultMarshalled;
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(result, true);
         }
 
         public new AccessibleRole GetAccessibleRole()
         {
-            var result = Gtk.Internal.Accessible.GetAccessibleRole(Handle.DangerousGetHandle());
-            return result;
+            return Gtk.Internal.Accessible.GetAccessibleRole(Handle.DangerousGetHandle());
         }
 
         [Version("4.10")]
         public new ATContext? GetAtContext()
         {
             var result = Gtk.Internal.Accessible.GetAtContext(Handle.DangerousGetHandle());
-            var resultMarshalled = GObject.Internal.InstanceWrapper.WrapHandle<Gtk.ATContext>(result, true);
-            return resultMarshalled;
+            return GObject.Internal.InstanceWrapper.WrapHandle<Gtk.ATContext>(result, true);
         }
 
         [Version("4.10")]
         public new bool GetBounds(out int x, out int y, out int width, out int height)
         {
             // The out values are meaningful only when this returns true.
-            var result = Gtk.Internal.Accessible.GetBounds(Handle.DangerousGetHandle(), out x, out y, out width, out height);
-            return result;
+            return Gtk.Internal.Accessible.GetBounds(Handle.DangerousGetHandle(), out x, out y, out width, out height);
         }
 
         [Version("4.10")]
         public new Accessible? GetFirstAccessibleChild()
         {
             var result = Gtk.Internal.Accessible.GetFirstAccessibleChild(Handle.DangerousGetHandle());
-            var resultMarshalled = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(result, true);
-            return resultMarshalled;
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(result, true);
         }
 
         [Version("4.10")]
         public new Accessible? GetNextAccessibleSibling()
         {
             var result = Gtk.Internal.Accessible.GetNextAccessibleSibling(Handle.DangerousGetHandle());
-            var resultMarshalled = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(result, true);
-            return resultMarshalled;
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(result, true);
         }
 
         [Version("4.10")]
         public new bool GetPlatformState(AccessiblePlatformState state)
         {
-            var result = Gtk.Internal.Accessible.GetPlatformState(Handle.DangerousGetHandle(), state);
-            return result;
+            return Gtk.Internal.Accessible.GetPlatformState(Handle.DangerousGetHandle(), state);
         }
 
         public new void ResetProperty(AccessibleProperty property)
@@ -245,8 +235,7 @@ namespace Gtk
         public new string? GetBuildableId()
         {
             var result = Gtk.Internal.Buildable.GetBuildableId(Handle.DangerousGetHandle());
-            var resultString = result.ConvertToString();
-            return resultString;
+            return result.ConvertToString();
         }
 
         /// <summary>
@@ -257,9 +246,7 @@ namespace Gtk
         {
             get
             {
-                var raw_ret = Gtk.Internal.Accessible.GetAccessibleRole(Handle.DangerousGetHandle());
-                var ret = raw_ret;
-                return ret;
+                return Gtk.Internal.Accessible.GetAccessibleRole(Handle.DangerousGetHandle());
             }
             
             set => Accessible.AccessibleRolePropertyDefinition.Set(this, value);
@@ -268,27 +255,23 @@ namespace Gtk
         {
             // Returns null when no layout is set on this widget.
             var result = Gtk.Internal.WindowControls.GetDecorationLayout(Handle.DangerousGetHandle());
-            var resultString = result.ConvertToString();
-            return resultString;
+            return result.ConvertToString();
         }
 
         public bool GetEmpty()
         {
-            var result = Gtk.Internal.WindowControls.GetEmpty(Handle.DangerousGetHandle());
-            return result;
+            return Gtk.Internal.WindowControls.GetEmpty(Handle.DangerousGetHandle());
         }
 
         public PackType GetSide()
         {
-            var result = Gtk.Internal.WindowControls.GetSide(Handle.DangerousGetHandle());
-            return result;
+            return Gtk.Internal.WindowControls.GetSide(Handle.DangerousGetHandle());
         }
 
         [Version("4.18")]
         public bool GetUseNativeControls()
         {
-            var result = Gtk.Internal.WindowControls.GetUseNativeControls(Handle.DangerousGetHandle());
-            return result;
+            return Gtk.Internal.WindowControls.GetUseNativeControls(Handle.DangerousGetHandle());
         }
 
         public void SetDecorationLayout(string? layout)
@@ -329,9 +312,7 @@ namespace Gtk
         {
             get
             {
-                var raw_ret = Gtk.Internal.WindowControls.GetEmpty(Handle.DangerousGetHandle());
-                var ret = raw_ret;
-                return ret;
+                return Gtk.Internal.WindowControls.GetEmpty(Handle.DangerousGetHandle());
             }
         }
         public static readonly GObject.Property<bool, WindowControls> EmptyPropertyDefinition = new("empty", "Empty");
@@ -344,9 +325,7 @@ namespace Gtk
         {
             get
             {
-                var raw_ret = Gtk.Internal.WindowControls.GetSide(Handle.DangerousGetHandle());
-                var ret = raw_ret;
-                return ret;
+                return Gtk.Internal.WindowControls.GetSide(Handle.DangerousGetHandle());
             }
             
             set
@@ -363,9 +342,7 @@ namespace Gtk
         {
             get
             {
-                var raw_ret = Gtk.Internal.WindowControls.GetUseNativeControls(Handle.DangerousGetHandle());
-                var ret = raw_ret;
-                return ret;
+                return Gtk.Internal.WindowControls.GetUseNativeControls(Handle.DangerousGetHandle());
             }
             
             set

@@ -45,8 +45,7 @@ namespace Gtk
         {
             // Goes through CreateInstance so it gets the same toggle-ref and unref steps as New.
             var ptr = GObject.Internal.Object.NewWithProperties(GetGType(), constructArguments);
-            var newObject = CreateInstance(ptr);
-            return newObject;
+            return CreateInstance(ptr);
         }
 
         /// <summary>
@@ -101,8 +100,7 @@ namespace Gtk
 
         public static new GObject.Type GetGType()
         {
-            var gtype = (GObject.Type) Gtk.Internal.WindowGroup.GetGType();
-            return gtype;
+            return Gtk.Internal.WindowGroup.GetGType();
         }
         
         /// <summary>

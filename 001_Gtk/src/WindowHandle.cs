@@ -44,8 +44,7 @@ namespace Gtk
         {
             // Goes through CreateInstance so it gets the same reference steps as New.
             var ptr = GObject.Internal.Object.NewWithProperties(GetGType(), constructArguments);
-            var newObject = CreateInstance(ptr);
-            return newObject;
+            return CreateInstance(ptr);
         }
         /// <summary>
         /// Creates a new Gtk.WindowHandle object and casts the result of the native method to it.
@@ -106,8 +105,7 @@ namespace Gtk
 
         public static new GObject.Type GetGType()
         {
-            var gtype = (GObject.Type) Gtk.Internal.WindowHandle.GetGType();
-            return gtype;
+            return Gtk.Internal.WindowHandle.GetGType();
         }
         
         /// <summary>
@@ -132,8 +130,7 @@ namespace Gtk
         public new string? GetAccessibleId()
         {
             var result = Gtk.Internal.Accessible.GetAccessibleId(Handle.DangerousGetHandle());
-            var resultString = result.ConvertToString();
-            return resultString;
+            return result.ConvertToString();
         }
 
         [Version("4.10")]
@@ -141,52 +138,45 @@ namespace Gtk
         {
             var result = Gtk.Internal.Accessible.GetAccessibleParent(Handle.DangerousGetHandle());
             // true means the wrapper owns the returned reference. A null pointer gives null.
-            var resultMarshalled = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(result, true);
-            return resultMarshalled;
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(result, true);
         }
 
         public new AccessibleRole GetAccessibleRole()
         {
-            var result = Gtk.Internal.Accessible.GetAccessibleRole(Handle.DangerousGetHandle());
-            return result;
+            return Gtk.Internal.Accessible.GetAccessibleRole(Handle.DangerousGetHandle());
         }
 
         [Version("4.10")]
         public new ATContext? GetAtContext()
         {
             var result = Gtk.Internal.Accessible.GetAtContext(Handle.DangerousGetHandle());
-            var resultMarshalled = GObject.Internal.InstanceWrapper.WrapHandle<Gtk.ATContext>(result, true);
-            return resultMarshalled;
+            return GObject.Internal.InstanceWrapper.WrapHandle<Gtk.ATContext>(result, true);
         }
 
         [Version("4.10")]
         public new bool GetBounds(out int x, out int y, out int width, out int height)
         {
-            var result = Gtk.Internal.Accessible.GetBounds(Handle.DangerousGetHandle(), out x, out y, out width, out height);
-            return result;
+            return Gtk.Internal.Accessible.GetBounds(Handle.DangerousGetHandle(), out x, out y, out width, out height);
         }
 
         [Version("4.10")]
         public new Accessible? GetFirstAccessibleChild()
         {
             var result = Gtk.Internal.Accessible.GetFirstAccessibleChild(Handle.DangerousGetHandle());
-            var resultMarshalled = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(result, true);
-            return resultMarshalled;
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(result, true);
         }
 
         [Version("4.10")]
         public new Accessible? GetNextAccessibleSibling()
         {
             var result = Gtk.Internal.Accessible.GetNextAccessibleSibling(Handle.DangerousGetHandle());
-            var resultMarshalled = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(result, true);
-            return resultMarshalled;
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(result, true);
         }
 
         [Version("4.10")]
         public new bool GetPlatformState(AccessiblePlatformState state)
         {
-            var result = Gtk.Internal.Accessible.GetPlatformState(Handle.DangerousGetHandle(), state);
-            return result;
+            return Gtk.Internal.Accessible.GetPlatformState(Handle.DangerousGetHandle(), state);
         }
 
         public new void ResetProperty(AccessibleProperty property)
@@ -231,8 +221,7 @@ namespace Gtk
         public new string? GetBuildableId()
         {
             var result = Gtk.Internal.Buildable.GetBuildableId(Handle.DangerousGetHandle());
-            var resultString = result.ConvertToString();
-            return resultString;
+            return result.ConvertToString();
         }
 
         /// <summary>
@@ -243,9 +232,7 @@ namespace Gtk
         {
             get
             {
-                var raw_ret = Gtk.Internal.Accessible.GetAccessibleRole(Handle.DangerousGetHandle());
-                var ret = raw_ret;
-                return ret;
+                return Gtk.Internal.Accessible.GetAccessibleRole(Handle.DangerousGetHandle());
             }
             
             set => Accessible.AccessibleRolePropertyDefinition.Set(this, value);
@@ -255,8 +242,7 @@ namespace Gtk
             var result = Gtk.Internal.WindowHandle.GetChild(Handle.DangerousGetHandle());
             // false means the returned pointer stays owned by this widget, so the wrapper is not
             // handed a reference to release. A null pointer gives null.
-            var resultMarshalled = GObject.Internal.InstanceWrapper.WrapNullableHandle<Widget>(result, false);
-            return resultMarshalled;
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<Widget>(result, false);
         }
 
         public void SetChild(Widget? child)
