@@ -138,7 +138,7 @@ namespace Gtk {
 			if (ReferenceEquals (this, other))
 				return true;
 			// Equality is handle equality; two wrappers produced by Ref share the native pointer
-			// and may compare equal.
+			// but hold separate handles, so they do not compare equal.
 			return Handle.Equals (other.Handle);
 		}
 		

@@ -34,8 +34,8 @@ namespace Gtk {
 	/// <para>
 	/// Unless a scrolled window has exactly one child, it is unspecified how the
 	/// scrollbars are visible. When there is a single child, the scrolled window
-	/// gives the child the option to scroll itself using <see cref="Gtk.ScrollableAdapter.SetHadjustment" />
-	/// and <see cref="Gtk.ScrollableAdapter.SetVadjustment" />.
+	/// gives the child the option to scroll itself using <see cref="Gtk.Scrollable.SetHadjustment" />
+	/// and <see cref="Gtk.Scrollable.SetVadjustment" />.
 	/// </para>
 	/// <para>
 	/// If a child does not scroll itself, the <see cref="Gtk.ScrolledWindow.MaxContentWidth" />,

@@ -16,7 +16,7 @@ namespace Gtk
         }
 
         /// <summary>
-        /// Creates a new, unowned AbiStruct.
+        /// Allocates a new native class structure, which the owned handle frees when released.
         /// </summary>
         public MultiSelectionClass() : this(Internal.MultiSelectionClassOwnedHandle.Create())
         {

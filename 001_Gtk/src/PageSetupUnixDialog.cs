@@ -80,11 +80,11 @@ namespace Gtk
         }
         
         /// <summary>
-        /// Retrieves the <see cref="Gtk.AccessibleParent" /> of @self.
+        /// Retrieves the accessible parent of @self.
         /// </summary>
         /// <returns>
         /// <para>
-        /// a <see cref="Gtk.AccessibleParent" />.
+        /// a <see cref="Gtk.Accessible" />, or <c>null</c> at the root.
         /// </para>
         /// </returns>
         [VersionAttribute("4.10")]

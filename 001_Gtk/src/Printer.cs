@@ -198,7 +198,7 @@ public class Printer : GObject.Object, GObject.GTypeProvider, GObject.InstanceFa
 	}
 
 	/// <summary>
-	/// Returns default page size of ?.
+	/// Returns default page size of <c>printer</c>.
 	///
 	/// </summary>
 	/// <returns>
@@ -227,7 +227,7 @@ public class Printer : GObject.Object, GObject.GTypeProvider, GObject.InstanceFa
 	}
 	
 	/// <summary>
-	/// Retrieve the hard margins of ?.
+	/// Retrieve the hard margins of <c>printer</c>.
 	///
 	/// This API is broken since GTK 4.10: It returns a single result, even though
 	/// hard margins depend on the paper size.
@@ -260,7 +260,7 @@ public class Printer : GObject.Object, GObject.GTypeProvider, GObject.InstanceFa
 	}
 
 	/// <summary>
-	/// Retrieves the hard margins of ?.
+	/// Retrieves the hard margins of <c>printer</c>.
 	///
 	/// If the method returns TRUE, the hard margins are then retrieved
 	/// and optionally assigned to the respective parameters.

@@ -272,9 +272,10 @@ namespace Gtk {
 		}
 
 		public string GetSlice(global::Gtk.TextIter start, global::Gtk.TextIter end, bool includeHiddenChars) {
-			// The native string is cast to an owned handle, so converting it to a managed string
-			// also frees the native copy. Unlike GetText, a slice keeps placeholder characters for
-			// embedded images and child widgets, so its offsets stay in step with the buffer.
+			// The native string comes back in an owned handle, which frees it when the handle is
+			// released; ConvertToString only copies it. Unlike GetText, a slice keeps placeholder
+			// characters for embedded images and child widgets, so its offsets stay in step with
+			// the buffer.
 			var __result = (global::GLib.Internal.NonNullableUtf8StringHandle)global::Gtk.Internal.TextBuffer.GetSlice(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), start.Handle, end.Handle, includeHiddenChars);
 			return __result.ConvertToString();
 		}

@@ -91,13 +91,13 @@ public class TextTagTable : GObject.Object, Gtk.Buildable, GObject.NativeObject,
     }
 
     /// <summary>
-    /// Calls <paramref name="func"/> on each tag in <paramref name="table"/>, with user data
+    /// Calls <paramref name="func"/> on each tag in the table
     /// </summary>
     /// <param name="func">
     /// a function to call on each tag
     /// </param>
     /// <remarks>
-    /// <paramref name="func"/> must not add or remove tags from <paramref name="table"/>.
+    /// <paramref name="func"/> must not add or remove tags from the table.
     /// </remarks>
     public void Foreach(Gtk.TextTagTableForeach func)
     {
@@ -141,7 +141,7 @@ public class TextTagTable : GObject.Object, Gtk.Buildable, GObject.NativeObject,
     /// <summary>
     /// Remove a tag from the table.
     ///
-    /// If a <c>GtkTextBuffer</c> has <paramref name="table"/> as its tag table, removing a
+    /// If a <c>GtkTextBuffer</c> has this table as its tag table, removing a
     /// tag also removes it from the buffer.
     /// </summary>
     /// <param name="tag">

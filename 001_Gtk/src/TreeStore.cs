@@ -52,8 +52,7 @@ namespace Gtk {
 
 		public event GObject.SignalHandler<TreeModel, TreeModel.RowChangedSignalArgs> OnRowChanged
 		{
-			// Handlers run after the default handler is not requested here; the false flag keeps
-			// them ahead of it.
+			// The false flag connects handlers to run before the default handler, not after it.
 			add => RowChangedSignal.Connect(this, value, false, null);
 			remove => RowChangedSignal.Disconnect(this, value);
 		}
