@@ -80,11 +80,11 @@ namespace Gtk
         }
         
         /// <summary>
-        /// Retrieves the <see cref="Gtk.AccessibleParent" /> of @self.
+        /// Retrieves the accessible parent of @self.
         /// </summary>
         /// <returns>
         /// <para>
-        /// a <see cref="Gtk.AccessibleParent" />.
+        /// a <see cref="Gtk.Accessible" />, or <c>null</c> at the root.
         /// </para>
         /// </returns>
         [VersionAttribute("4.10")]
@@ -92,8 +92,7 @@ namespace Gtk
         {
             // The parent is returned as a new reference, so it is wrapped as owned; a null pointer
             // yields null.
-            var result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetAccessibleParent(Handle.DangerousGetHandle()), true);
-            return result;
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetAccessibleParent(Handle.DangerousGetHandle()), true);
         }
         
         /// <summary>
@@ -106,8 +105,7 @@ namespace Gtk
         /// </returns>
         public new Gtk.AccessibleRole GetAccessibleRole()
         {
-            var result = Gtk.Internal.Accessible.GetAccessibleRole(Handle.DangerousGetHandle());
-            return result;
+            return Gtk.Internal.Accessible.GetAccessibleRole(Handle.DangerousGetHandle());
         }
         
         /// <summary>
@@ -121,9 +119,8 @@ namespace Gtk
         [VersionAttribute("4.10")]
         public new Gtk.ATContext? GetAtContext()
         {
-            // Wrapped as owned; the cast returns null when no context exists.
-            var result = GObject.Internal.InstanceWrapper.WrapHandle<Gtk.ATContext>(Gtk.Internal.Accessible.GetAtContext(Handle.DangerousGetHandle()), true) as Gtk.ATContext;
-            return result;
+            // Wrapped as owned; WrapHandle does not accept a null pointer.
+            return GObject.Internal.InstanceWrapper.WrapHandle<Gtk.ATContext>(Gtk.Internal.Accessible.GetAtContext(Handle.DangerousGetHandle()), true);
         }
         
         /// <summary>
@@ -163,8 +160,7 @@ namespace Gtk
         [VersionAttribute("4.10")]
         public new bool GetBounds(out int x, out int y, out int width, out int height)
         {
-            var result = Gtk.Internal.Accessible.GetBounds(Handle.DangerousGetHandle(), out x, out y, out width, out height);
-            return result;
+            return Gtk.Internal.Accessible.GetBounds(Handle.DangerousGetHandle(), out x, out y, out width, out height);
         }
         
         /// <summary>
@@ -180,8 +176,7 @@ namespace Gtk
         {
             // The child comes back as a new reference and is wrapped as owned, or null when there
             // is no child.
-            var result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetFirstAccessibleChild(Handle.DangerousGetHandle()), true);
-            return result;
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetFirstAccessibleChild(Handle.DangerousGetHandle()), true);
         }
         
         /// <summary>
@@ -195,8 +190,7 @@ namespace Gtk
         [VersionAttribute("4.10")]
         public new Gtk.Accessible? GetNextAccessibleSibling()
         {
-            var result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetNextAccessibleSibling(Handle.DangerousGetHandle()), true);
-            return result;
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetNextAccessibleSibling(Handle.DangerousGetHandle()), true);
         }
         
         /// <summary>
@@ -211,8 +205,7 @@ namespace Gtk
         [VersionAttribute("4.10")]
         public new bool GetPlatformState(Gtk.AccessiblePlatformState state)
         {
-            var result = Gtk.Internal.Accessible.GetPlatformState(Handle.DangerousGetHandle(), state);
-            return result;
+            return Gtk.Internal.Accessible.GetPlatformState(Handle.DangerousGetHandle(), state);
         }
         
         /// <summary>
@@ -274,7 +267,7 @@ namespace Gtk
         {
             // Null parent or sibling is passed as a zero pointer, which clears that link on the
             // native side.
-            Gtk.Internal.Accessible.SetAccessibleParent(Handle.DangerousGetHandle(), (((GObject.Object) parent) is null) ? IntPtr.Zero : ((GObject.Object)((GObject.Object) parent)).Handle.DangerousGetHandle(), (((GObject.Object) nextSibling) is null) ? IntPtr.Zero : ((GObject.Object)((GObject.Object) nextSibling)).Handle.DangerousGetHandle());
+            Gtk.Internal.Accessible.SetAccessibleParent(Handle.DangerousGetHandle(), (((GObject.Object) parent) is null) ? IntPtr.Zero : ((GObject.Object) parent).Handle.DangerousGetHandle(), (((GObject.Object) nextSibling) is null) ? IntPtr.Zero : ((GObject.Object) nextSibling).Handle.DangerousGetHandle());
         }
         
         /// <summary>
@@ -290,7 +283,7 @@ namespace Gtk
         public new void UpdateNextAccessibleSibling(Gtk.Accessible? newSibling)
         {
             // A null sibling is passed as zero, marking this accessible as having no next sibling.
-            Gtk.Internal.Accessible.UpdateNextAccessibleSibling(Handle.DangerousGetHandle(), (((GObject.Object) newSibling) is null) ? IntPtr.Zero : ((GObject.Object)((GObject.Object) newSibling)).Handle.DangerousGetHandle());
+            Gtk.Internal.Accessible.UpdateNextAccessibleSibling(Handle.DangerousGetHandle(), (((GObject.Object) newSibling) is null) ? IntPtr.Zero : ((GObject.Object) newSibling).Handle.DangerousGetHandle());
         }
         
         /// <summary>
@@ -315,8 +308,7 @@ namespace Gtk
         {
             // The ID string is borrowed from the native object and converted to a managed string;
             // the native memory is not freed here.
-            var result = Gtk.Internal.Buildable.GetBuildableId(Handle.DangerousGetHandle()).ConvertToString();
-            return result!;
+            return Gtk.Internal.Buildable.GetBuildableId(Handle.DangerousGetHandle()).ConvertToString()!;
         }
         
         /// <summary>
@@ -331,8 +323,7 @@ namespace Gtk
         {
             // Borrowed reference: wrapped with ownership false so the renderer is not released by
             // the wrapper.
-            var result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gsk.Renderer>(Gtk.Internal.Native.GetRenderer(Handle.DangerousGetHandle()), false);
-            return result;
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gsk.Renderer>(Gtk.Internal.Native.GetRenderer(Handle.DangerousGetHandle()), false);
         }
         
         /// <summary>
@@ -346,8 +337,7 @@ namespace Gtk
         public new Gdk.Surface? GetSurface()
         {
             // The surface is borrowed, and is null before the dialog is realized.
-            var result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gdk.Surface>(Gtk.Internal.Native.GetSurface(Handle.DangerousGetHandle()), false);
-            return result;
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gdk.Surface>(Gtk.Internal.Native.GetSurface(Handle.DangerousGetHandle()), false);
         }
         
         /// <summary>
@@ -398,8 +388,7 @@ namespace Gtk
         /// </returns>
         public new Gdk.Display GetDisplay()
         {
-            var result = GObject.Internal.InstanceWrapper.WrapHandle<Gdk.Display>(Gtk.Internal.Root.GetDisplay(Handle.DangerousGetHandle()), false) as Gdk.Display;
-            return result!;
+            return GObject.Internal.InstanceWrapper.WrapHandle<Gdk.Display>(Gtk.Internal.Root.GetDisplay(Handle.DangerousGetHandle()), false);
         }
         
         /// <summary>
@@ -408,8 +397,7 @@ namespace Gtk
         /// </summary>
         Widget Root.GetFocus()
         {
-            var result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.Widget>(Gtk.Internal.Root.GetFocus(Handle.DangerousGetHandle()), false);
-            return result!;
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.Widget>(Gtk.Internal.Root.GetFocus(Handle.DangerousGetHandle()), false)!;
         }
         
         void Root.SetFocus(Widget focus)
@@ -444,8 +432,7 @@ namespace Gtk
         {
             // The page setup is borrowed from the dialog, so it is wrapped without ownership and
             // reflects the dialog's current selection.
-            var result = GObject.Internal.InstanceWrapper.WrapHandle<Gtk.PageSetup>(Gtk.Internal.PageSetupUnixDialog.GetPageSetup(Handle.DangerousGetHandle()), false) as Gtk.PageSetup;
-            return result!;
+            return GObject.Internal.InstanceWrapper.WrapHandle<Gtk.PageSetup>(Gtk.Internal.PageSetupUnixDialog.GetPageSetup(Handle.DangerousGetHandle()), false);
         }
         
         /// <summary>
@@ -459,8 +446,7 @@ namespace Gtk
         public Gtk.PrintSettings? GetPrintSettings()
         {
             // Borrowed and possibly null when no print settings have been set.
-            var result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.PrintSettings>(Gtk.Internal.PageSetupUnixDialog.GetPrintSettings(Handle.DangerousGetHandle()), false);
-            return result;
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.PrintSettings>(Gtk.Internal.PageSetupUnixDialog.GetPrintSettings(Handle.DangerousGetHandle()), false);
         }
         
         /// <summary>

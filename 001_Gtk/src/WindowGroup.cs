@@ -25,7 +25,7 @@ namespace Gtk
         /// Constructs a GObject.Object.
         /// </summary>
         /// <param name="constructArguments">The construction arguments required for initializing properties and constructs.</param>
-        [global::System.Obsolete("Regular C# constructors on native classes will be removed in a future version. Please see the linked documentation for more details. It contains scenarios and possible solutions to prepare for the upcoming changes.", DiagnosticId = "SelbeRa1007", UrlFormat = "https://selbera.github.io/docs/integration/diagnostic/1007.html")]
+        [global::System.Obsolete("Regular C# constructors on native classes will be removed in a future version. Please see the linked documentation for more details. It contains scenarios and possible solutions to prepare for the upcoming changes.", DiagnosticId = "GirCore1007", UrlFormat = "https://gircore.github.io/docs/integration/diagnostic/1007.html")]
         public WindowGroup(params GObject.ConstructArgument[] constructArguments) : this(CreateLegacy(constructArguments))
         {
         }
@@ -44,9 +44,8 @@ namespace Gtk
         public static WindowGroup NewWithProperties(GObject.ConstructArgument[] constructArguments)
         {
             // Goes through CreateInstance so it gets the same toggle-ref and unref steps as New.
-            var ptr = GObject.Internal.Object.NewWithProperties((nuint) GetGType(), constructArguments);
-            var newObject = CreateInstance(ptr);
-            return newObject;
+            var ptr = GObject.Internal.Object.NewWithProperties(GetGType(), constructArguments);
+            return CreateInstance(ptr);
         }
 
         /// <summary>
@@ -55,7 +54,7 @@ namespace Gtk
         /// <param name="ptr">The native pointer of the object.</param>
         /// <param name="ownsHandle">True if the C#-object owns the handle and thus is responsible to unref it. Otherwise false.</param>
         /// <returns>A Gtk.WindowGroup object.</returns>
-        public static new WindowGroup NewFromPointer(nint ptr, bool ownsHandle) => (WindowGroup) GObject.Internal.InstanceWrapper.WrapHandle<WindowGroup>(ptr, ownsHandle);
+        public static new WindowGroup NewFromPointer(nint ptr, bool ownsHandle) => GObject.Internal.InstanceWrapper.WrapHandle<WindowGroup>(ptr, ownsHandle);
         /// <summary>
         /// Returns a new <see cref="WindowGroup"/>.
         /// </summary>
@@ -86,7 +85,7 @@ namespace Gtk
         /// </summary>
         private static GObject.CreationData CreateLegacy(GObject.ConstructArgument[] arguments)
         {
-            var handle = new Gtk.Internal.WindowGroupHandle(GObject.Internal.Object.NewWithProperties((nuint) GetGType(), arguments));
+            var handle = new Gtk.Internal.WindowGroupHandle(GObject.Internal.Object.NewWithProperties(GetGType(), arguments));
             var data = new GObject.CreationData
             {
                 Handle = handle,
@@ -101,8 +100,7 @@ namespace Gtk
 
         public static new GObject.Type GetGType()
         {
-            var gtype = (GObject.Type) Gtk.Internal.WindowGroup.GetGType();
-            return gtype;
+            return Gtk.Internal.WindowGroup.GetGType();
         }
         
         /// <summary>

@@ -24,7 +24,7 @@ namespace Gtk
         /// Constructs a GObject.Object.
         /// </summary>
         /// <param name="constructArguments">The construction arguments required for initializing properties and constructs.</param>
-        [global::System.Obsolete("Regular C# constructors on native classes will be removed in a future version. Please see the linked documentation for more details. It contains scenarios and possible solutions to prepare for the upcoming changes.", DiagnosticId = "SelbeRa1007", UrlFormat = "https://selbera.github.io/docs/integration/diagnostic/1007.html")]
+        [global::System.Obsolete("Regular C# constructors on native classes will be removed in a future version. Please see the linked documentation for more details. It contains scenarios and possible solutions to prepare for the upcoming changes.", DiagnosticId = "GirCore1007", UrlFormat = "https://gircore.github.io/docs/integration/diagnostic/1007.html")]
         public WindowHandle(params GObject.ConstructArgument[] constructArguments) : this(CreateLegacy(constructArguments))
         {
         }
@@ -43,9 +43,8 @@ namespace Gtk
         public static WindowHandle NewWithProperties(GObject.ConstructArgument[] constructArguments)
         {
             // Goes through CreateInstance so it gets the same reference steps as New.
-            var ptr = GObject.Internal.Object.NewWithProperties((nuint) GetGType(), constructArguments);
-            var newObject = CreateInstance(ptr);
-            return newObject;
+            var ptr = GObject.Internal.Object.NewWithProperties(GetGType(), constructArguments);
+            return CreateInstance(ptr);
         }
         /// <summary>
         /// Creates a new Gtk.WindowHandle object and casts the result of the native method to it.
@@ -53,7 +52,7 @@ namespace Gtk
         /// <param name="ptr">The native pointer of the object.</param>
         /// <param name="ownsHandle">True if the C#-object owns the handle and thus is responsible to unref it. Otherwise false.</param>
         /// <returns>A Gtk.WindowHandle object.</returns>
-        public static new WindowHandle NewFromPointer(nint ptr, bool ownsHandle) => (WindowHandle) GObject.Internal.InstanceWrapper.WrapHandle<WindowHandle>(ptr, ownsHandle);
+        public static new WindowHandle NewFromPointer(nint ptr, bool ownsHandle) => GObject.Internal.InstanceWrapper.WrapHandle<WindowHandle>(ptr, ownsHandle);
         /// <summary>
         /// Creates a new <see cref="WindowHandle"/>.
         /// </summary>
@@ -89,7 +88,7 @@ namespace Gtk
         /// </summary>
         private static GObject.CreationData CreateLegacy(GObject.ConstructArgument[] arguments)
         {
-            var handle = new Gtk.Internal.WindowHandleHandle(GObject.Internal.Object.NewWithProperties((nuint) GetGType(), arguments));
+            var handle = new Gtk.Internal.WindowHandleHandle(GObject.Internal.Object.NewWithProperties(GetGType(), arguments));
             var data = new GObject.CreationData
             {
                 Handle = handle,
@@ -106,8 +105,7 @@ namespace Gtk
 
         public static new GObject.Type GetGType()
         {
-            var gtype = (GObject.Type) Gtk.Internal.WindowHandle.GetGType();
-            return gtype;
+            return Gtk.Internal.WindowHandle.GetGType();
         }
         
         /// <summary>
@@ -124,16 +122,15 @@ namespace Gtk
         {
             // The message must not be null. Its native copy lives until the method ends, after the
             // native call.
-            using var messageNativeUnownedHandle = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(message);
-            Gtk.Internal.Accessible.Announce(Handle.DangerousGetHandle(), messageNativeUnownedHandle, priority);
+            using var messageOwnedHandle = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(message);
+            Gtk.Internal.Accessible.Announce(Handle.DangerousGetHandle(), messageOwnedHandle, priority);
         }
 
         [Version("4.22")]
         public new string? GetAccessibleId()
         {
             var result = Gtk.Internal.Accessible.GetAccessibleId(Handle.DangerousGetHandle());
-            var resultString = result.ConvertToString();
-            return resultString;
+            return result.ConvertToString();
         }
 
         [Version("4.10")]
@@ -141,52 +138,45 @@ namespace Gtk
         {
             var result = Gtk.Internal.Accessible.GetAccessibleParent(Handle.DangerousGetHandle());
             // true means the wrapper owns the returned reference. A null pointer gives null.
-            var resultMarshalled = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(result, true);
-            return resultMarshalled;
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(result, true);
         }
 
         public new AccessibleRole GetAccessibleRole()
         {
-            var result = Gtk.Internal.Accessible.GetAccessibleRole(Handle.DangerousGetHandle());
-            return result;
+            return Gtk.Internal.Accessible.GetAccessibleRole(Handle.DangerousGetHandle());
         }
 
         [Version("4.10")]
         public new ATContext? GetAtContext()
         {
             var result = Gtk.Internal.Accessible.GetAtContext(Handle.DangerousGetHandle());
-            var resultMarshalled = GObject.Internal.InstanceWrapper.WrapHandle<Gtk.ATContext>(result, true);
-            return resultMarshalled;
+            return GObject.Internal.InstanceWrapper.WrapHandle<Gtk.ATContext>(result, true);
         }
 
         [Version("4.10")]
         public new bool GetBounds(out int x, out int y, out int width, out int height)
         {
-            var result = Gtk.Internal.Accessible.GetBounds(Handle.DangerousGetHandle(), out x, out y, out width, out height);
-            return result;
+            return Gtk.Internal.Accessible.GetBounds(Handle.DangerousGetHandle(), out x, out y, out width, out height);
         }
 
         [Version("4.10")]
         public new Accessible? GetFirstAccessibleChild()
         {
             var result = Gtk.Internal.Accessible.GetFirstAccessibleChild(Handle.DangerousGetHandle());
-            var resultMarshalled = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(result, true);
-            return resultMarshalled;
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(result, true);
         }
 
         [Version("4.10")]
         public new Accessible? GetNextAccessibleSibling()
         {
             var result = Gtk.Internal.Accessible.GetNextAccessibleSibling(Handle.DangerousGetHandle());
-            var resultMarshalled = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(result, true);
-            return resultMarshalled;
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(result, true);
         }
 
         [Version("4.10")]
         public new bool GetPlatformState(AccessiblePlatformState state)
         {
-            var result = Gtk.Internal.Accessible.GetPlatformState(Handle.DangerousGetHandle(), state);
-            return result;
+            return Gtk.Internal.Accessible.GetPlatformState(Handle.DangerousGetHandle(), state);
         }
 
         public new void ResetProperty(AccessibleProperty property)
@@ -231,8 +221,7 @@ namespace Gtk
         public new string? GetBuildableId()
         {
             var result = Gtk.Internal.Buildable.GetBuildableId(Handle.DangerousGetHandle());
-            var resultString = result.ConvertToString();
-            return resultString;
+            return result.ConvertToString();
         }
 
         /// <summary>
@@ -243,9 +232,7 @@ namespace Gtk
         {
             get
             {
-                var raw_ret = Gtk.Internal.Accessible.GetAccessibleRole(Handle.DangerousGetHandle());
-                var ret = raw_ret;
-                return ret;
+                return Gtk.Internal.Accessible.GetAccessibleRole(Handle.DangerousGetHandle());
             }
             
             set => Accessible.AccessibleRolePropertyDefinition.Set(this, value);
@@ -255,8 +242,7 @@ namespace Gtk
             var result = Gtk.Internal.WindowHandle.GetChild(Handle.DangerousGetHandle());
             // false means the returned pointer stays owned by this widget, so the wrapper is not
             // handed a reference to release. A null pointer gives null.
-            var resultMarshalled = GObject.Internal.InstanceWrapper.WrapNullableHandle<Widget>(result, false);
-            return resultMarshalled;
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<Widget>(result, false);
         }
 
         public void SetChild(Widget? child)
