@@ -8,24 +8,24 @@ namespace Gtk.Internal {
 	/// </summary>
 	[StructLayout(LayoutKind.Sequential)]
 	public struct ColorChooserInterfaceData {
-		public IntPtr Slot0;
-		public IntPtr Slot1;
-		public IntPtr Slot2;
-		public IntPtr Slot3;
-		public IntPtr Slot4;
-		public IntPtr Slot5;
-		public IntPtr Slot6;
-		public IntPtr Slot7;
-		public IntPtr Slot8;
-		public IntPtr Slot9;
-		public IntPtr Slot10;
-		public IntPtr Slot11;
-		public IntPtr Slot12;
-		public IntPtr Slot13;
-		public IntPtr Slot14;
-		public IntPtr Slot15;
-		public IntPtr Slot16;
-		public IntPtr Slot17;
+		public IntPtr GType;
+		public IntPtr GInstanceType;
+		public IntPtr GetRgba;
+		public IntPtr SetRgba;
+		public IntPtr AddPalette;
+		public IntPtr ColorActivated;
+		public IntPtr Padding0;
+		public IntPtr Padding1;
+		public IntPtr Padding2;
+		public IntPtr Padding3;
+		public IntPtr Padding4;
+		public IntPtr Padding5;
+		public IntPtr Padding6;
+		public IntPtr Padding7;
+		public IntPtr Padding8;
+		public IntPtr Padding9;
+		public IntPtr Padding10;
+		public IntPtr Padding11;
 	}
 
 	public abstract class ColorChooserInterfaceHandle : SafeHandle {

@@ -9,25 +9,25 @@ namespace Gtk.Internal {
 	/// </summary>
 	[StructLayout(LayoutKind.Sequential)]
 	public struct FontChooserIfaceData {
-		public IntPtr Slot0;
-		public IntPtr Slot1;
-		public IntPtr Slot2;
-		public IntPtr Slot3;
-		public IntPtr Slot4;
-		public IntPtr Slot5;
-		public IntPtr Slot6;
-		public IntPtr Slot7;
-		public IntPtr Slot8;
-		public IntPtr Slot9;
-		public IntPtr Slot10;
-		public IntPtr Slot11;
-		public IntPtr Slot12;
-		public IntPtr Slot13;
-		public IntPtr Slot14;
-		public IntPtr Slot15;
-		public IntPtr Slot16;
-		public IntPtr Slot17;
-		public IntPtr Slot18;
+		public IntPtr GType;
+		public IntPtr GInstanceType;
+		public IntPtr GetFontFamily;
+		public IntPtr GetFontFace;
+		public IntPtr GetFontSize;
+		public IntPtr SetFilterFunc;
+		public IntPtr FontActivated;
+		public IntPtr SetFontMap;
+		public IntPtr GetFontMap;
+		public IntPtr Padding0;
+		public IntPtr Padding1;
+		public IntPtr Padding2;
+		public IntPtr Padding3;
+		public IntPtr Padding4;
+		public IntPtr Padding5;
+		public IntPtr Padding6;
+		public IntPtr Padding7;
+		public IntPtr Padding8;
+		public IntPtr Padding9;
 	}
 
 	public abstract class FontChooserIfaceHandle : SafeHandle {
