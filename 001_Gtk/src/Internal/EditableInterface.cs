@@ -109,7 +109,7 @@ namespace Gtk.Internal {
 			public static EditableInterfaceOwnedHandle Create ()
 			{
 				// Allocated with GLib Malloc so that ReleaseHandle can free it with GLib Free.
-				var handle = (IntPtr) GLib.Functions.Malloc ((nuint) Marshal.SizeOf<EditableInterfaceData> ());
+				var handle = GLib.Functions.Malloc ((nuint) Marshal.SizeOf<EditableInterfaceData> ());
 				// Writing default fills the new block with zeros before it is handed out.
 				Marshal.StructureToPtr (default (EditableInterfaceData), handle, fDeleteOld: false);
 				return new EditableInterfaceOwnedHandle (handle);
@@ -225,7 +225,7 @@ namespace Gtk.Internal {
 		}
 
 		protected override bool ReleaseHandle() {
-			Marshal.FreeHGlobal((IntPtr) handle);
+			Marshal.FreeHGlobal(handle);
 			return true;
 		}
 	}

@@ -109,7 +109,7 @@ namespace Gtk.Internal {
 			public static EditableLabelClassOwnedHandle Create ()
 			{
 				// Allocated with GLib Malloc so that ReleaseHandle can free it with GLib Free.
-				var handle = (IntPtr) GLib.Functions.Malloc ((nuint) Marshal.SizeOf<EditableLabelClassData> ());
+				var handle = GLib.Functions.Malloc ((nuint) Marshal.SizeOf<EditableLabelClassData> ());
 				// Writing default fills the new block with zeros before it is handed out.
 				Marshal.StructureToPtr (default (EditableLabelClassData), handle, fDeleteOld: false);
 				return new EditableLabelClassOwnedHandle (handle);

@@ -11,7 +11,7 @@ namespace Gtk.Internal {
 		static extern unsafe nuint gtk_gl_area_get_type();
 		
 		public static nuint GetGType() {
-			return (nuint) gtk_gl_area_get_type();
+			return gtk_gl_area_get_type();
 		}
 		
 		[System.Runtime.InteropServices.DllImport("Gtk")]
@@ -35,7 +35,7 @@ namespace Gtk.Internal {
 		/// </summary>
 		[VersionAttribute("4.12")]
 		public static Gdk.GLAPI GetAllowedApis(nint area) {
-			Gdk.GLAPI result = (Gdk.GLAPI) gtk_gl_area_get_allowed_apis(area);
+			Gdk.GLAPI result = gtk_gl_area_get_allowed_apis(area);
 			return result;
 		}
 		
@@ -45,7 +45,7 @@ namespace Gtk.Internal {
 		
 		[VersionAttribute("4.12")]
 		public static Gdk.GLAPI GetApi(nint area) {
-			Gdk.GLAPI result = (Gdk.GLAPI) gtk_gl_area_get_api(area);
+			Gdk.GLAPI result = gtk_gl_area_get_api(area);
 			return result;
 		}
 		
@@ -53,7 +53,7 @@ namespace Gtk.Internal {
 		static extern unsafe bool gtk_gl_area_get_auto_render(nint area);
 		
 		public static bool GetAutoRender(nint area) {
-			bool result = (bool) gtk_gl_area_get_auto_render(area);
+			bool result = gtk_gl_area_get_auto_render(area);
 			return result;
 		}
 		
@@ -65,7 +65,7 @@ namespace Gtk.Internal {
 		/// must not use it after the widget drops the context.
 		/// </summary>
 		public static nint GetContext(nint area) {
-			nint result = (nint) gtk_gl_area_get_context(area);
+			nint result = gtk_gl_area_get_context(area);
 			return result;
 		}
 		
@@ -85,7 +85,7 @@ namespace Gtk.Internal {
 		static extern unsafe bool gtk_gl_area_get_has_depth_buffer(nint area);
 		
 		public static bool GetHasDepthBuffer(nint area) {
-			bool result = (bool) gtk_gl_area_get_has_depth_buffer(area);
+			bool result = gtk_gl_area_get_has_depth_buffer(area);
 			return result;
 		}
 		
@@ -93,7 +93,7 @@ namespace Gtk.Internal {
 		static extern unsafe bool gtk_gl_area_get_has_stencil_buffer(nint area);
 		
 		public static bool GetHasStencilBuffer(nint area) {
-			bool result = (bool) gtk_gl_area_get_has_stencil_buffer(area);
+			bool result = gtk_gl_area_get_has_stencil_buffer(area);
 			return result;
 		}
 		
@@ -112,7 +112,7 @@ namespace Gtk.Internal {
 		static extern unsafe bool gtk_gl_area_get_use_es(nint area);
 		
 		public static bool GetUseEs(nint area) {
-			bool result = (bool) gtk_gl_area_get_use_es(area);
+			bool result = gtk_gl_area_get_use_es(area);
 			return result;
 		}
 		
@@ -200,7 +200,7 @@ namespace Gtk.Internal {
 		static extern unsafe nint gtk_gl_area_new();
 		
 		public static nint New() {
-			nint result = (nint) gtk_gl_area_new();
+			nint result = gtk_gl_area_new();
 			return result;
 		}
 	}

@@ -10,7 +10,7 @@ namespace Gtk.Internal {
 		static extern unsafe nuint gtk_graphics_offload_get_type();
 		
 		public static nuint GetGType() {
-			return (nuint) gtk_graphics_offload_get_type();
+			return gtk_graphics_offload_get_type();
 		}
 		
 		[System.Runtime.InteropServices.DllImport("Gtk")]
@@ -22,7 +22,7 @@ namespace Gtk.Internal {
 		/// </summary>
 		[VersionAttribute("4.16")]
 		public static bool GetBlackBackground(nint self) {
-			bool result = (bool) gtk_graphics_offload_get_black_background(self);
+			bool result = gtk_graphics_offload_get_black_background(self);
 			return result;
 		}
 		
@@ -36,7 +36,7 @@ namespace Gtk.Internal {
 		/// </summary>
 		[VersionAttribute("4.14")]
 		public static nint GetChild(nint self) {
-			nint result = (nint) gtk_graphics_offload_get_child(self);
+			nint result = gtk_graphics_offload_get_child(self);
 			return result;
 		}
 		
@@ -46,7 +46,7 @@ namespace Gtk.Internal {
 		
 		[VersionAttribute("4.14")]
 		public static GraphicsOffloadEnabled GetEnabled(nint self) {
-			GraphicsOffloadEnabled result = (GraphicsOffloadEnabled) gtk_graphics_offload_get_enabled(self);
+			GraphicsOffloadEnabled result = gtk_graphics_offload_get_enabled(self);
 			return result;
 		}
 		
@@ -86,7 +86,7 @@ namespace Gtk.Internal {
 		/// </summary>
 		[VersionAttribute("4.14")]
 		public static nint New(nint child) {
-			nint result = (nint) gtk_graphics_offload_new(child);
+			nint result = gtk_graphics_offload_new(child);
 			return result;
 		}
 	}

@@ -10,7 +10,7 @@ namespace Gtk.Internal {
 		static extern unsafe nuint gtk_grid_get_type();
 		
 		public static nuint GetGType() {
-			return (nuint) gtk_grid_get_type();
+			return gtk_grid_get_type();
 		}
 		
 		[System.Runtime.InteropServices.DllImport("Gtk")]
@@ -39,7 +39,7 @@ namespace Gtk.Internal {
 		static extern unsafe int gtk_grid_get_baseline_row(nint grid);
 		
 		public static int GetBaselineRow(nint grid) {
-			int result = (int) gtk_grid_get_baseline_row(grid);
+			int result = gtk_grid_get_baseline_row(grid);
 			return result;
 		}
 		
@@ -51,7 +51,7 @@ namespace Gtk.Internal {
 		/// caller.
 		/// </summary>
 		public static nint GetChildAt(nint grid, int column, int row) {
-			nint result = (nint) gtk_grid_get_child_at(grid, column, row);
+			nint result = gtk_grid_get_child_at(grid, column, row);
 			return result;
 		}
 		
@@ -59,7 +59,7 @@ namespace Gtk.Internal {
 		static extern unsafe bool gtk_grid_get_column_homogeneous(nint grid);
 		
 		public static bool GetColumnHomogeneous(nint grid) {
-			bool result = (bool) gtk_grid_get_column_homogeneous(grid);
+			bool result = gtk_grid_get_column_homogeneous(grid);
 			return result;
 		}
 		
@@ -67,7 +67,7 @@ namespace Gtk.Internal {
 		static extern unsafe uint gtk_grid_get_column_spacing(nint grid);
 		
 		public static uint GetColumnSpacing(nint grid) {
-			uint result = (uint) gtk_grid_get_column_spacing(grid);
+			uint result = gtk_grid_get_column_spacing(grid);
 			return result;
 		}
 		
@@ -75,7 +75,7 @@ namespace Gtk.Internal {
 		static extern unsafe BaselinePosition gtk_grid_get_row_baseline_position(nint grid, int row);
 		
 		public static BaselinePosition GetRowBaselinePosition(nint grid, int row) {
-			BaselinePosition result = (BaselinePosition) gtk_grid_get_row_baseline_position(grid, row);
+			BaselinePosition result = gtk_grid_get_row_baseline_position(grid, row);
 			return result;
 		}
 		
@@ -83,7 +83,7 @@ namespace Gtk.Internal {
 		static extern unsafe bool gtk_grid_get_row_homogeneous(nint grid);
 		
 		public static bool GetRowHomogeneous(nint grid) {
-			bool result = (bool) gtk_grid_get_row_homogeneous(grid);
+			bool result = gtk_grid_get_row_homogeneous(grid);
 			return result;
 		}
 		
@@ -91,7 +91,7 @@ namespace Gtk.Internal {
 		static extern unsafe uint gtk_grid_get_row_spacing(nint grid);
 		
 		public static uint GetRowSpacing(nint grid) {
-			uint result = (uint) gtk_grid_get_row_spacing(grid);
+			uint result = gtk_grid_get_row_spacing(grid);
 			return result;
 		}
 		
@@ -213,7 +213,7 @@ namespace Gtk.Internal {
 		static extern unsafe nint gtk_grid_new();
 		
 		public static nint New() {
-			nint result = (nint) gtk_grid_new();
+			nint result = gtk_grid_new();
 			return result;
 		}
 	}
