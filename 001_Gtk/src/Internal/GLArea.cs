@@ -35,8 +35,7 @@ namespace Gtk.Internal {
 		/// </summary>
 		[VersionAttribute("4.12")]
 		public static Gdk.GLAPI GetAllowedApis(nint area) {
-			Gdk.GLAPI result = gtk_gl_area_get_allowed_apis(area);
-			return result;
+			return gtk_gl_area_get_allowed_apis(area);
 		}
 		
 		[System.Runtime.InteropServices.DllImport("Gtk")]
@@ -45,16 +44,14 @@ namespace Gtk.Internal {
 		
 		[VersionAttribute("4.12")]
 		public static Gdk.GLAPI GetApi(nint area) {
-			Gdk.GLAPI result = gtk_gl_area_get_api(area);
-			return result;
+			return gtk_gl_area_get_api(area);
 		}
 		
 		[System.Runtime.InteropServices.DllImport("Gtk")]
 		static extern unsafe bool gtk_gl_area_get_auto_render(nint area);
 		
 		public static bool GetAutoRender(nint area) {
-			bool result = gtk_gl_area_get_auto_render(area);
-			return result;
+			return gtk_gl_area_get_auto_render(area);
 		}
 		
 		[System.Runtime.InteropServices.DllImport("Gtk")]
@@ -65,8 +62,7 @@ namespace Gtk.Internal {
 		/// must not use it after the widget drops the context.
 		/// </summary>
 		public static nint GetContext(nint area) {
-			nint result = gtk_gl_area_get_context(area);
-			return result;
+			return gtk_gl_area_get_context(area);
 		}
 		
 		[System.Runtime.InteropServices.DllImport("Gtk")]
@@ -77,24 +73,21 @@ namespace Gtk.Internal {
 		/// copy it before the widget clears or replaces it.
 		/// </summary>
 		public static GLib.Internal.ErrorUnownedHandle GetError(nint area){
-			var result = gtk_gl_area_get_error(area);
-			return result;
+			return gtk_gl_area_get_error(area);
 		}
 		
 		[System.Runtime.InteropServices.DllImport("Gtk")]
 		static extern unsafe bool gtk_gl_area_get_has_depth_buffer(nint area);
 		
 		public static bool GetHasDepthBuffer(nint area) {
-			bool result = gtk_gl_area_get_has_depth_buffer(area);
-			return result;
+			return gtk_gl_area_get_has_depth_buffer(area);
 		}
 		
 		[System.Runtime.InteropServices.DllImport("Gtk")]
 		static extern unsafe bool gtk_gl_area_get_has_stencil_buffer(nint area);
 		
 		public static bool GetHasStencilBuffer(nint area) {
-			bool result = gtk_gl_area_get_has_stencil_buffer(area);
-			return result;
+			return gtk_gl_area_get_has_stencil_buffer(area);
 		}
 		
 		[System.Runtime.InteropServices.DllImport("Gtk")]
@@ -112,8 +105,7 @@ namespace Gtk.Internal {
 		static extern unsafe bool gtk_gl_area_get_use_es(nint area);
 		
 		public static bool GetUseEs(nint area) {
-			bool result = gtk_gl_area_get_use_es(area);
-			return result;
+			return gtk_gl_area_get_use_es(area);
 		}
 		
 		[System.Runtime.InteropServices.DllImport("Gtk")]
@@ -200,8 +192,7 @@ namespace Gtk.Internal {
 		static extern unsafe nint gtk_gl_area_new();
 		
 		public static nint New() {
-			nint result = gtk_gl_area_new();
-			return result;
+			return gtk_gl_area_new();
 		}
 	}
 	

@@ -22,8 +22,7 @@ namespace Gtk.Internal {
 		/// </summary>
 		[VersionAttribute("4.16")]
 		public static bool GetBlackBackground(nint self) {
-			bool result = gtk_graphics_offload_get_black_background(self);
-			return result;
+			return gtk_graphics_offload_get_black_background(self);
 		}
 		
 		[System.Runtime.InteropServices.DllImport("Gtk")]
@@ -36,8 +35,7 @@ namespace Gtk.Internal {
 		/// </summary>
 		[VersionAttribute("4.14")]
 		public static nint GetChild(nint self) {
-			nint result = gtk_graphics_offload_get_child(self);
-			return result;
+			return gtk_graphics_offload_get_child(self);
 		}
 		
 		[System.Runtime.InteropServices.DllImport("Gtk")]
@@ -46,8 +44,7 @@ namespace Gtk.Internal {
 		
 		[VersionAttribute("4.14")]
 		public static GraphicsOffloadEnabled GetEnabled(nint self) {
-			GraphicsOffloadEnabled result = gtk_graphics_offload_get_enabled(self);
-			return result;
+			return gtk_graphics_offload_get_enabled(self);
 		}
 		
 		[System.Runtime.InteropServices.DllImport("Gtk")]
@@ -86,8 +83,7 @@ namespace Gtk.Internal {
 		/// </summary>
 		[VersionAttribute("4.14")]
 		public static nint New(nint child) {
-			nint result = gtk_graphics_offload_new(child);
-			return result;
+			return gtk_graphics_offload_new(child);
 		}
 	}
 	

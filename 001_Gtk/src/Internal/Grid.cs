@@ -39,8 +39,7 @@ namespace Gtk.Internal {
 		static extern unsafe int gtk_grid_get_baseline_row(nint grid);
 		
 		public static int GetBaselineRow(nint grid) {
-			int result = gtk_grid_get_baseline_row(grid);
-			return result;
+			return gtk_grid_get_baseline_row(grid);
 		}
 		
 		[System.Runtime.InteropServices.DllImport("Gtk")]
@@ -51,48 +50,42 @@ namespace Gtk.Internal {
 		/// caller.
 		/// </summary>
 		public static nint GetChildAt(nint grid, int column, int row) {
-			nint result = gtk_grid_get_child_at(grid, column, row);
-			return result;
+			return gtk_grid_get_child_at(grid, column, row);
 		}
 		
 		[System.Runtime.InteropServices.DllImport("Gtk")]
 		static extern unsafe bool gtk_grid_get_column_homogeneous(nint grid);
 		
 		public static bool GetColumnHomogeneous(nint grid) {
-			bool result = gtk_grid_get_column_homogeneous(grid);
-			return result;
+			return gtk_grid_get_column_homogeneous(grid);
 		}
 		
 		[System.Runtime.InteropServices.DllImport("Gtk")]
 		static extern unsafe uint gtk_grid_get_column_spacing(nint grid);
 		
 		public static uint GetColumnSpacing(nint grid) {
-			uint result = gtk_grid_get_column_spacing(grid);
-			return result;
+			return gtk_grid_get_column_spacing(grid);
 		}
 		
 		[System.Runtime.InteropServices.DllImport("Gtk")]
 		static extern unsafe BaselinePosition gtk_grid_get_row_baseline_position(nint grid, int row);
 		
 		public static BaselinePosition GetRowBaselinePosition(nint grid, int row) {
-			BaselinePosition result = gtk_grid_get_row_baseline_position(grid, row);
-			return result;
+			return gtk_grid_get_row_baseline_position(grid, row);
 		}
 		
 		[System.Runtime.InteropServices.DllImport("Gtk")]
 		static extern unsafe bool gtk_grid_get_row_homogeneous(nint grid);
 		
 		public static bool GetRowHomogeneous(nint grid) {
-			bool result = gtk_grid_get_row_homogeneous(grid);
-			return result;
+			return gtk_grid_get_row_homogeneous(grid);
 		}
 		
 		[System.Runtime.InteropServices.DllImport("Gtk")]
 		static extern unsafe uint gtk_grid_get_row_spacing(nint grid);
 		
 		public static uint GetRowSpacing(nint grid) {
-			uint result = gtk_grid_get_row_spacing(grid);
-			return result;
+			return gtk_grid_get_row_spacing(grid);
 		}
 		
 		[System.Runtime.InteropServices.DllImport("Gtk")]
@@ -213,8 +206,7 @@ namespace Gtk.Internal {
 		static extern unsafe nint gtk_grid_new();
 		
 		public static nint New() {
-			nint result = gtk_grid_new();
-			return result;
+			return gtk_grid_new();
 		}
 	}
 	
