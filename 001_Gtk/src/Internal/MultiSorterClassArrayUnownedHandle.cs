@@ -34,15 +34,15 @@ namespace Gtk.Internal {
 		public Gtk.MultiSorterClass[]? ToNullableArray(int length)
 		{
 			if (IsInvalid) return null;
-			var val = new Gtk.MultiSorterClass[length];
-			var accum = handle;
+			var result = new Gtk.MultiSorterClass[length];
+			var current = handle;
 			for (int i = 0; i < length; i++) {
-				var element = new MultiSorterClassUnownedHandle (accum).Copy ();
-				val[i] = new Gtk.MultiSorterClass (element);
+				var element = new MultiSorterClassUnownedHandle (current).Copy ();
+				result[i] = new Gtk.MultiSorterClass (element);
 				// Element i starts at handle + i × structure size.
-				accum += Marshal.SizeOf<MultiSorterClassData>();
+				current += Marshal.SizeOf<MultiSorterClassData>();
 			}
-			return val;
+			return result;
 		}
 
 		protected override bool ReleaseHandle ()

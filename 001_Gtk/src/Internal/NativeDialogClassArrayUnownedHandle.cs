@@ -34,15 +34,15 @@ namespace Gtk.Internal {
 		public Gtk.NativeDialogClass[]? ToNullableArray(int length)
 		{
 			if (IsInvalid) return null;
-			var val = new Gtk.NativeDialogClass[length];
-			var accum = handle;
+			var result = new Gtk.NativeDialogClass[length];
+			var current = handle;
 			for (int i = 0; i < length; i++) {
-				var element = new NativeDialogClassUnownedHandle (accum).Copy ();
-				val[i] = new Gtk.NativeDialogClass (element);
+				var element = new NativeDialogClassUnownedHandle (current).Copy ();
+				result[i] = new Gtk.NativeDialogClass (element);
 				// Element i starts at handle + i × structure size.
-				accum += Marshal.SizeOf<NativeDialogClassData>();
+				current += Marshal.SizeOf<NativeDialogClassData>();
 			}
-			return val;
+			return result;
 		}
 
 		protected override bool ReleaseHandle ()
