@@ -17,8 +17,8 @@ namespace Gtk.Internal
             var currentPtr = ptr;
             for (var i = 0; i < data.Length; i++)
             {
-                var curentData = (PasswordEntryBufferClassData*)data[i].Handle.DangerousGetHandle();
-                System.Buffer.MemoryCopy(curentData, currentPtr, size, size);
+                var currentData = (PasswordEntryBufferClassData*)data[i].Handle.DangerousGetHandle();
+                System.Buffer.MemoryCopy(currentData, currentPtr, size, size);
                 // Moves the destination pointer to the next element in the packed block.
                 currentPtr++;
             }

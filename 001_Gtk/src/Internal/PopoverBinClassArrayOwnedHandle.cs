@@ -17,8 +17,8 @@ namespace Gtk.Internal
 			var currentPtr = ptr;
 			for (var i = 0; i < data.Length; i++)
 			{
-				var curentData = (PopoverBinClassData*)data[i].Handle.DangerousGetHandle();
-				System.Buffer.MemoryCopy(curentData, currentPtr, size, size);
+				var currentData = (PopoverBinClassData*)data[i].Handle.DangerousGetHandle();
+				System.Buffer.MemoryCopy(currentData, currentPtr, size, size);
 				currentPtr = (PopoverBinClassData*)((byte*)currentPtr + size);
 			}
 			return new PopoverBinClassArrayOwnedHandle((System.IntPtr)ptr);
