@@ -91,7 +91,7 @@ namespace Gtk.Internal
 
 	/// <summary>
 	/// Both out values are written by native code; a dimension that has not been set comes back as
-	/// -1.
+	/// 0.
 	/// </summary>
 	[DllImport("Gtk", EntryPoint = "gtk_window_get_default_size")]
 		public static extern void GetDefaultSize(
