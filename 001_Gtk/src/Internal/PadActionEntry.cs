@@ -204,8 +204,8 @@ namespace Gtk.Internal {
 		}
 		/// <summary>
 		/// Uses the length argument, not the stored field. Each element is copied into owned
-		/// memory, but the copies still point at the same label and action name strings. With a
-		/// 24-byte struct, element 3 starts at offset 72.
+		/// memory, but the copies still point at the same label and action name strings. With the
+		/// 32-byte struct of a 64-bit host, element 3 starts at offset 96.
 		/// </summary>
 		public Gtk.PadActionEntry[] ToNullableArray (int length)
 		{
