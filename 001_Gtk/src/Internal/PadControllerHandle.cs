@@ -5,7 +5,7 @@ namespace Gtk.Internal
 	public class PadControllerHandle : Gtk.Internal.EventControllerHandle
 	{
 		/// <summary>
-		/// Adds no members, so behaviour comes from EventControllerHandle.
+		/// Adds no state, so behaviour comes from EventControllerHandle.
 		/// </summary>
 		public PadControllerHandle (IntPtr handle) : base(handle)
 		{
