@@ -20,7 +20,7 @@ namespace WebKit {
 		protected internal URIRequest (bool owned, params GObject.ConstructArgument [] constructArguments) : base (owned, constructArguments) { }
 		public static GObject.Type GetGType ()
 		{
-			return (GObject.Type) WebKit.Internal.URIRequest.GetGType ();
+			return WebKit.Internal.URIRequest.GetGType ();
 		}
 
 		public Soup.MessageHeaders? GetHttpHeaders() {

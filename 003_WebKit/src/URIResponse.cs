@@ -14,7 +14,7 @@ namespace WebKit {
 		protected internal URIResponse (bool owned, params GObject.ConstructArgument [] constructArguments) : base (owned, constructArguments) { }
 		public static GObject.Type GetGType ()
 		{
-			return (GObject.Type) WebKit.Internal.URIResponse.GetGType ();
+			return WebKit.Internal.URIResponse.GetGType ();
 		}
 
 		public ulong GetContentLength() {

@@ -11,7 +11,7 @@ namespace WebKit {
 		protected internal URISchemeRequest (bool owned, params GObject.ConstructArgument [] constructArguments) : base (owned, constructArguments) { }
 		public static GObject.Type GetGType ()
 		{
-			return (GObject.Type) WebKit.Internal.URISchemeRequest.GetGType ();
+			return WebKit.Internal.URISchemeRequest.GetGType ();
 		}
 
 		/// <summary>

@@ -18,7 +18,7 @@ namespace WebKit {
 		protected internal URISchemeResponse (bool owned, params GObject.ConstructArgument [] constructArguments) : base (owned, constructArguments) { }
 		public static GObject.Type GetGType ()
 		{
-			return (GObject.Type) WebKit.Internal.URISchemeResponse.GetGType ();
+			return WebKit.Internal.URISchemeResponse.GetGType ();
 		}
 
 		[VersionAttribute("2.36")]

@@ -21,7 +21,7 @@ namespace WebKit {
 
 		public static GObject.Type GetGType()
 		{
-			return (GObject.Type) WebKit.Internal.UserContentFilter.GetGType();
+			return WebKit.Internal.UserContentFilter.GetGType();
 		}
 
 		[VersionAttribute("2.24")]

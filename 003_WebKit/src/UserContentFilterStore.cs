@@ -20,7 +20,7 @@ namespace WebKit {
 		protected internal UserContentFilterStore (bool owned, params GObject.ConstructArgument [] constructArguments) : base (owned, constructArguments) { }
 		public static GObject.Type GetGType ()
 		{
-			return (GObject.Type) WebKit.Internal.UserContentFilterStore.GetGType ();
+			return WebKit.Internal.UserContentFilterStore.GetGType ();
 		}
 
 		/// <summary>

@@ -16,7 +16,7 @@ namespace WebKit {
 		protected internal UserContentManager (bool owned, params GObject.ConstructArgument [] constructArguments) : base (owned, constructArguments) { }
 		public static GObject.Type GetGType ()
 		{
-			return (GObject.Type) WebKit.Internal.UserContentManager.GetGType ();
+			return WebKit.Internal.UserContentManager.GetGType ();
 		}
 
 		[VersionAttribute("2.24")]

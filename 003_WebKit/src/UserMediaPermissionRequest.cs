@@ -11,7 +11,7 @@ namespace WebKit {
 		protected internal UserMediaPermissionRequest (bool owned, params GObject.ConstructArgument [] constructArguments) : base (owned, constructArguments) { }
 		public static GObject.Type GetGType ()
 		{
-			return (GObject.Type) WebKit.Internal.UserMediaPermissionRequest.GetGType ();
+			return WebKit.Internal.UserMediaPermissionRequest.GetGType ();
 		}
 
 		public void Allow() {

@@ -31,7 +31,7 @@ namespace WebKit
         protected internal UserMessage(IntPtr ptr, bool ownedRef) : base(ptr, ownedRef) { }
         protected internal UserMessage(params GObject.ConstructArgument[] constructArguments) : base(constructArguments) { }
         public UserMessage() : this(Array.Empty<GObject.ConstructArgument>()) { }
-        public static new GObject.Type GetGType() => (GObject.Type)WebKit.Internal.UserMessage.GetGType();
+        public static new GObject.Type GetGType() => WebKit.Internal.UserMessage.GetGType();
         [Version("2.28")]
         public Gio.UnixFDList GetFdList()
         {

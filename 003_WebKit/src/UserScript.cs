@@ -39,7 +39,7 @@ namespace WebKit
             GLib.Internal.Utf8StringArrayNullTerminatedHandle blockList_native = blockList is not null ? GLib.Internal.Utf8StringArrayNullTerminatedOwnedHandle.Create(blockList) : GLib.Internal.Utf8StringArrayNullTerminatedUnownedHandle.NullHandle;
             return new UserScript(WebKit.Internal.UserScript.NewForWorld(source_native, injectedFrames, injectionTime, worldName_native, allowList_native, blockList_native));
         }
-        public static new GObject.Type GetGType() => (GObject.Type)WebKit.Internal.UserScript.GetGType();
+        public static new GObject.Type GetGType() => WebKit.Internal.UserScript.GetGType();
         [Version("2.6")]
         public UserScript Ref()
         {

@@ -20,7 +20,7 @@ namespace WebKit
         }
         protected internal WebContext(IntPtr ptr, bool ownedRef) : base(ptr, ownedRef) { }
         protected internal WebContext(bool owned, params GObject.ConstructArgument[] constructArguments) : base(owned, constructArguments) { }
-        public static new GObject.Type GetGType() => (GObject.Type)WebKit.Internal.WebContext.GetGType();
+        public static new GObject.Type GetGType() => WebKit.Internal.WebContext.GetGType();
         public static WebContext GetDefault()
         {
             // Wrapped with ownedRef false, so this wrapper does not own the reference to the

@@ -13,7 +13,7 @@ namespace WebKit
     {
         protected internal WebInspector(IntPtr ptr, bool ownedRef) : base(ptr, ownedRef) { }
         protected internal WebInspector(bool owned, params GObject.ConstructArgument[] constructArguments) : base(owned, constructArguments) { }
-        public static new GObject.Type GetGType() => (GObject.Type)WebKit.Internal.WebInspector.GetGType();
+        public static new GObject.Type GetGType() => WebKit.Internal.WebInspector.GetGType();
         public void Attach()
         {
             WebKit.Internal.WebInspector.Attach(Handle);

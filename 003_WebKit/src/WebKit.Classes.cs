@@ -209,7 +209,7 @@ namespace WebKit
     {
         protected internal NavigationPolicyDecision(IntPtr ptr, bool ownedRef) : base(ptr, ownedRef) { }
 
-        public static new GObject.Type GetGType() => (GObject.Type)WebKit.Internal.NavigationPolicyDecision.GetGType();
+        public static new GObject.Type GetGType() => WebKit.Internal.NavigationPolicyDecision.GetGType();
     }
 
     // Boxed records that the type registration names.

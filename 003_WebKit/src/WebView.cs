@@ -14,7 +14,7 @@ namespace WebKit
     {
         protected internal WebView(IntPtr ptr, bool ownedRef) : base(ptr, ownedRef) { }
 
-        public static new GObject.Type GetGType() => (GObject.Type)WebKit.Internal.WebView.GetGType();
+        public static new GObject.Type GetGType() => WebKit.Internal.WebView.GetGType();
 
         public static WebView New()
         {
@@ -213,7 +213,7 @@ namespace WebKit
     {
         protected internal WebViewBase(IntPtr ptr, bool ownedRef) : base(new Gtk.Internal.WidgetHandle(ptr, ownedRef)) { }
 
-        public static new GObject.Type GetGType() => (GObject.Type)WebKit.Internal.WebViewBase.GetGType();
+        public static new GObject.Type GetGType() => WebKit.Internal.WebViewBase.GetGType();
     }
 
     /// <summary>
