@@ -12,8 +12,7 @@ namespace Gtk {
 			using var contentType_owned = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create (contentType);
 			// ownsHandle is false here, so the wrapper adds a reference of its own instead of
 			// taking over the one the native constructor returned.
-			var result = CreateIntern (Gtk.Internal.AppChooserButton.New (contentType_owned), false);
-			return result;
+			return CreateIntern (Gtk.Internal.AppChooserButton.New (contentType_owned), false);
 		}
 
 		/// <summary>
@@ -75,8 +74,7 @@ namespace Gtk {
 		public new Gtk.Accessible? GetAccessibleParent() {
 			// The true flag makes the wrapper take ownership of the returned reference; a zero
 			// pointer yields null.
-			var result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetAccessibleParent(Handle.DangerousGetHandle()), true);
-			return result;
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetAccessibleParent(Handle.DangerousGetHandle()), true);
 		}
 
 		/// <summary>
@@ -86,8 +84,7 @@ namespace Gtk {
 		/// the accessible role
 		/// </returns>
 		public new Gtk.AccessibleRole GetAccessibleRole() {
-			var result = Gtk.Internal.Accessible.GetAccessibleRole(Handle.DangerousGetHandle());
-			return result;
+			return Gtk.Internal.Accessible.GetAccessibleRole(Handle.DangerousGetHandle());
 		}
 
 		/// <summary>
@@ -100,8 +97,7 @@ namespace Gtk {
 		public new Gtk.ATContext? GetAtContext() {
 			// WrapHandle is used rather than the nullable variant even though the return type
 			// allows null.
-			var result = GObject.Internal.InstanceWrapper.WrapHandle<Gtk.ATContext>(Gtk.Internal.Accessible.GetAtContext(Handle.DangerousGetHandle()), true);
-			return result;
+			return GObject.Internal.InstanceWrapper.WrapHandle<Gtk.ATContext>(Gtk.Internal.Accessible.GetAtContext(Handle.DangerousGetHandle()), true);
 		}
 
 		/// <summary>
@@ -118,8 +114,7 @@ namespace Gtk {
 		public new bool GetBounds(out int x, out int y, out int width, out int height) {
 			// All four outputs come from the native call; they are only meaningful when the result
 			// is true.
-			var result = Gtk.Internal.Accessible.GetBounds(Handle.DangerousGetHandle(), out x, out y, out width, out height);
-			return result;
+			return Gtk.Internal.Accessible.GetBounds(Handle.DangerousGetHandle(), out x, out y, out width, out height);
 		}
 
 		/// <summary>
@@ -130,8 +125,7 @@ namespace Gtk {
 		/// </returns>
 		[Version ("4.10")]
 		public new Gtk.Accessible? GetFirstAccessibleChild() {
-			var result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetFirstAccessibleChild(Handle.DangerousGetHandle()), true);
-			return result;
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetFirstAccessibleChild(Handle.DangerousGetHandle()), true);
 		}
 
 		/// <summary>
@@ -142,8 +136,7 @@ namespace Gtk {
 		/// </returns>
 		[Version ("4.10")]
 		public new Gtk.Accessible? GetNextAccessibleSibling() {
-			var result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetNextAccessibleSibling(Handle.DangerousGetHandle()), true);
-			return result;
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetNextAccessibleSibling(Handle.DangerousGetHandle()), true);
 		}
 
 		/// <summary>
@@ -155,8 +148,7 @@ namespace Gtk {
 		/// </returns>
 		[Version ("4.10")]
 		public new bool GetPlatformState(Gtk.AccessiblePlatformState state) {
-			var result = Gtk.Internal.Accessible.GetPlatformState(Handle.DangerousGetHandle(), state);
-			return result;
+			return Gtk.Internal.Accessible.GetPlatformState(Handle.DangerousGetHandle(), state);
 		}
 
 		/// <summary>
@@ -235,8 +227,7 @@ namespace Gtk {
 		public new Gio.AppInfo? GetAppInfo() {
 			// The returned application reference is owned by the wrapper; null means nothing is
 			// selected.
-			var result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gio.AppInfoHelper>(Gtk.Internal.AppChooser.GetAppInfo(Handle.DangerousGetHandle()), true);
-			return result;
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gio.AppInfoHelper>(Gtk.Internal.AppChooser.GetAppInfo(Handle.DangerousGetHandle()), true);
 		}
 
 		/// <summary>
@@ -247,8 +238,7 @@ namespace Gtk {
 		/// </returns>
 		public new string GetContentType() {
 			// The native string is converted to a managed copy.
-			var result = Gtk.Internal.AppChooser.GetContentType(Handle.DangerousGetHandle()).ConvertToString();
-			return result;
+			return Gtk.Internal.AppChooser.GetContentType(Handle.DangerousGetHandle()).ConvertToString();
 		}
 
 		/// <summary>
@@ -267,8 +257,7 @@ namespace Gtk {
 		public new string? GetBuildableId() {
 			// A zero pointer from the native side becomes a null string.
 			var result_ptr = Gtk.Internal.Buildable.GetBuildableId(Handle.DangerousGetHandle());
-			string? result = result_ptr.ConvertToString();
-			return result;
+			return result_ptr.ConvertToString();
 		}
 
 		/// <remarks>
@@ -429,8 +418,7 @@ namespace Gtk {
 		public string? GetHeading() {
 			var result_ptr = Gtk.Internal.AppChooserButton.GetHeading(Handle.DangerousGetHandle());
 			// A zero pointer becomes null when no heading has been set.
-			string? result = result_ptr.ConvertToString();
-			return result;
+			return result_ptr.ConvertToString();
 		}
 
 		/// <summary>
@@ -440,8 +428,7 @@ namespace Gtk {
 		/// the value of <see cref="Gtk.AppChooserButton.Modal"/>
 		/// </returns>
 		public bool GetModal() {
-			var result = Gtk.Internal.AppChooserButton.GetModal(Handle.DangerousGetHandle());
-			return result;
+			return Gtk.Internal.AppChooserButton.GetModal(Handle.DangerousGetHandle());
 		}
 
 		/// <summary>
@@ -455,8 +442,7 @@ namespace Gtk {
 		/// the value of <see cref="Gtk.AppChooserButton.ShowDefaultItem"/>
 		/// </returns>
 		public bool GetShowDefaultItem() {
-			var result = Gtk.Internal.AppChooserButton.GetShowDefaultItem(Handle.DangerousGetHandle());
-			return result;
+			return Gtk.Internal.AppChooserButton.GetShowDefaultItem(Handle.DangerousGetHandle());
 		}
 
 		/// <summary>
@@ -471,8 +457,7 @@ namespace Gtk {
 		/// the value of <see cref="Gtk.AppChooserButton.ShowDialogItem"/>
 		/// </returns>
 		public bool GetShowDialogItem() {
-			var result = Gtk.Internal.AppChooserButton.GetShowDialogItem(Handle.DangerousGetHandle());
-			return result;
+			return Gtk.Internal.AppChooserButton.GetShowDialogItem(Handle.DangerousGetHandle());
 		}
 
 		/// <summary>

@@ -8,16 +8,14 @@ namespace Gtk {
 		public static AppChooserDialog New(Gtk.Window? parent, Gtk.DialogFlags flags, Gio.File file) {
 			// A null parent becomes a zero pointer; file must be non-null because it is cast and
 			// dereferenced.
-			var result = CreateIntern (Gtk.Internal.AppChooserDialog.New (parent is null ? IntPtr.Zero : ((GObject.Object) parent).Handle.DangerousGetHandle(), flags, ((GObject.Object) file).Handle.DangerousGetHandle ()), false);
-			return result;
+			return CreateIntern (Gtk.Internal.AppChooserDialog.New (parent is null ? IntPtr.Zero : ((GObject.Object) parent).Handle.DangerousGetHandle(), flags, ((GObject.Object) file).Handle.DangerousGetHandle ()), false);
 		}
 
 		public static AppChooserDialog NewForContentType(Gtk.Window? parent, Gtk.DialogFlags flags, string contentType) {
 			// The content type string lives only until the native constructor returns.
 			using var contentType_owned = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create (contentType);
 			// ownsHandle is false, the same as for the button constructor.
-			var result = CreateIntern (Gtk.Internal.AppChooserDialog.NewForContentType (parent is null ? IntPtr.Zero : ((GObject.Object) parent).Handle.DangerousGetHandle(), flags, contentType_owned), false);
-			return result;
+			return CreateIntern (Gtk.Internal.AppChooserDialog.NewForContentType (parent is null ? IntPtr.Zero : ((GObject.Object) parent).Handle.DangerousGetHandle(), flags, contentType_owned), false);
 		}
 
 		public AppChooserDialog (Gtk.Internal.AppChooserDialogHandle handle) : base (handle) {}
@@ -66,8 +64,7 @@ namespace Gtk {
 		/// </returns>
 		[Version ("4.10")]
 		public new Gtk.Accessible? GetAccessibleParent() {
-			var result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetAccessibleParent(Handle.DangerousGetHandle()), true);
-			return result;
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetAccessibleParent(Handle.DangerousGetHandle()), true);
 		}
 
 		/// <summary>
@@ -77,8 +74,7 @@ namespace Gtk {
 		/// the accessible role
 		/// </returns>
 		public new Gtk.AccessibleRole GetAccessibleRole() {
-			var result = Gtk.Internal.Accessible.GetAccessibleRole(Handle.DangerousGetHandle());
-			return result;
+			return Gtk.Internal.Accessible.GetAccessibleRole(Handle.DangerousGetHandle());
 		}
 
 		/// <summary>
@@ -90,8 +86,7 @@ namespace Gtk {
 		[Version ("4.10")]
 		public new Gtk.ATContext? GetAtContext() {
 			// Uses WrapHandle although the declared result may be null.
-			var result = GObject.Internal.InstanceWrapper.WrapHandle<Gtk.ATContext>(Gtk.Internal.Accessible.GetAtContext(Handle.DangerousGetHandle()), true);
-			return result;
+			return GObject.Internal.InstanceWrapper.WrapHandle<Gtk.ATContext>(Gtk.Internal.Accessible.GetAtContext(Handle.DangerousGetHandle()), true);
 		}
 
 		/// <summary>
@@ -106,8 +101,7 @@ namespace Gtk {
 		/// </returns>
 		[Version ("4.10")]
 		public new bool GetBounds(out int x, out int y, out int width, out int height) {
-			var result = Gtk.Internal.Accessible.GetBounds(Handle.DangerousGetHandle(), out x, out y, out width, out height);
-			return result;
+			return Gtk.Internal.Accessible.GetBounds(Handle.DangerousGetHandle(), out x, out y, out width, out height);
 		}
 
 		/// <summary>
@@ -118,8 +112,7 @@ namespace Gtk {
 		/// </returns>
 		[Version ("4.10")]
 		public new Gtk.Accessible? GetFirstAccessibleChild() {
-			var result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetFirstAccessibleChild(Handle.DangerousGetHandle()), true);
-			return result;
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetFirstAccessibleChild(Handle.DangerousGetHandle()), true);
 		}
 
 		/// <summary>
@@ -130,8 +123,7 @@ namespace Gtk {
 		/// </returns>
 		[Version ("4.10")]
 		public new Gtk.Accessible? GetNextAccessibleSibling() {
-			var result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetNextAccessibleSibling(Handle.DangerousGetHandle()), true);
-			return result;
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetNextAccessibleSibling(Handle.DangerousGetHandle()), true);
 		}
 
 		/// <summary>
@@ -143,8 +135,7 @@ namespace Gtk {
 		/// </returns>
 		[Version ("4.10")]
 		public new bool GetPlatformState(Gtk.AccessiblePlatformState state) {
-			var result = Gtk.Internal.Accessible.GetPlatformState(Handle.DangerousGetHandle(), state);
-			return result;
+			return Gtk.Internal.Accessible.GetPlatformState(Handle.DangerousGetHandle(), state);
 		}
 
 		/// <summary>
@@ -219,8 +210,7 @@ namespace Gtk {
 		/// </returns>
 		public new Gio.AppInfo? GetAppInfo() {
 			// The selected application is owned by the wrapper; null when nothing is chosen.
-			var result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gio.AppInfoHelper>(Gtk.Internal.AppChooser.GetAppInfo(Handle.DangerousGetHandle()), true);
-			return result;
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gio.AppInfoHelper>(Gtk.Internal.AppChooser.GetAppInfo(Handle.DangerousGetHandle()), true);
 		}
 
 		/// <summary>
@@ -230,8 +220,7 @@ namespace Gtk {
 		/// the content type of self
 		/// </returns>
 		public new string GetContentType() {
-			var result = Gtk.Internal.AppChooser.GetContentType(Handle.DangerousGetHandle()).ConvertToString();
-			return result;
+			return Gtk.Internal.AppChooser.GetContentType(Handle.DangerousGetHandle()).ConvertToString();
 		}
 
 		/// <summary>
@@ -249,8 +238,7 @@ namespace Gtk {
 		/// </returns>
 		public new string? GetBuildableId() {
 			var result_ptr = Gtk.Internal.Buildable.GetBuildableId(Handle.DangerousGetHandle());
-			string? result = result_ptr.ConvertToString();
-			return result;
+			return result_ptr.ConvertToString();
 		}
 
 		/// <summary>
@@ -261,8 +249,7 @@ namespace Gtk {
 		/// </returns>
 		public new Gsk.Renderer GetRenderer() {
 			// false means no extra ownership is taken; the renderer stays owned by the dialog.
-			var result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gsk.Renderer>(Gtk.Internal.Native.GetRenderer(Handle.DangerousGetHandle()), false);
-			return result;
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gsk.Renderer>(Gtk.Internal.Native.GetRenderer(Handle.DangerousGetHandle()), false);
 		}
 
 		/// <summary>
@@ -273,8 +260,7 @@ namespace Gtk {
 		/// </returns>
 		public new Gdk.Surface GetSurface() {
 			// The surface is borrowed from the dialog and is not owned by the wrapper.
-			var result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gdk.Surface>(Gtk.Internal.Native.GetSurface(Handle.DangerousGetHandle()), false);
-			return result;
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gdk.Surface>(Gtk.Internal.Native.GetSurface(Handle.DangerousGetHandle()), false);
 		}
 
 		/// <summary>
@@ -315,8 +301,7 @@ namespace Gtk {
 		/// the <b>Gdk.Display</b>.
 		/// </returns>
 		public new Gdk.Display GetDisplay() {
-			var result = GObject.Internal.InstanceWrapper.WrapHandle<Gdk.Display>(Gtk.Internal.Root.GetDisplay(Handle.DangerousGetHandle()), false);
-			return result;
+			return GObject.Internal.InstanceWrapper.WrapHandle<Gdk.Display>(Gtk.Internal.Root.GetDisplay(Handle.DangerousGetHandle()), false);
 		}
 
 		/// <summary>
@@ -324,8 +309,7 @@ namespace Gtk {
 		/// from the widget and window.
 		/// </summary>
 		Gtk.Widget? Gtk.Root.GetFocus() {
-			var result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.Widget>(Gtk.Internal.Root.GetFocus(Handle.DangerousGetHandle()), false);
-			return result;
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.Widget>(Gtk.Internal.Root.GetFocus(Handle.DangerousGetHandle()), false);
 		}
 
 		void Gtk.Root.SetFocus(Gtk.Widget? focus) {
@@ -389,8 +373,7 @@ namespace Gtk {
 		public string? GetHeading() {
 			// Returns null when no heading has been set.
 			var result_ptr = Gtk.Internal.AppChooserDialog.GetHeading(Handle.DangerousGetHandle());
-			string? result = result_ptr.ConvertToString();
-			return result;
+			return result_ptr.ConvertToString();
 		}
 
 		/// <summary>
@@ -404,8 +387,7 @@ namespace Gtk {
 		/// </returns>
 		public Gtk.Widget GetWidget() {
 			// Borrowed child widget; the dialog keeps ownership.
-			var result = GObject.Internal.InstanceWrapper.WrapHandle<Gtk.Widget>(Gtk.Internal.AppChooserDialog.GetWidget(Handle.DangerousGetHandle()), false);
-			return result;
+			return GObject.Internal.InstanceWrapper.WrapHandle<Gtk.Widget>(Gtk.Internal.AppChooserDialog.GetWidget(Handle.DangerousGetHandle()), false);
 		}
 
 		/// <summary>

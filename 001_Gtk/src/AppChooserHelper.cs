@@ -21,13 +21,11 @@ namespace Gtk {
 		public new Gio.AppInfo? GetAppInfo() {
 			// The wrapper takes ownership of the returned reference; null when nothing is
 			// selected.
-			var result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gio.AppInfoHelper>(Gtk.Internal.AppChooser.GetAppInfo(Handle.DangerousGetHandle()), true);
-			return result;
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gio.AppInfoHelper>(Gtk.Internal.AppChooser.GetAppInfo(Handle.DangerousGetHandle()), true);
 		}
 
 		public new string GetContentType() {
-			var result = Gtk.Internal.AppChooser.GetContentType(Handle.DangerousGetHandle()).ConvertToString();
-			return result;
+			return Gtk.Internal.AppChooser.GetContentType(Handle.DangerousGetHandle()).ConvertToString();
 		}
 
 		public new void Refresh() {

@@ -300,29 +300,25 @@ namespace Gtk
 		[Version("4.12")]
 		public int GetBaselineChild()
 		{
-			var result = Gtk.Internal.Box.GetBaselineChild(this.Handle.DangerousGetHandle());
-			return result;
+			return Gtk.Internal.Box.GetBaselineChild(this.Handle.DangerousGetHandle());
 		}
 
 		/// <inheritdoc cref="Gtk.Internal.Box.GetBaselinePosition(nint box)"/>
 		public Gtk.BaselinePosition GetBaselinePosition()
 		{
-			var result = Gtk.Internal.Box.GetBaselinePosition(this.Handle.DangerousGetHandle());
-			return result;
+			return Gtk.Internal.Box.GetBaselinePosition(this.Handle.DangerousGetHandle());
 		}
 
 		/// <inheritdoc cref="Gtk.Internal.Box.GetHomogeneous(nint box)"/>
 		public bool GetHomogeneous()
 		{
-			var result = Gtk.Internal.Box.GetHomogeneous(this.Handle.DangerousGetHandle());
-			return result;
+			return Gtk.Internal.Box.GetHomogeneous(this.Handle.DangerousGetHandle());
 		}
 
 		/// <inheritdoc cref="Gtk.Internal.Box.GetSpacing(nint box)"/>
 		public int GetSpacing()
 		{
-			var result = Gtk.Internal.Box.GetSpacing(this.Handle.DangerousGetHandle());
-			return result;
+			return Gtk.Internal.Box.GetSpacing(this.Handle.DangerousGetHandle());
 		}
 
 		/// <inheritdoc cref="Gtk.Internal.Box.InsertChildAfter(nint box, nint child, nint sibling)"/>

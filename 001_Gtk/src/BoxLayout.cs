@@ -99,8 +99,7 @@ namespace Gtk
 		/// <inheritdoc cref="Gtk.Orientable.GetOrientation()"/>
 		public Gtk.Orientation GetOrientation()
 		{
-			var result = Gtk.Internal.Orientable.GetOrientation(this.Handle.DangerousGetHandle());
-			return result;
+			return Gtk.Internal.Orientable.GetOrientation(this.Handle.DangerousGetHandle());
 		}
 
 		/// <inheritdoc cref="Gtk.Orientable.SetOrientation(Gtk.Orientation orientation)"/>
@@ -128,29 +127,25 @@ namespace Gtk
 		[Version("4.12")]
 		public int GetBaselineChild()
 		{
-			var result = Gtk.Internal.BoxLayout.GetBaselineChild(this.Handle.DangerousGetHandle());
-			return result;
+			return Gtk.Internal.BoxLayout.GetBaselineChild(this.Handle.DangerousGetHandle());
 		}
 
 		/// <inheritdoc cref="Gtk.Internal.BoxLayout.GetBaselinePosition(nint box)"/>
 		public Gtk.BaselinePosition GetBaselinePosition()
 		{
-			var result = Gtk.Internal.BoxLayout.GetBaselinePosition(this.Handle.DangerousGetHandle());
-			return result;
+			return Gtk.Internal.BoxLayout.GetBaselinePosition(this.Handle.DangerousGetHandle());
 		}
 
 		/// <inheritdoc cref="Gtk.Internal.BoxLayout.GetHomogeneous(nint box)"/>
 		public bool GetHomogeneous()
 		{
-			var result = Gtk.Internal.BoxLayout.GetHomogeneous(this.Handle.DangerousGetHandle());
-			return result;
+			return Gtk.Internal.BoxLayout.GetHomogeneous(this.Handle.DangerousGetHandle());
 		}
 
 		/// <inheritdoc cref="Gtk.Internal.BoxLayout.GetSpacing(nint box)"/>
 		public uint GetSpacing()
 		{
-			var result = Gtk.Internal.BoxLayout.GetSpacing(this.Handle.DangerousGetHandle());
-			return result;
+			return Gtk.Internal.BoxLayout.GetSpacing(this.Handle.DangerousGetHandle());
 		}
 
 		/// <inheritdoc cref="Gtk.Internal.BoxLayout.SetBaselineChild(nint box, int child)"/>

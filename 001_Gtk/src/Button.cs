@@ -143,38 +143,32 @@ namespace Gtk
         }
         public Gtk.AccessibleRole GetAccessibleRole()
         {
-            var retval = Gtk.Internal.Accessible.GetAccessibleRole(this.Handle.DangerousGetHandle());
-            return retval;
+            return Gtk.Internal.Accessible.GetAccessibleRole(this.Handle.DangerousGetHandle());
         }
         [Version("4.10")]
         public Gtk.ATContext? GetAtContext()
         {
-            var retval = GObject.Internal.InstanceWrapper.WrapHandle<Gtk.ATContext>(Gtk.Internal.Accessible.GetAtContext(this.Handle.DangerousGetHandle()), true);
-            return retval;
+            return GObject.Internal.InstanceWrapper.WrapHandle<Gtk.ATContext>(Gtk.Internal.Accessible.GetAtContext(this.Handle.DangerousGetHandle()), true);
         }
         [Version("4.10")]
         public bool GetBounds(out int x, out int y, out int width, out int height)
         {
-            var retval = Gtk.Internal.Accessible.GetBounds(this.Handle.DangerousGetHandle(), out x, out y, out width, out height);
-            return retval;
+            return Gtk.Internal.Accessible.GetBounds(this.Handle.DangerousGetHandle(), out x, out y, out width, out height);
         }
         [Version("4.10")]
         public Gtk.Accessible? GetFirstAccessibleChild()
         {
-            var retval = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetFirstAccessibleChild(this.Handle.DangerousGetHandle()), true);
-            return retval;
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetFirstAccessibleChild(this.Handle.DangerousGetHandle()), true);
         }
         [Version("4.10")]
         public Gtk.Accessible? GetNextAccessibleSibling()
         {
-            var retval = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetNextAccessibleSibling(this.Handle.DangerousGetHandle()), true);
-            return retval;
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetNextAccessibleSibling(this.Handle.DangerousGetHandle()), true);
         }
         [Version("4.10")]
         public bool GetPlatformState(Gtk.AccessiblePlatformState state)
         {
-            var retval = Gtk.Internal.Accessible.GetPlatformState(this.Handle.DangerousGetHandle(), state);
-            return retval;
+            return Gtk.Internal.Accessible.GetPlatformState(this.Handle.DangerousGetHandle(), state);
         }
         public void ResetProperty(Gtk.AccessibleProperty property)
         {
@@ -262,13 +256,11 @@ namespace Gtk
         public Gtk.Widget? GetChild()
         {
             // false means no reference is taken over; the child belongs to the button.
-            var retval = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.Widget>(Gtk.Internal.Button.GetChild(this.Handle.DangerousGetHandle()), false);
-            return retval;
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.Widget>(Gtk.Internal.Button.GetChild(this.Handle.DangerousGetHandle()), false);
         }
         public bool GetHasFrame()
         {
-            var retval = Gtk.Internal.Button.GetHasFrame(this.Handle.DangerousGetHandle());
-            return retval;
+            return Gtk.Internal.Button.GetHasFrame(this.Handle.DangerousGetHandle());
         }
         public string? GetIconName()
         {

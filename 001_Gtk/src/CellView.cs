@@ -164,8 +164,7 @@ namespace Gtk
 		public string GetAccessibleId()
 		{
 			// The nullable handle type covers an unset id, where the native string is NULL.
-			var result = Gtk.Internal.Accessible.GetAccessibleId(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle()).ConvertToString();
-			return result;
+			return Gtk.Internal.Accessible.GetAccessibleId(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle()).ConvertToString();
 		}
 		/// <summary>Retrieves the accessible parent for an accessible object.</summary>
 		/// <remarks>This function returns `NULL` for top level accessible objects.</remarks>
@@ -175,15 +174,13 @@ namespace Gtk
 			// Wrapped through AccessibleHelper because the result type is an interface. The true
 			// flag means the wrapper takes over the returned reference. A top-level object yields
 			// null.
-			var result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetAccessibleParent(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle()), true);
-			return result;
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetAccessibleParent(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle()), true);
 		}
 		/// <summary>Retrieves the [enum@Gtk.AccessibleRole] for the given [iface@Gtk.Accessible].</summary>
 		/// <remarks>The accessible role cannot change after the accessible instance has been created.</remarks>
 		public Gtk.AccessibleRole GetAccessibleRole()
 		{
-			var result = Gtk.Internal.Accessible.GetAccessibleRole(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
-			return result;
+			return Gtk.Internal.Accessible.GetAccessibleRole(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
 		}
 		/// <summary>Retrieves the Gtk.ATContext instance associated with the given accessible's platform state.</summary>
 		[VersionAttribute("4.10")]
@@ -191,15 +188,13 @@ namespace Gtk
 		{
 			// Uses the non-nullable wrapper, so a context is always expected. The true flag means
 			// the wrapper takes over the returned reference.
-			var result = GObject.Internal.InstanceWrapper.WrapHandle<Gtk.ATContext>(Gtk.Internal.Accessible.GetAtContext(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle()), true);
-			return result;
+			return GObject.Internal.InstanceWrapper.WrapHandle<Gtk.ATContext>(Gtk.Internal.Accessible.GetAtContext(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle()), true);
 		}
 		/// <summary>Retrieves the bounds of an accessible relative to an ancestor widget that implements the GtkAccessible interface.</summary>
 		[VersionAttribute("4.10")]
 		public bool GetBounds(out int x, out int y, out int width, out int height)
 		{
-			var result = Gtk.Internal.Accessible.GetBounds(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), out x, out y, out width, out height);
-			return result;
+			return Gtk.Internal.Accessible.GetBounds(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), out x, out y, out width, out height);
 		}
 		/// <summary>Retrieves the first accessible child of an accessible object.</summary>
 		/// <remarks>Accessible children are GtkAccessible implementations that are exposed in the accessibility tree.</remarks>
@@ -209,8 +204,7 @@ namespace Gtk
 		{
 			// Like GetAccessibleParent, null means there is no first child. The wrapper takes over
 			// the returned reference.
-			var result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetFirstAccessibleChild(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle()), true);
-			return result;
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetFirstAccessibleChild(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle()), true);
 		}
 		/// <summary>Retrieves the accessible's next sibling in the accessibility tree.</summary>
 		/// <remarks>The list should be updated by listening to the Gtk.ATContext::state-change signal in self, using the Gtk.AccessibleProperty.CHILDREN enumeration value on the parent accessible.</remarks>
@@ -218,15 +212,13 @@ namespace Gtk
 		public Gtk.Accessible GetNextAccessibleSibling()
 		{
 			// Null means this is the last sibling. The wrapper takes over the returned reference.
-			var result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetNextAccessibleSibling(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle()), true);
-			return result;
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetNextAccessibleSibling(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle()), true);
 		}
 		/// <summary>Queries a platform state, such as focus.</summary>
 		[VersionAttribute("4.10")]
 		public bool GetPlatformState(Gtk.AccessiblePlatformState state)
 		{
-			var result = Gtk.Internal.Accessible.GetPlatformState(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), state);
-			return result;
+			return Gtk.Internal.Accessible.GetPlatformState(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), state);
 		}
 		/// <summary>Resets the accessible property to its default value.</summary>
 		public void ResetProperty(Gtk.AccessibleProperty property)
@@ -271,8 +263,7 @@ namespace Gtk
 		public string GetBuildableId()
 		{
 			// The nullable handle type covers an object built without an id.
-			var result = Gtk.Internal.Buildable.GetBuildableId(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle()).ConvertToString();
-			return result;
+			return Gtk.Internal.Buildable.GetBuildableId(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle()).ConvertToString();
 		}
 		/// <summary>Adds an attribute mapping to self.</summary>
 		/// <remarks>The `column` is the column of the model to get a value from, and the `attribute` is the parameter on cell to be set from the value. So for example if column 2 of the model contains strings, you could have the “text” attribute of a Gtk.CellRendererText get its values from column 2.</remarks>
@@ -302,8 +293,7 @@ namespace Gtk
 		{
 			// The false flag means the returned reference is borrowed, not taken over. Null comes
 			// back as null.
-			var result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.CellArea>(Gtk.Internal.CellLayout.GetArea(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle()), false);
-			return result;
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.CellArea>(Gtk.Internal.CellLayout.GetArea(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle()), false);
 		}
 		/// <summary>Packs the `cell` into the end of `cell_layout`.</summary>
 		/// <param name="cell">The Gtk.CellRenderer</param>
@@ -345,8 +335,7 @@ namespace Gtk
 		/// <remarks>See the [property@Gtk.Orientable:orientation] property.</remarks>
 		public Gtk.Orientation GetOrientation()
 		{
-			var result = Gtk.Internal.Orientable.GetOrientation(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
-			return result;
+			return Gtk.Internal.Orientable.GetOrientation(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
 		}
 		/// <summary>Sets the orientation of the `orientable`.</summary>
 		/// <remarks>See the [property@Gtk.Orientable:orientation] property.</remarks>
@@ -362,8 +351,7 @@ namespace Gtk
 		{
 			get
 			{
-				var result = Gtk.Internal.Accessible.GetAccessibleRole(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
-				return result;
+				return Gtk.Internal.Accessible.GetAccessibleRole(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
 			}
 			set
 			{
@@ -382,8 +370,7 @@ namespace Gtk
 			// native functions, so both paths stay consistent.
 			get
 			{
-				var result = Gtk.Internal.Orientable.GetOrientation(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
-				return result;
+				return Gtk.Internal.Orientable.GetOrientation(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
 			}
 			set
 			{
@@ -408,8 +395,7 @@ namespace Gtk
 		/// <summary>Returns whether self is configured to request space to fit the entire Gtk.TreeModel.</summary>
 		public bool GetFitModel()
 		{
-			var result = Gtk.Internal.CellView.GetFitModel(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
-			return result;
+			return Gtk.Internal.CellView.GetFitModel(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
 		}
 		/// <summary>Returns the model for self.</summary>
 		/// <remarks>If no model is used `NULL` is returned.</remarks>
@@ -417,8 +403,7 @@ namespace Gtk
 		{
 			// Wrapped through TreeModelHelper because TreeModel is an interface. The false flag
 			// means the wrapper does not take over the returned reference.
-			var result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.TreeModelHelper>(Gtk.Internal.CellView.GetModel(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle()), false);
-			return result;
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.TreeModelHelper>(Gtk.Internal.CellView.GetModel(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle()), false);
 		}
 		/// <summary>Sets the row of the model that is currently displayed by the Gtk.CellView.</summary>
 		/// <remarks>If the path is unset, then the contents of the cellview “stick” at their last value; this is not normally a desired result, but may be a needed intermediate state if say, the model for the Gtk.CellView becomes temporarily empty.</remarks>
@@ -479,8 +464,7 @@ namespace Gtk
 			{
 				// Shares the native calls with GetDrawSensitive and SetDrawSensitive, so the
 				// property and the methods cannot disagree.
-				var result = Gtk.Internal.CellView.GetDrawSensitive(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
-				return result;
+				return Gtk.Internal.CellView.GetDrawSensitive(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
 			}
 			set
 			{
@@ -493,8 +477,7 @@ namespace Gtk
 			get
 			{
 				// Shares the native calls with GetFitModel and SetFitModel.
-				var result = Gtk.Internal.CellView.GetFitModel(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
-				return result;
+				return Gtk.Internal.CellView.GetFitModel(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
 			}
 			set
 			{

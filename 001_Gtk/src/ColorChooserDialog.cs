@@ -69,16 +69,14 @@ namespace Gtk {
 		public unsafe Gtk.Accessible GetAccessibleParent() {
 			// The parent may be absent, in which case null is returned. The handle is wrapped as
 			// owned (true), so the returned wrapper holds its own reference to the parent.
-			var __result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetAccessibleParent(Handle.DangerousGetHandle()), true);
-			return __result;
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetAccessibleParent(Handle.DangerousGetHandle()), true);
 		}
 
 		/// <summary>
 		/// Retrieves the accessible role of an accessible.
 		/// </summary>
 		public unsafe Gtk.AccessibleRole GetAccessibleRole() {
-			var __result = Gtk.Internal.Accessible.GetAccessibleRole(Handle.DangerousGetHandle());
-			return __result;
+			return Gtk.Internal.Accessible.GetAccessibleRole(Handle.DangerousGetHandle());
 		}
 
 		/// <summary>
@@ -88,8 +86,7 @@ namespace Gtk {
 		public unsafe Gtk.ATContext GetAtContext() {
 			// Unlike the parent and sibling queries, the result is wrapped as non-nullable. It is
 			// also owned, so it is released along with the wrapper.
-			var __result = GObject.Internal.InstanceWrapper.WrapHandle<Gtk.ATContext>(Gtk.Internal.Accessible.GetAtContext(Handle.DangerousGetHandle()), true);
-			return __result;
+			return GObject.Internal.InstanceWrapper.WrapHandle<Gtk.ATContext>(Gtk.Internal.Accessible.GetAtContext(Handle.DangerousGetHandle()), true);
 		}
 
 		/// <summary>
@@ -113,8 +110,7 @@ namespace Gtk {
 		public unsafe bool GetBounds(out int x, out int y, out int width, out int height) {
 			// Returns false when no bounds are available; the out values then carry whatever the
 			// native call wrote.
-			var __result = Gtk.Internal.Accessible.GetBounds(Handle.DangerousGetHandle(), out x, out y, out width, out height);
-			return __result;
+			return Gtk.Internal.Accessible.GetBounds(Handle.DangerousGetHandle(), out x, out y, out width, out height);
 		}
 
 		/// <summary>
@@ -123,8 +119,7 @@ namespace Gtk {
 		[Version("4.10")]
 		public unsafe Gtk.Accessible GetFirstAccessibleChild() {
 			// Null when there are no accessible children; the wrapper owns the returned reference.
-			var __result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetFirstAccessibleChild(Handle.DangerousGetHandle()), true);
-			return __result;
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetFirstAccessibleChild(Handle.DangerousGetHandle()), true);
 		}
 
 		/// <summary>
@@ -133,8 +128,7 @@ namespace Gtk {
 		[Version("4.10")]
 		public unsafe Gtk.Accessible GetNextAccessibleSibling() {
 			// Null for the last sibling; the wrapper owns the returned reference.
-			var __result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetNextAccessibleSibling(Handle.DangerousGetHandle()), true);
-			return __result;
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetNextAccessibleSibling(Handle.DangerousGetHandle()), true);
 		}
 
 		/// <summary>
@@ -146,8 +140,7 @@ namespace Gtk {
 		/// </summary>
 		[Version("4.10")]
 		public unsafe bool GetPlatformState(Gtk.AccessiblePlatformState state) {
-			var __result = Gtk.Internal.Accessible.GetPlatformState(Handle.DangerousGetHandle(), state);
-			return __result;
+			return Gtk.Internal.Accessible.GetPlatformState(Handle.DangerousGetHandle(), state);
 		}
 
 		/// <summary>
@@ -223,8 +216,7 @@ namespace Gtk {
 		public unsafe string GetBuildableId() {
 			// The native string is converted into a managed copy; its ownership stays on the
 			// native side.
-			var __result = Gtk.Internal.Buildable.GetBuildableId(Handle.DangerousGetHandle()).ConvertToString ();
-			return __result;
+			return Gtk.Internal.Buildable.GetBuildableId(Handle.DangerousGetHandle()).ConvertToString ();
 		}
 
 		/// <summary>
@@ -266,8 +258,7 @@ namespace Gtk {
 		/// Returns whether the color chooser shows the alpha channel.
 		/// </summary>
 		public unsafe bool GetUseAlpha() {
-			var __result = Gtk.Internal.ColorChooser.GetUseAlpha(Handle.DangerousGetHandle());
-			return __result;
+			return Gtk.Internal.ColorChooser.GetUseAlpha(Handle.DangerousGetHandle());
 		}
 
 		/// <summary>
@@ -296,8 +287,7 @@ namespace Gtk {
 		public unsafe Gsk.Renderer GetRenderer() {
 			// The renderer handle is borrowed (ownsHandle false), and the result is null when the
 			// native has no renderer, for example before it is realized.
-			var __result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gsk.Renderer>(Gtk.Internal.Native.GetRenderer(Handle.DangerousGetHandle()), false);
-			return __result;
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gsk.Renderer>(Gtk.Internal.Native.GetRenderer(Handle.DangerousGetHandle()), false);
 		}
 
 		/// <summary>
@@ -305,8 +295,7 @@ namespace Gtk {
 		/// </summary>
 		public unsafe Gdk.Surface GetSurface() {
 			// The surface is borrowed and null until the native is realized.
-			var __result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gdk.Surface>(Gtk.Internal.Native.GetSurface(Handle.DangerousGetHandle()), false);
-			return __result;
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gdk.Surface>(Gtk.Internal.Native.GetSurface(Handle.DangerousGetHandle()), false);
 		}
 
 		/// <summary>
@@ -341,8 +330,7 @@ namespace Gtk {
 		/// </summary>
 		public unsafe Gdk.Display GetDisplay() {
 			// The display is wrapped as non-nullable and borrowed.
-			var __result = GObject.Internal.InstanceWrapper.WrapHandle<Gdk.Display>(Gtk.Internal.Root.GetDisplay(Handle.DangerousGetHandle()), false);
-			return __result;
+			return GObject.Internal.InstanceWrapper.WrapHandle<Gdk.Display>(Gtk.Internal.Root.GetDisplay(Handle.DangerousGetHandle()), false);
 		}
 
 		/// <summary>
@@ -350,8 +338,7 @@ namespace Gtk {
 		/// widget is borrowed and null when nothing has focus.
 		/// </summary>
 		Gtk.Widget Gtk.Root.GetFocus() {
-			var __result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.Widget>(Gtk.Internal.Root.GetFocus(Handle.DangerousGetHandle()), false);
-			return __result;
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.Widget>(Gtk.Internal.Root.GetFocus(Handle.DangerousGetHandle()), false);
 		}
 
 		/// <summary>

@@ -51,8 +51,7 @@ namespace Gtk {
 		/// Returns whether the color chooser shows the alpha channel.
 		/// </summary>
 		public unsafe bool GetUseAlpha() {
-			var __result = Gtk.Internal.ColorChooser.GetUseAlpha(Handle.DangerousGetHandle());
-			return __result;
+			return Gtk.Internal.ColorChooser.GetUseAlpha(Handle.DangerousGetHandle());
 		}
 
 		/// <summary>

@@ -51,16 +51,14 @@ namespace Gtk {
 		[Version("4.10")]
 		public unsafe Gtk.Accessible GetAccessibleParent() {
 			// Null when there is no parent; the returned wrapper owns its reference.
-			var __result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetAccessibleParent(Handle.DangerousGetHandle()), true);
-			return __result;
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetAccessibleParent(Handle.DangerousGetHandle()), true);
 		}
 
 		/// <summary>
 		/// Retrieves the accessible role of an accessible.
 		/// </summary>
 		public unsafe Gtk.AccessibleRole GetAccessibleRole() {
-			var __result = Gtk.Internal.Accessible.GetAccessibleRole(Handle.DangerousGetHandle());
-			return __result;
+			return Gtk.Internal.Accessible.GetAccessibleRole(Handle.DangerousGetHandle());
 		}
 
 		/// <summary>
@@ -69,8 +67,7 @@ namespace Gtk {
 		[Version("4.10")]
 		public unsafe Gtk.ATContext GetAtContext() {
 			// Wrapped as non-nullable and owned.
-			var __result = GObject.Internal.InstanceWrapper.WrapHandle<Gtk.ATContext>(Gtk.Internal.Accessible.GetAtContext(Handle.DangerousGetHandle()), true);
-			return __result;
+			return GObject.Internal.InstanceWrapper.WrapHandle<Gtk.ATContext>(Gtk.Internal.Accessible.GetAtContext(Handle.DangerousGetHandle()), true);
 		}
 
 		/// <summary>
@@ -93,8 +90,7 @@ namespace Gtk {
 		[Version("4.10")]
 		public unsafe bool GetBounds(out int x, out int y, out int width, out int height) {
 			// Returns false when no bounds are available.
-			var __result = Gtk.Internal.Accessible.GetBounds(Handle.DangerousGetHandle(), out x, out y, out width, out height);
-			return __result;
+			return Gtk.Internal.Accessible.GetBounds(Handle.DangerousGetHandle(), out x, out y, out width, out height);
 		}
 
 		/// <summary>
@@ -102,8 +98,7 @@ namespace Gtk {
 		/// </summary>
 		[Version("4.10")]
 		public unsafe Gtk.Accessible GetFirstAccessibleChild() {
-			var __result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetFirstAccessibleChild(Handle.DangerousGetHandle()), true);
-			return __result;
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetFirstAccessibleChild(Handle.DangerousGetHandle()), true);
 		}
 
 		/// <summary>
@@ -111,8 +106,7 @@ namespace Gtk {
 		/// </summary>
 		[Version("4.10")]
 		public unsafe Gtk.Accessible GetNextAccessibleSibling() {
-			var __result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetNextAccessibleSibling(Handle.DangerousGetHandle()), true);
-			return __result;
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetNextAccessibleSibling(Handle.DangerousGetHandle()), true);
 		}
 
 		/// <summary>
@@ -124,8 +118,7 @@ namespace Gtk {
 		/// </summary>
 		[Version("4.10")]
 		public unsafe bool GetPlatformState(Gtk.AccessiblePlatformState state) {
-			var __result = Gtk.Internal.Accessible.GetPlatformState(Handle.DangerousGetHandle(), state);
-			return __result;
+			return Gtk.Internal.Accessible.GetPlatformState(Handle.DangerousGetHandle(), state);
 		}
 
 		/// <summary>
@@ -197,8 +190,7 @@ namespace Gtk {
 		/// GtkBuilder sets the name based on the ID attribute in the XML.
 		/// </summary>
 		public unsafe string GetBuildableId() {
-			var __result = Gtk.Internal.Buildable.GetBuildableId(Handle.DangerousGetHandle()).ConvertToString ();
-			return __result;
+			return Gtk.Internal.Buildable.GetBuildableId(Handle.DangerousGetHandle()).ConvertToString ();
 		}
 
 		/// <summary>
@@ -235,8 +227,7 @@ namespace Gtk {
 		/// Returns whether the color chooser shows the alpha channel.
 		/// </summary>
 		public unsafe bool GetUseAlpha() {
-			var __result = Gtk.Internal.ColorChooser.GetUseAlpha(Handle.DangerousGetHandle());
-			return __result;
+			return Gtk.Internal.ColorChooser.GetUseAlpha(Handle.DangerousGetHandle());
 		}
 
 		/// <summary>

@@ -59,8 +59,7 @@ namespace Gtk {
 		/// </returns>
 		[Version("4.10")]
 		public unsafe bool GetModal() {
-			var __result = Gtk.Internal.ColorDialog.GetModal(Handle.DangerousGetHandle());
-			return __result;
+			return Gtk.Internal.ColorDialog.GetModal(Handle.DangerousGetHandle());
 		}
 
 		/// <summary>
@@ -68,8 +67,7 @@ namespace Gtk {
 		/// </summary>
 		[Version("4.10")]
 		public unsafe string GetTitle() {
-			var __result = Gtk.Internal.ColorDialog.GetTitle(Handle.DangerousGetHandle()).ConvertToString ();
-			return __result;
+			return Gtk.Internal.ColorDialog.GetTitle(Handle.DangerousGetHandle()).ConvertToString ();
 		}
 
 		/// <summary>
@@ -80,8 +78,7 @@ namespace Gtk {
 		/// </returns>
 		[Version("4.10")]
 		public unsafe bool GetWithAlpha() {
-			var __result = Gtk.Internal.ColorDialog.GetWithAlpha(Handle.DangerousGetHandle());
-			return __result;
+			return Gtk.Internal.ColorDialog.GetWithAlpha(Handle.DangerousGetHandle());
 		}
 
 		/// <summary>

@@ -55,8 +55,7 @@ namespace Gtk {
 		/// </returns>
 		public Gtk.Widget? GetWidgetForResponse(int responseId) {
 			// The button belongs to the dialog, so no reference is taken over.
-			var result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.Widget>(Gtk.Internal.Dialog.GetWidgetForResponse(Handle.DangerousGetHandle(), responseId), false);
-			return result;
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.Widget>(Gtk.Internal.Dialog.GetWidgetForResponse(Handle.DangerousGetHandle(), responseId), false);
 		}
 	}
 	#endregion

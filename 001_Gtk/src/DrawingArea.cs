@@ -162,8 +162,7 @@ namespace Gtk
 
         public int GetContentWidth()
         {
-            var result = Gtk.Internal.DrawingArea.GetContentWidth((((GObject.Object) this).Handle).DangerousGetHandle());
-            return result;
+            return Gtk.Internal.DrawingArea.GetContentWidth((((GObject.Object) this).Handle).DangerousGetHandle());
         }
 
         public void SetContentHeight(int height)

@@ -217,8 +217,7 @@ namespace Gtk
         public bool GetBounds(out int x, out int y, out int width, out int height)
         {
             // The out values are meaningful only when this returns true.
-            var retval = Gtk.Internal.Accessible.GetBounds(Handle.DangerousGetHandle(), out x, out y, out width, out height);
-            return retval;
+            return Gtk.Internal.Accessible.GetBounds(Handle.DangerousGetHandle(), out x, out y, out width, out height);
         }
 
         [return: MarshalNullable]
@@ -238,8 +237,7 @@ namespace Gtk
         [Version("4.10")]
         public bool GetPlatformState(Gtk.AccessiblePlatformState state)
         {
-            var retval = Gtk.Internal.Accessible.GetPlatformState(Handle.DangerousGetHandle(), state);
-            return retval;
+            return Gtk.Internal.Accessible.GetPlatformState(Handle.DangerousGetHandle(), state);
         }
 
         public void ResetProperty(Gtk.AccessibleProperty property)

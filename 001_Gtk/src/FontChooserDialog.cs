@@ -61,40 +61,34 @@ namespace Gtk
 		}
 
 		public Gtk.AccessibleRole GetAccessibleRole(){
-			var __result = (Gtk.Internal.Accessible.GetAccessibleRole(Handle.DangerousGetHandle ()));
-			return __result;
+			return (Gtk.Internal.Accessible.GetAccessibleRole(Handle.DangerousGetHandle ()));
 		}
 
 		[Version("4.10")]
 		public Gtk.ATContext GetAtContext(){
 			// Uses the non-nullable wrapper, so a null context is not expected here, unlike the
 			// accessible parent and sibling getters.
-			var __result = gi.InstanceWrapper.WrapHandle<Gtk.ATContext>(Gtk.Internal.Accessible.GetAtContext(Handle.DangerousGetHandle ()), true);
-			return __result;
+			return gi.InstanceWrapper.WrapHandle<Gtk.ATContext>(Gtk.Internal.Accessible.GetAtContext(Handle.DangerousGetHandle ()), true);
 		}
 
 		[Version("4.10")]
 		public System.Boolean GetBounds(out System.Int32 x, out System.Int32 y, out System.Int32 width, out System.Int32 height){
-			var __result = (Gtk.Internal.Accessible.GetBounds(Handle.DangerousGetHandle (), out x, out y, out width, out height));
-			return __result;
+			return (Gtk.Internal.Accessible.GetBounds(Handle.DangerousGetHandle (), out x, out y, out width, out height));
 		}
 
 		[Version("4.10")]
 		public Gtk.Accessible GetFirstAccessibleChild(){
-			var __result = gi.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetFirstAccessibleChild(Handle.DangerousGetHandle ()), true);
-			return __result;
+			return gi.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetFirstAccessibleChild(Handle.DangerousGetHandle ()), true);
 		}
 
 		[Version("4.10")]
 		public Gtk.Accessible GetNextAccessibleSibling(){
-			var __result = gi.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetNextAccessibleSibling(Handle.DangerousGetHandle ()), true);
-			return __result;
+			return gi.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetNextAccessibleSibling(Handle.DangerousGetHandle ()), true);
 		}
 
 		[Version("4.10")]
 		public System.Boolean GetPlatformState(Gtk.AccessiblePlatformState state){
-			var __result = (Gtk.Internal.Accessible.GetPlatformState(Handle.DangerousGetHandle (), state));
-			return __result;
+			return (Gtk.Internal.Accessible.GetPlatformState(Handle.DangerousGetHandle (), state));
 		}
 
 		public void ResetProperty(Gtk.AccessibleProperty property){
@@ -251,13 +245,11 @@ namespace Gtk
 		}
 
 		public Gsk.Renderer GetRenderer(){
-			var __result = gi.InstanceWrapper.WrapNullableHandle<Gsk.Renderer>(Gtk.Internal.Native.GetRenderer(Handle.DangerousGetHandle ()), false);
-			return __result;
+			return gi.InstanceWrapper.WrapNullableHandle<Gsk.Renderer>(Gtk.Internal.Native.GetRenderer(Handle.DangerousGetHandle ()), false);
 		}
 
 		public Gdk.Surface GetSurface(){
-			var __result = gi.InstanceWrapper.WrapNullableHandle<Gdk.Surface>(Gtk.Internal.Native.GetSurface(Handle.DangerousGetHandle ()), false);
-			return __result;
+			return gi.InstanceWrapper.WrapNullableHandle<Gdk.Surface>(Gtk.Internal.Native.GetSurface(Handle.DangerousGetHandle ()), false);
 		}
 
 		public void GetSurfaceTransform(out System.Double x, out System.Double y){
@@ -273,8 +265,7 @@ namespace Gtk
 		}
 
 		public Gdk.Display GetDisplay(){
-			var __result = gi.InstanceWrapper.WrapHandle<Gdk.Display>(Gtk.Internal.Root.GetDisplay(Handle.DangerousGetHandle ()), false);
-			return __result;
+			return gi.InstanceWrapper.WrapHandle<Gdk.Display>(Gtk.Internal.Root.GetDisplay(Handle.DangerousGetHandle ()), false);
 		}
 
 		/// <summary>
@@ -282,8 +273,7 @@ namespace Gtk
 		/// clash with members of the same name inherited from the widget classes.
 		/// </summary>
 		Gtk.Widget Gtk.Root.GetFocus(){
-			var __result = gi.InstanceWrapper.WrapNullableHandle<Gtk.Widget>(Gtk.Internal.Root.GetFocus(Handle.DangerousGetHandle ()), false);
-			return __result;
+			return gi.InstanceWrapper.WrapNullableHandle<Gtk.Widget>(Gtk.Internal.Root.GetFocus(Handle.DangerousGetHandle ()), false);
 		}
 
 		void Gtk.Root.SetFocus(Gtk.Widget? focus){

@@ -30,9 +30,7 @@ namespace WebKit {
 			// array becomes the null handle rather than an empty array.
 			GLib.Internal.Utf8StringArrayNullTerminatedHandle ignoreHosts_native = ignoreHosts is not null ? GLib.Internal.Utf8StringArrayNullTerminatedOwnedHandle.Create (ignoreHosts) : GLib.Internal.Utf8StringArrayNullTerminatedUnownedHandle.NullHandle;
 
-			var result = new NetworkProxySettings (Internal.NetworkProxySettings.New (defaultProxyUri_native, ignoreHosts_native));
-
-			return result;
+			return new NetworkProxySettings (Internal.NetworkProxySettings.New (defaultProxyUri_native, ignoreHosts_native));
 		}
 
 		public static new GObject.Type GetGType () => new GObject.Type (Internal.NetworkProxySettings.GetGType ());
@@ -51,9 +49,7 @@ namespace WebKit {
 		[Version ("2.16")]
 		public NetworkProxySettings Copy ()
 		{
-			var result = new NetworkProxySettings (Internal.NetworkProxySettings.Copy (Handle));
-
-			return result;
+			return new NetworkProxySettings (Internal.NetworkProxySettings.Copy (Handle));
 		}
 
 		[Version ("2.16")]

@@ -20,17 +20,13 @@ namespace WebKit {
 
 			// The wrapper is built with ownedRef true and takes over the reference returned by the
 			// native constructor. NewEphemeral does the same.
-			var result = new NetworkSession (Internal.NetworkSession.New (dataDirectory_native, cacheDirectory_native), true);
-
-			return result;
+			return new NetworkSession (Internal.NetworkSession.New (dataDirectory_native, cacheDirectory_native), true);
 		}
 
 		[Version ("2.40")]
 		public static NetworkSession NewEphemeral ()
 		{
-			var result = new NetworkSession (Internal.NetworkSession.NewEphemeral (), true);
-
-			return result;
+			return new NetworkSession (Internal.NetworkSession.NewEphemeral (), true);
 		}
 
 		public static new GObject.Type GetGType () => new GObject.Type (Internal.NetworkSession.GetGType ());
@@ -41,9 +37,7 @@ namespace WebKit {
 			var raw_ret = Internal.NetworkSession.GetDefault ();
 			// The default session is wrapped with ownedRef false, so the native reference is not
 			// taken over. WrapHandle throws on a null pointer, so the result is never null.
-			var ret = GObject.Internal.ObjectWrapper.WrapHandle<NetworkSession> (raw_ret, false);
-
-			return ret;
+			return GObject.Internal.ObjectWrapper.WrapHandle<NetworkSession> (raw_ret, false);
 		}
 
 		[Version ("2.40")]
@@ -66,20 +60,15 @@ namespace WebKit {
 		{
 			using var uri_native = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create (uri);
 
-			// The download is wrapped as owned. WrapHandle already throws on a null pointer, so
-			// the ! changes nothing.
-			var result = GObject.Internal.ObjectWrapper.WrapHandle<Download> (Internal.NetworkSession.DownloadUri (Handle, uri_native), true)!;
-
-			return result;
+			// The download is wrapped as owned.
+			return GObject.Internal.ObjectWrapper.WrapHandle<Download> (Internal.NetworkSession.DownloadUri (Handle, uri_native), true);
 		}
 		[Version ("2.40")]
 		public CookieManager GetCookieManager ()
 		{
 			// Unlike DownloadUri, the manager is wrapped with ownedRef false, so its native
 			// reference is not taken over.
-			var result = GObject.Internal.ObjectWrapper.WrapHandle<CookieManager> (Internal.NetworkSession.GetCookieManager (Handle), false)!;
-
-			return result;
+			return GObject.Internal.ObjectWrapper.WrapHandle<CookieManager> (Internal.NetworkSession.GetCookieManager (Handle), false);
 		}
 
 		public event GObject.SignalHandler<NetworkSession, NetworkSession.DownloadStartedSignalArgs> OnDownloadStarted {
@@ -96,9 +85,7 @@ namespace WebKit {
 		[Version ("2.40")]
 		public bool GetItpEnabled ()
 		{
-			var result = Internal.NetworkSession.GetItpEnabled (Handle);
-
-			return result;
+			return Internal.NetworkSession.GetItpEnabled (Handle);
 		}
 		[Version ("2.40")]
 		public GLib.List GetItpSummaryFinish (Gio.AsyncResult result)
@@ -113,32 +100,24 @@ namespace WebKit {
 		[Version ("2.40")]
 		public bool GetPersistentCredentialStorageEnabled ()
 		{
-			var result = Internal.NetworkSession.GetPersistentCredentialStorageEnabled (Handle);
-
-			return result;
+			return Internal.NetworkSession.GetPersistentCredentialStorageEnabled (Handle);
 		}
 		[Version ("2.40")]
 		public TLSErrorsPolicy GetTlsErrorsPolicy ()
 		{
-			var result = Internal.NetworkSession.GetTlsErrorsPolicy (Handle);
-
-			return result;
+			return Internal.NetworkSession.GetTlsErrorsPolicy (Handle);
 		}
 		[Version ("2.40")]
 		public WebsiteDataManager GetWebsiteDataManager ()
 		{
-			var result = GObject.Internal.ObjectWrapper.WrapHandle<WebsiteDataManager> (Internal.NetworkSession.GetWebsiteDataManager (Handle), false)!;
-
-			return result;
+			return GObject.Internal.ObjectWrapper.WrapHandle<WebsiteDataManager> (Internal.NetworkSession.GetWebsiteDataManager (Handle), false);
 		}
 		[Version ("2.40")]
 		public bool GetIsEphemeral ()
 		{
 			// This reads the flag through a direct native call. The IsEphemeral property reads the
 			// same flag through the "is-ephemeral" property definition.
-			var result = Internal.NetworkSession.IsEphemeral (Handle);
-
-			return result;
+			return Internal.NetworkSession.IsEphemeral (Handle);
 		}
 		[Version ("2.40")]
 		public void PrefetchDns (string hostname)

@@ -26,32 +26,24 @@ namespace WebKit {
 		{
 			// Title and body are read as non-nullable strings, so a null native value is not
 			// handled here. Only the tag is read as nullable.
-			var result = Internal.Notification.GetBody (Handle).ConvertToString ();
-
-			return result;
+			return Internal.Notification.GetBody (Handle).ConvertToString ();
 		}
 		[Version ("2.8")]
 		public ulong GetId ()
 		{
-			var result = Internal.Notification.GetId (Handle);
-
-			return result;
+			return Internal.Notification.GetId (Handle);
 		}
 		[Version ("2.16")]
 		public string? GetTag ()
 		{
 			// The tag may be absent, in which case this returns null.
 			var raw_ret = Internal.Notification.GetTag (Handle);
-			string? ret = raw_ret.ConvertToString ();
-
-			return ret;
+			return raw_ret.ConvertToString ();
 		}
 		[Version ("2.8")]
 		public string GetTitle ()
 		{
-			var result = Internal.Notification.GetTitle (Handle).ConvertToString ();
-
-			return result;
+			return Internal.Notification.GetTitle (Handle).ConvertToString ();
 		}
 
 		/// <summary>

@@ -26,25 +26,19 @@ namespace WebKit {
 		[Version ("2.40")]
 		public Gdk.Event GetEvent ()
 		{
-			var result = new Gdk.Event (Internal.OptionMenu.GetEvent (Handle));
-
-			return result;
+			return new Gdk.Event (Internal.OptionMenu.GetEvent (Handle));
 		}
 		[Version ("2.18")]
 		public OptionMenuItem GetItem (uint index)
 		{
 			// The item goes through OwnedCopy, so the returned wrapper holds an owned handle that
 			// is released with that wrapper.
-			var result = new OptionMenuItem (Internal.OptionMenu.GetItem (Handle, index).OwnedCopy());
-
-			return result;
+			return new OptionMenuItem (Internal.OptionMenu.GetItem (Handle, index).OwnedCopy());
 		}
 		[Version ("2.18")]
 		public uint GetNItems ()
 		{
-			var result = Internal.OptionMenu.GetNItems (Handle);
-
-			return result;
+			return Internal.OptionMenu.GetNItems (Handle);
 		}
 		[Version ("2.18")]
 		public void SelectItem (uint index)

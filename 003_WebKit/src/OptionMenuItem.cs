@@ -29,9 +29,7 @@ namespace WebKit {
 		{
 			// The copy gets a handle of its own. Whether it equals the original depends on the
 			// handle comparison, not on matching labels.
-			var result = new OptionMenuItem (Internal.OptionMenuItem.Copy (Handle));
-
-			return result;
+			return new OptionMenuItem (Internal.OptionMenuItem.Copy (Handle));
 		}
 
 		[Version ("2.18")]
@@ -44,44 +42,32 @@ namespace WebKit {
 		{
 			// The label is read as a non-nullable string; the tooltip is null for an item without
 			// one.
-			var result = Internal.OptionMenuItem.GetLabel (Handle).ConvertToString ();
-
-			return result;
+			return Internal.OptionMenuItem.GetLabel (Handle).ConvertToString ();
 		}
 		[Version ("2.18")]
 		public string? GetTooltip ()
 		{
-			var result = Internal.OptionMenuItem.GetTooltip (Handle).ConvertToString ();
-
-			return result;
+			return Internal.OptionMenuItem.GetTooltip (Handle).ConvertToString ();
 		}
 		[Version ("2.18")]
 		public bool IsEnabled ()
 		{
-			var result = Internal.OptionMenuItem.IsEnabled (Handle);
-
-			return result;
+			return Internal.OptionMenuItem.IsEnabled (Handle);
 		}
 		[Version ("2.18")]
 		public bool IsGroupChild ()
 		{
-			var result = Internal.OptionMenuItem.IsGroupChild (Handle);
-
-			return result;
+			return Internal.OptionMenuItem.IsGroupChild (Handle);
 		}
 		[Version ("2.18")]
 		public bool IsGroupLabel ()
 		{
-			var result = Internal.OptionMenuItem.IsGroupLabel (Handle);
-
-			return result;
+			return Internal.OptionMenuItem.IsGroupLabel (Handle);
 		}
 		[Version ("2.18")]
 		public bool IsSelected ()
 		{
-			var result = Internal.OptionMenuItem.IsSelected (Handle);
-
-			return result;
+			return Internal.OptionMenuItem.IsSelected (Handle);
 		}
 		/// <summary>
 		/// The raw pointer is valid only while Handle is alive, so keep this wrapper reachable

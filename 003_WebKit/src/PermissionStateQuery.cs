@@ -34,18 +34,14 @@ namespace WebKit {
 		public string GetName ()
 		{
 			// The name is read as a non-nullable string, so a null native value is not handled.
-			var result = Internal.PermissionStateQuery.GetName (Handle).ConvertToString ();
-
-			return result;
+			return Internal.PermissionStateQuery.GetName (Handle).ConvertToString ();
 		}
 		[Version ("2.40")]
 		public SecurityOrigin GetSecurityOrigin ()
 		{
 			// The origin is converted through OwnedCopy, so the returned SecurityOrigin holds an
 			// owned handle.
-			var result = new SecurityOrigin (Internal.PermissionStateQuery.GetSecurityOrigin (Handle).OwnedCopy());
-
-			return result;
+			return new SecurityOrigin (Internal.PermissionStateQuery.GetSecurityOrigin (Handle).OwnedCopy());
 		}
 
 		[Version ("2.40")]
@@ -53,9 +49,7 @@ namespace WebKit {
 		{
 			// Ref yields a second wrapper with its own owned handle. Each wrapper releases its own
 			// reference when it is finalized.
-			var result = new PermissionStateQuery (Internal.PermissionStateQuery.Ref (Handle));
-
-			return result;
+			return new PermissionStateQuery (Internal.PermissionStateQuery.Ref (Handle));
 		}
 
 		[Version ("2.40")]
