@@ -8,14 +8,14 @@ namespace Gtk {
 		public static AppChooserDialog New(Gtk.Window? parent, Gtk.DialogFlags flags, Gio.File file) {
 			// A null parent becomes a zero pointer; file must be non-null because it is cast and
 			// dereferenced.
-			return CreateIntern (Gtk.Internal.AppChooserDialog.New (parent is null ? IntPtr.Zero : ((GObject.Object) parent).Handle.DangerousGetHandle(), flags, ((GObject.Object) file).Handle.DangerousGetHandle ()), false);
+			return CreateIntern (Gtk.Internal.AppChooserDialog.New (parent is null ? IntPtr.Zero : parent.Handle.DangerousGetHandle(), flags, ((GObject.Object) file).Handle.DangerousGetHandle ()), false);
 		}
 
 		public static AppChooserDialog NewForContentType(Gtk.Window? parent, Gtk.DialogFlags flags, string contentType) {
 			// The content type string lives only until the native constructor returns.
 			using var contentType_owned = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create (contentType);
 			// ownsHandle is false, the same as for the button constructor.
-			return CreateIntern (Gtk.Internal.AppChooserDialog.NewForContentType (parent is null ? IntPtr.Zero : ((GObject.Object) parent).Handle.DangerousGetHandle(), flags, contentType_owned), false);
+			return CreateIntern (Gtk.Internal.AppChooserDialog.NewForContentType (parent is null ? IntPtr.Zero : parent.Handle.DangerousGetHandle(), flags, contentType_owned), false);
 		}
 
 		public AppChooserDialog (Gtk.Internal.AppChooserDialogHandle handle) : base (handle) {}
@@ -314,7 +314,7 @@ namespace Gtk {
 
 		void Gtk.Root.SetFocus(Gtk.Widget? focus) {
 			// Passing null clears the focus.
-			Gtk.Internal.Root.SetFocus(Handle.DangerousGetHandle(), focus is null ? IntPtr.Zero : ((GObject.Object) focus).Handle.DangerousGetHandle());
+			Gtk.Internal.Root.SetFocus(Handle.DangerousGetHandle(), focus is null ? IntPtr.Zero : focus.Handle.DangerousGetHandle());
 		}
 
 		/// <remarks>

@@ -284,7 +284,7 @@ namespace Gtk
         }
         public void SetChild(Gtk.Widget? child)
         {
-            Gtk.Internal.Button.SetChild(this.Handle.DangerousGetHandle(), (child == null) ? IntPtr.Zero : ((GObject.Object)child).Handle.DangerousGetHandle());
+            Gtk.Internal.Button.SetChild(this.Handle.DangerousGetHandle(), (child == null) ? IntPtr.Zero : child.Handle.DangerousGetHandle());
         }
         public void SetHasFrame(bool hasFrame)
         {

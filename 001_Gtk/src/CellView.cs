@@ -60,7 +60,7 @@ namespace Gtk
 			// The handles are read through casts, so a null area or context throws before the
 			// native call. DangerousGetHandle adds no reference, so area and context must stay
 			// alive until the call returns.
-			var result = Gtk.Internal.CellView.NewWithContext(((System.Runtime.InteropServices.SafeHandle)((GObject.Object)area).Handle).DangerousGetHandle(), ((System.Runtime.InteropServices.SafeHandle)context.Handle).DangerousGetHandle());
+			var result = Gtk.Internal.CellView.NewWithContext(area.Handle.DangerousGetHandle(), context.Handle.DangerousGetHandle());
 			return CreateInstance(result);
 		}
 		
@@ -94,7 +94,7 @@ namespace Gtk
 		{
 			// A null texture throws on the cast before the native call. DangerousGetHandle adds no
 			// reference to the texture.
-			var result = Gtk.Internal.CellView.NewWithTexture(((System.Runtime.InteropServices.SafeHandle)((GObject.Object)texture).Handle).DangerousGetHandle());
+			var result = Gtk.Internal.CellView.NewWithTexture(texture.Handle.DangerousGetHandle());
 			return CreateInstance(result);
 		}
 
@@ -156,7 +156,7 @@ namespace Gtk
 		{
 			// The UTF-8 copy of message exists only for the duration of the native call.
 			using var messagePtr = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(message);
-			Gtk.Internal.Accessible.Announce(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), messagePtr, priority); 
+			Gtk.Internal.Accessible.Announce(Handle.DangerousGetHandle(), messagePtr, priority); 
 		}
 		/// <summary>Gets the accessible-id of the accessible object.</summary>
 		/// <remarks>The string might be `NULL`, if the [property@Gtk.Accessible:accessible-id] property has not been set.</remarks>
@@ -164,7 +164,7 @@ namespace Gtk
 		public string GetAccessibleId()
 		{
 			// The nullable handle type covers an unset id, where the native string is NULL.
-			return Gtk.Internal.Accessible.GetAccessibleId(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle()).ConvertToString();
+			return Gtk.Internal.Accessible.GetAccessibleId(Handle.DangerousGetHandle()).ConvertToString();
 		}
 		/// <summary>Retrieves the accessible parent for an accessible object.</summary>
 		/// <remarks>This function returns `NULL` for top level accessible objects.</remarks>
@@ -174,13 +174,13 @@ namespace Gtk
 			// Wrapped through AccessibleHelper because the result type is an interface. The true
 			// flag means the wrapper takes over the returned reference. A top-level object yields
 			// null.
-			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetAccessibleParent(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle()), true);
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetAccessibleParent(Handle.DangerousGetHandle()), true);
 		}
 		/// <summary>Retrieves the [enum@Gtk.AccessibleRole] for the given [iface@Gtk.Accessible].</summary>
 		/// <remarks>The accessible role cannot change after the accessible instance has been created.</remarks>
 		public Gtk.AccessibleRole GetAccessibleRole()
 		{
-			return Gtk.Internal.Accessible.GetAccessibleRole(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
+			return Gtk.Internal.Accessible.GetAccessibleRole(Handle.DangerousGetHandle());
 		}
 		/// <summary>Retrieves the Gtk.ATContext instance associated with the given accessible's platform state.</summary>
 		[VersionAttribute("4.10")]
@@ -188,13 +188,13 @@ namespace Gtk
 		{
 			// Uses the non-nullable wrapper, so a context is always expected. The true flag means
 			// the wrapper takes over the returned reference.
-			return GObject.Internal.InstanceWrapper.WrapHandle<Gtk.ATContext>(Gtk.Internal.Accessible.GetAtContext(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle()), true);
+			return GObject.Internal.InstanceWrapper.WrapHandle<Gtk.ATContext>(Gtk.Internal.Accessible.GetAtContext(Handle.DangerousGetHandle()), true);
 		}
 		/// <summary>Retrieves the bounds of an accessible relative to an ancestor widget that implements the GtkAccessible interface.</summary>
 		[VersionAttribute("4.10")]
 		public bool GetBounds(out int x, out int y, out int width, out int height)
 		{
-			return Gtk.Internal.Accessible.GetBounds(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), out x, out y, out width, out height);
+			return Gtk.Internal.Accessible.GetBounds(Handle.DangerousGetHandle(), out x, out y, out width, out height);
 		}
 		/// <summary>Retrieves the first accessible child of an accessible object.</summary>
 		/// <remarks>Accessible children are GtkAccessible implementations that are exposed in the accessibility tree.</remarks>
@@ -204,7 +204,7 @@ namespace Gtk
 		{
 			// Like GetAccessibleParent, null means there is no first child. The wrapper takes over
 			// the returned reference.
-			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetFirstAccessibleChild(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle()), true);
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetFirstAccessibleChild(Handle.DangerousGetHandle()), true);
 		}
 		/// <summary>Retrieves the accessible's next sibling in the accessibility tree.</summary>
 		/// <remarks>The list should be updated by listening to the Gtk.ATContext::state-change signal in self, using the Gtk.AccessibleProperty.CHILDREN enumeration value on the parent accessible.</remarks>
@@ -212,28 +212,28 @@ namespace Gtk
 		public Gtk.Accessible GetNextAccessibleSibling()
 		{
 			// Null means this is the last sibling. The wrapper takes over the returned reference.
-			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetNextAccessibleSibling(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle()), true);
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetNextAccessibleSibling(Handle.DangerousGetHandle()), true);
 		}
 		/// <summary>Queries a platform state, such as focus.</summary>
 		[VersionAttribute("4.10")]
 		public bool GetPlatformState(Gtk.AccessiblePlatformState state)
 		{
-			return Gtk.Internal.Accessible.GetPlatformState(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), state);
+			return Gtk.Internal.Accessible.GetPlatformState(Handle.DangerousGetHandle(), state);
 		}
 		/// <summary>Resets the accessible property to its default value.</summary>
 		public void ResetProperty(Gtk.AccessibleProperty property)
 		{
-			Gtk.Internal.Accessible.ResetProperty(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), property); 
+			Gtk.Internal.Accessible.ResetProperty(Handle.DangerousGetHandle(), property); 
 		}
 		/// <summary>Resets the accessible relation to its default value.</summary>
 		public void ResetRelation(Gtk.AccessibleRelation relation)
 		{
-			Gtk.Internal.Accessible.ResetRelation(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), relation); 
+			Gtk.Internal.Accessible.ResetRelation(Handle.DangerousGetHandle(), relation); 
 		}
 		/// <summary>Resets the accessible state to its default value.</summary>
 		public void ResetState(Gtk.AccessibleState state)
 		{
-			Gtk.Internal.Accessible.ResetState(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), state); 
+			Gtk.Internal.Accessible.ResetState(Handle.DangerousGetHandle(), state); 
 		}
 		/// <summary>Sets the parent of an accessible object.</summary>
 		[VersionAttribute("4.10")]
@@ -241,7 +241,7 @@ namespace Gtk
 		{
 			// A null parent or sibling is sent as IntPtr.Zero, and so is any object whose handle
 			// is not an ObjectHandle.
-			Gtk.Internal.Accessible.SetAccessibleParent(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), (((parent as GObject.Object)?.Handle as GObject.ObjectHandle)?.DangerousGetHandle() ?? IntPtr.Zero), (((nextSibling as GObject.Object)?.Handle as GObject.ObjectHandle)?.DangerousGetHandle() ?? IntPtr.Zero)); 
+			Gtk.Internal.Accessible.SetAccessibleParent(Handle.DangerousGetHandle(), (((parent as GObject.Object)?.Handle as GObject.ObjectHandle)?.DangerousGetHandle() ?? IntPtr.Zero), (((nextSibling as GObject.Object)?.Handle as GObject.ObjectHandle)?.DangerousGetHandle() ?? IntPtr.Zero)); 
 		}
 		/// <summary>Updates the next accessible sibling.</summary>
 		/// <remarks>That might be useful when a new child of a custom Gtk.Accessible is created, and it needs to be linked to an already existing accessible child.</remarks>
@@ -249,21 +249,21 @@ namespace Gtk
 		public void UpdateNextAccessibleSibling(Gtk.Accessible newSibling)
 		{
 			// A null sibling is sent as IntPtr.Zero.
-			Gtk.Internal.Accessible.UpdateNextAccessibleSibling(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), (((newSibling as GObject.Object)?.Handle as GObject.ObjectHandle)?.DangerousGetHandle() ?? IntPtr.Zero)); 
+			Gtk.Internal.Accessible.UpdateNextAccessibleSibling(Handle.DangerousGetHandle(), (((newSibling as GObject.Object)?.Handle as GObject.ObjectHandle)?.DangerousGetHandle() ?? IntPtr.Zero)); 
 		}
 		/// <summary>Updates a platform state, such as focus.</summary>
 		/// <remarks>This function should be called by Gtk.Accessible implementations each time they change the value returned by their gtk_accessible_get_platform_state() implementation, so that assistive technologies can update their state.</remarks>
 		[VersionAttribute("4.18")]
 		public void UpdatePlatformState(Gtk.AccessiblePlatformState state)
 		{
-			Gtk.Internal.Accessible.UpdatePlatformState(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), state); 
+			Gtk.Internal.Accessible.UpdatePlatformState(Handle.DangerousGetHandle(), state); 
 		}
 		/// <summary>Gets the ID of the buildable object.</summary>
 		/// <remarks>GtkBuilder sets the name based on the ID attribute of the `<object>` tag used to construct the buildable.</remarks>
 		public string GetBuildableId()
 		{
 			// The nullable handle type covers an object built without an id.
-			return Gtk.Internal.Buildable.GetBuildableId(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle()).ConvertToString();
+			return Gtk.Internal.Buildable.GetBuildableId(Handle.DangerousGetHandle()).ConvertToString();
 		}
 		/// <summary>Adds an attribute mapping to self.</summary>
 		/// <remarks>The `column` is the column of the model to get a value from, and the `attribute` is the parameter on cell to be set from the value. So for example if column 2 of the model contains strings, you could have the “text” attribute of a Gtk.CellRendererText get its values from column 2.</remarks>
@@ -275,25 +275,25 @@ namespace Gtk
 			// The attribute name is converted to UTF-8 for the call only. column is an index into
 			// the model's columns.
 			using var attributePtr = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(attribute);
-			Gtk.Internal.CellLayout.AddAttribute(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), ((System.Runtime.InteropServices.SafeHandle)((GObject.Object)cell).Handle).DangerousGetHandle(), attributePtr, column); 
+			Gtk.Internal.CellLayout.AddAttribute(Handle.DangerousGetHandle(), cell.Handle.DangerousGetHandle(), attributePtr, column); 
 		}
 		/// <summary>Unsets all the mappings on all renderers on self.</summary>
 		void CellLayout.Clear()
 		{
-			Gtk.Internal.CellLayout.Clear(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle()); 
+			Gtk.Internal.CellLayout.Clear(Handle.DangerousGetHandle()); 
 		}
 		/// <summary>Clears all existing attributes previously set with Gtk.CellLayout.AddAttribute.</summary>
 		/// <param name="cell">a Gtk.CellRenderer to clear the attribute mapping on</param>
 		void CellLayout.ClearAttributes(Gtk.CellRenderer cell)
 		{
-			Gtk.Internal.CellLayout.ClearAttributes(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), ((System.Runtime.InteropServices.SafeHandle)((GObject.Object)cell).Handle).DangerousGetHandle()); 
+			Gtk.Internal.CellLayout.ClearAttributes(Handle.DangerousGetHandle(), cell.Handle.DangerousGetHandle()); 
 		}
 		/// <summary>Returns the underlying Gtk.CellArea which might be self if called on a Gtk.CellArea or an area of cell_layout is a Gtk.CellLayout such as Gtk.IconView.</summary>
 		public Gtk.CellArea GetArea()
 		{
 			// The false flag means the returned reference is borrowed, not taken over. Null comes
 			// back as null.
-			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.CellArea>(Gtk.Internal.CellLayout.GetArea(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle()), false);
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.CellArea>(Gtk.Internal.CellLayout.GetArea(Handle.DangerousGetHandle()), false);
 		}
 		/// <summary>Packs the `cell` into the end of `cell_layout`.</summary>
 		/// <param name="cell">The Gtk.CellRenderer</param>
@@ -301,7 +301,7 @@ namespace Gtk
 		void CellLayout.PackEnd(Gtk.CellRenderer cell, bool expand)
 		{
 			// The cell is read through a cast, so a null renderer throws before the native call.
-			Gtk.Internal.CellLayout.PackEnd(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), ((System.Runtime.InteropServices.SafeHandle)((GObject.Object)cell).Handle).DangerousGetHandle(), expand); 
+			Gtk.Internal.CellLayout.PackEnd(Handle.DangerousGetHandle(), cell.Handle.DangerousGetHandle(), expand); 
 		}
 		/// <summary>Packs the `cell` into the beginning of `cell_layout`.</summary>
 		/// <param name="cell">The Gtk.CellRenderer</param>
@@ -309,7 +309,7 @@ namespace Gtk
 		void CellLayout.PackStart(Gtk.CellRenderer cell, bool expand)
 		{
 			// Same null behaviour as PackEnd: a null renderer throws on the cast.
-			Gtk.Internal.CellLayout.PackStart(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), ((System.Runtime.InteropServices.SafeHandle)((GObject.Object)cell).Handle).DangerousGetHandle(), expand); 
+			Gtk.Internal.CellLayout.PackStart(Handle.DangerousGetHandle(), cell.Handle.DangerousGetHandle(), expand); 
 		}
 		/// <summary>Re-inserts `cell` at `position`.</summary>
 		/// <remarks>Note that `cell` has already to be packed into cell_layout for this to function properly.</remarks>
@@ -317,7 +317,7 @@ namespace Gtk
 		/// <param name="position">New position to insert `cell` at</param>
 		public void Reorder(Gtk.CellRenderer cell, int position)
 		{
-			Gtk.Internal.CellLayout.Reorder(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), ((System.Runtime.InteropServices.SafeHandle)((GObject.Object)cell).Handle).DangerousGetHandle(), position); 
+			Gtk.Internal.CellLayout.Reorder(Handle.DangerousGetHandle(), cell.Handle.DangerousGetHandle(), position); 
 		}
 		/// <summary>Sets the Gtk.CellLayoutDataFunc to use for `cell_layout`.</summary>
 		/// <remarks>This function is used instead of the standard attributes mapping for setting the column value, and should set the value of `cell_layout`’s cell renderer(s) as appropriate. func may be `NULL` to remove a previously set function.</remarks>
@@ -329,20 +329,20 @@ namespace Gtk
 			// another function replaces it for this cell. User data stays zero because the wrapper
 			// carries func itself.
 			Gtk.Internal.CellLayoutDataFuncNotifiedHandler funcWrapper = new Gtk.Internal.CellLayoutDataFuncNotifiedHandler(func);
-			Gtk.Internal.CellLayout.SetCellDataFunc(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), ((System.Runtime.InteropServices.SafeHandle)((GObject.Object)cell).Handle).DangerousGetHandle(), funcWrapper.NativeCallback, System.IntPtr.Zero, funcWrapper.DestroyNotify); 
+			Gtk.Internal.CellLayout.SetCellDataFunc(Handle.DangerousGetHandle(), cell.Handle.DangerousGetHandle(), funcWrapper.NativeCallback, System.IntPtr.Zero, funcWrapper.DestroyNotify); 
 		}
 		/// <summary>Retrieves the orientation of the `orientable`.</summary>
 		/// <remarks>See the [property@Gtk.Orientable:orientation] property.</remarks>
 		public Gtk.Orientation GetOrientation()
 		{
-			return Gtk.Internal.Orientable.GetOrientation(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
+			return Gtk.Internal.Orientable.GetOrientation(Handle.DangerousGetHandle());
 		}
 		/// <summary>Sets the orientation of the `orientable`.</summary>
 		/// <remarks>See the [property@Gtk.Orientable:orientation] property.</remarks>
 		/// <param name="orientation">the `GtkOrientable`’s new orientation.</param>
 		public void SetOrientation(Gtk.Orientation orientation)
 		{
-			Gtk.Internal.Orientable.SetOrientation(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), orientation); 
+			Gtk.Internal.Orientable.SetOrientation(Handle.DangerousGetHandle(), orientation); 
 		}
 		/// <summary>Returns the [enum@Gtk.AccessibleRole] for the given Gtk.AccessibleHelper.</summary>
 		/// <summary>Sets the Gtk.AccessibleRole for the given Gtk.AccessibleHelper.</summary>
@@ -351,7 +351,7 @@ namespace Gtk
 		{
 			get
 			{
-				return Gtk.Internal.Accessible.GetAccessibleRole(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
+				return Gtk.Internal.Accessible.GetAccessibleRole(Handle.DangerousGetHandle());
 			}
 			set
 			{
@@ -370,18 +370,18 @@ namespace Gtk
 			// native functions, so both paths stay consistent.
 			get
 			{
-				return Gtk.Internal.Orientable.GetOrientation(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
+				return Gtk.Internal.Orientable.GetOrientation(Handle.DangerousGetHandle());
 			}
 			set
 			{
-				Gtk.Internal.Orientable.SetOrientation(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), value);
+				Gtk.Internal.Orientable.SetOrientation(Handle.DangerousGetHandle(), value);
 			}
 		}
 		/// <summary>Returns the currently displayed row.</summary>
 		/// <remarks>See Gtk.CellView.SetDisplayedRow</remarks>
 		public Gtk.TreePath GetDisplayedRow()
 		{
-			var result = Gtk.Internal.CellView.GetDisplayedRow(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
+			var result = Gtk.Internal.CellView.GetDisplayedRow(Handle.DangerousGetHandle());
 			// An invalid handle means no row is set, which is reported as null rather than as an
 			// empty path.
 			return !result.IsInvalid ? new Gtk.TreePath(result) : null;
@@ -389,13 +389,13 @@ namespace Gtk
 		/// <summary>Gets whether self is drawn in a sensitive state.</summary>
 		public bool GetDrawSensitive()
 		{
-			var result = Gtk.Internal.CellView.GetDrawSensitive(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
+			var result = Gtk.Internal.CellView.GetDrawSensitive(Handle.DangerousGetHandle());
 			return result;
 		}
 		/// <summary>Returns whether self is configured to request space to fit the entire Gtk.TreeModel.</summary>
 		public bool GetFitModel()
 		{
-			return Gtk.Internal.CellView.GetFitModel(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
+			return Gtk.Internal.CellView.GetFitModel(Handle.DangerousGetHandle());
 		}
 		/// <summary>Returns the model for self.</summary>
 		/// <remarks>If no model is used `NULL` is returned.</remarks>
@@ -403,7 +403,7 @@ namespace Gtk
 		{
 			// Wrapped through TreeModelHelper because TreeModel is an interface. The false flag
 			// means the wrapper does not take over the returned reference.
-			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.TreeModelHelper>(Gtk.Internal.CellView.GetModel(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle()), false);
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.TreeModelHelper>(Gtk.Internal.CellView.GetModel(Handle.DangerousGetHandle()), false);
 		}
 		/// <summary>Sets the row of the model that is currently displayed by the Gtk.CellView.</summary>
 		/// <remarks>If the path is unset, then the contents of the cellview “stick” at their last value; this is not normally a desired result, but may be a needed intermediate state if say, the model for the Gtk.CellView becomes temporarily empty.</remarks>
@@ -412,20 +412,20 @@ namespace Gtk
 		{
 			// A null path is sent as the null handle, which unsets the displayed row. The cells
 			// then keep showing their last values.
-			Gtk.Internal.CellView.SetDisplayedRow(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), path?.Handle ?? Gtk.Internal.TreePathUnownedHandle.NullHandle); 
+			Gtk.Internal.CellView.SetDisplayedRow(Handle.DangerousGetHandle(), path?.Handle ?? Gtk.Internal.TreePathUnownedHandle.NullHandle); 
 		}
 		/// <summary>Sets whether self should be drawn in a sensitive state.</summary>
 		/// <param name="drawSensitive">whether self should be drawn sensitive</param>
 		public void SetDrawSensitive(bool drawSensitive)
 		{
-			Gtk.Internal.CellView.SetDrawSensitive(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), drawSensitive); 
+			Gtk.Internal.CellView.SetDrawSensitive(Handle.DangerousGetHandle(), drawSensitive); 
 		}
 		/// <summary>Sets whether self should request space to fit the entire Gtk.TreeModel.</summary>
 		/// <remarks>This is used by Gtk.ComboBox to ensure that the cell view displayed on the combo box’s button always gets enough space and does not resize when selection changes.</remarks>
 		/// <param name="fitModel">whether self should request space for the whole model</param>
 		public void SetFitModel(bool fitModel)
 		{
-			Gtk.Internal.CellView.SetFitModel(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), fitModel); 
+			Gtk.Internal.CellView.SetFitModel(Handle.DangerousGetHandle(), fitModel); 
 		}
 		/// <summary>Sets the model for self.</summary>
 		/// <remarks>If self already has a model set, it will remove it before setting the new model. If model is %NULL, then it will unset the old model.</remarks>
@@ -434,7 +434,7 @@ namespace Gtk
 		{
 			// A null model, or a handle that is not an ObjectHandle, is sent as IntPtr.Zero, which
 			// unsets the current model.
-			Gtk.Internal.CellView.SetModel(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), (((model as GObject.Object)?.Handle as GObject.ObjectHandle)?.DangerousGetHandle() ?? IntPtr.Zero)); 
+			Gtk.Internal.CellView.SetModel(Handle.DangerousGetHandle(), (((model as GObject.Object)?.Handle as GObject.ObjectHandle)?.DangerousGetHandle() ?? IntPtr.Zero)); 
 		}
 		/// <summary>The Gtk.CellArea used to layout cells</summary>
 		public Gtk.CellArea CellArea
@@ -464,11 +464,11 @@ namespace Gtk
 			{
 				// Shares the native calls with GetDrawSensitive and SetDrawSensitive, so the
 				// property and the methods cannot disagree.
-				return Gtk.Internal.CellView.GetDrawSensitive(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
+				return Gtk.Internal.CellView.GetDrawSensitive(Handle.DangerousGetHandle());
 			}
 			set
 			{
-				Gtk.Internal.CellView.SetDrawSensitive(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), value);
+				Gtk.Internal.CellView.SetDrawSensitive(Handle.DangerousGetHandle(), value);
 			}
 		}
 		/// <summary>Whether or not to request width for the full model</summary>
@@ -477,11 +477,11 @@ namespace Gtk
 			get
 			{
 				// Shares the native calls with GetFitModel and SetFitModel.
-				return Gtk.Internal.CellView.GetFitModel(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
+				return Gtk.Internal.CellView.GetFitModel(Handle.DangerousGetHandle());
 			}
 			set
 			{
-				Gtk.Internal.CellView.SetFitModel(((System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), value);
+				Gtk.Internal.CellView.SetFitModel(Handle.DangerousGetHandle(), value);
 			}
 		}
 

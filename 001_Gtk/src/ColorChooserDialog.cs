@@ -24,7 +24,7 @@ namespace Gtk {
 			using var title_native = GLib.Internal.NullableUtf8StringOwnedHandle.Create (title);
 			// The parent is cast to GObject.Object to reach its handle, so any Gtk.Window passed
 			// here must be backed by a GObject wrapper.
-			return CreateIntern (Gtk.Internal.ColorChooserDialog.New(title_native, parent == null ? IntPtr.Zero : ((GObject.Object) parent).Handle.DangerousGetHandle ()), false);
+			return CreateIntern (Gtk.Internal.ColorChooserDialog.New(title_native, parent == null ? IntPtr.Zero : parent.Handle.DangerousGetHandle ()), false);
 		}
 
 		/// <summary>
@@ -345,7 +345,7 @@ namespace Gtk {
 		/// A null widget is passed as IntPtr.Zero, which clears focus.
 		/// </summary>
 		void Gtk.Root.SetFocus(Gtk.Widget focus) {
-			Gtk.Internal.Root.SetFocus(Handle.DangerousGetHandle(), focus == null ? IntPtr.Zero : ((GObject.Object) focus).Handle.DangerousGetHandle());
+			Gtk.Internal.Root.SetFocus(Handle.DangerousGetHandle(), focus == null ? IntPtr.Zero : focus.Handle.DangerousGetHandle());
 		}
 
 		/// <summary>

@@ -18,7 +18,7 @@ namespace Gtk
         /// </summary>
         public static new Gtk.DragIcon GetForDrag(Gdk.Drag drag)
         {
-            var result = Gtk.Internal.DragIcon.GetForDrag((((GObject.Object) drag).Handle).DangerousGetHandle());
+            var result = Gtk.Internal.DragIcon.GetForDrag((drag.Handle).DangerousGetHandle());
             // False here means the icon stays owned by the drag; the wrapper releases only its
             // own reference when it is collected.
             return CreateIntern(result, false);
@@ -71,7 +71,7 @@ namespace Gtk
         /// </summary>
         public static void SetFromPaintable(Gdk.Drag drag, Gdk.Paintable paintable, int hotX, int hotY)
         {
-            Gtk.Internal.DragIcon.SetFromPaintable((((GObject.Object) drag).Handle).DangerousGetHandle(), (((GObject.Object) paintable).Handle).DangerousGetHandle(), hotX, hotY);
+            Gtk.Internal.DragIcon.SetFromPaintable((drag.Handle).DangerousGetHandle(), (((GObject.Object) paintable).Handle).DangerousGetHandle(), hotX, hotY);
         }
 
         [Version("4.14")]
@@ -80,13 +80,13 @@ namespace Gtk
             // The message is marshalled into a UTF-8 handle that the using statement frees once
             // the call returns, so the native side must not keep the pointer.
             using var messageNative = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(message);
-            Gtk.Internal.Accessible.Announce((((GObject.Object) this).Handle).DangerousGetHandle(), messageNative, priority);
+            Gtk.Internal.Accessible.Announce((this.Handle).DangerousGetHandle(), messageNative, priority);
         }
 
         [Version("4.10")]
         public Gtk.Accessible? GetAccessibleParent()
         {
-            var result = Gtk.Internal.Accessible.GetAccessibleParent((((GObject.Object) this).Handle).DangerousGetHandle());
+            var result = Gtk.Internal.Accessible.GetAccessibleParent((this.Handle).DangerousGetHandle());
             // The parent may be any class that implements Accessible, so it is wrapped as the
             // generic AccessibleHelper and returned as the interface.
             return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(result, true);
@@ -94,14 +94,14 @@ namespace Gtk
 
         public Gtk.AccessibleRole GetAccessibleRole()
         {
-            var result = Gtk.Internal.Accessible.GetAccessibleRole((((GObject.Object) this).Handle).DangerousGetHandle());
+            var result = Gtk.Internal.Accessible.GetAccessibleRole((this.Handle).DangerousGetHandle());
             return result;
         }
 
         [Version("4.10")]
         public Gtk.ATContext GetAtContext()
         {
-            var result = Gtk.Internal.Accessible.GetAtContext((((GObject.Object) this).Handle).DangerousGetHandle());
+            var result = Gtk.Internal.Accessible.GetAtContext((this.Handle).DangerousGetHandle());
             // WrapHandle, unlike WrapNullableHandle, expects a non-null result; this wrapper owns
             // the returned context.
             return GObject.Internal.InstanceWrapper.WrapHandle<Gtk.ATContext>(result, true);
@@ -112,68 +112,68 @@ namespace Gtk
         {
             // The out values are filled in whatever the result; callers should read them only when
             // this returns true.
-            var result = Gtk.Internal.Accessible.GetBounds((((GObject.Object) this).Handle).DangerousGetHandle(), out x, out y, out width, out height);
+            var result = Gtk.Internal.Accessible.GetBounds((this.Handle).DangerousGetHandle(), out x, out y, out width, out height);
             return result;
         }
 
         [Version("4.10")]
         public Gtk.Accessible? GetFirstAccessibleChild()
         {
-            var result = Gtk.Internal.Accessible.GetFirstAccessibleChild((((GObject.Object) this).Handle).DangerousGetHandle());
+            var result = Gtk.Internal.Accessible.GetFirstAccessibleChild((this.Handle).DangerousGetHandle());
             return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(result, true);
         }
 
         [Version("4.10")]
         public Gtk.Accessible? GetNextAccessibleSibling()
         {
-            var result = Gtk.Internal.Accessible.GetNextAccessibleSibling((((GObject.Object) this).Handle).DangerousGetHandle());
+            var result = Gtk.Internal.Accessible.GetNextAccessibleSibling((this.Handle).DangerousGetHandle());
             return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(result, true);
         }
 
         [Version("4.10")]
         public bool GetPlatformState(Gtk.AccessiblePlatformState state)
         {
-            var result = Gtk.Internal.Accessible.GetPlatformState((((GObject.Object) this).Handle).DangerousGetHandle(), state);
+            var result = Gtk.Internal.Accessible.GetPlatformState((this.Handle).DangerousGetHandle(), state);
             return result;
         }
 
         public void ResetProperty(Gtk.AccessibleProperty property)
         {
-            Gtk.Internal.Accessible.ResetProperty((((GObject.Object) this).Handle).DangerousGetHandle(), property);
+            Gtk.Internal.Accessible.ResetProperty((this.Handle).DangerousGetHandle(), property);
         }
 
         public void ResetRelation(Gtk.AccessibleRelation relation)
         {
-            Gtk.Internal.Accessible.ResetRelation((((GObject.Object) this).Handle).DangerousGetHandle(), relation);
+            Gtk.Internal.Accessible.ResetRelation((this.Handle).DangerousGetHandle(), relation);
         }
 
         public void ResetState(Gtk.AccessibleState state)
         {
-            Gtk.Internal.Accessible.ResetState((((GObject.Object) this).Handle).DangerousGetHandle(), state);
+            Gtk.Internal.Accessible.ResetState((this.Handle).DangerousGetHandle(), state);
         }
 
         [Version("4.10")]
         public void SetAccessibleParent(Gtk.Accessible? parent, Gtk.Accessible? nextSibling)
         {
             // A null parent or sibling is sent as IntPtr.Zero rather than dereferenced.
-            Gtk.Internal.Accessible.SetAccessibleParent((((GObject.Object) this).Handle).DangerousGetHandle(), parent is null ? IntPtr.Zero : (((GObject.Object) parent).Handle).DangerousGetHandle(), nextSibling is null ? IntPtr.Zero : (((GObject.Object) nextSibling).Handle).DangerousGetHandle());
+            Gtk.Internal.Accessible.SetAccessibleParent((this.Handle).DangerousGetHandle(), parent is null ? IntPtr.Zero : (((GObject.Object) parent).Handle).DangerousGetHandle(), nextSibling is null ? IntPtr.Zero : (((GObject.Object) nextSibling).Handle).DangerousGetHandle());
         }
 
         [Version("4.10")]
         public void UpdateNextAccessibleSibling(Gtk.Accessible? newSibling)
         {
-            Gtk.Internal.Accessible.UpdateNextAccessibleSibling((((GObject.Object) this).Handle).DangerousGetHandle(), newSibling is null ? IntPtr.Zero : (((GObject.Object) newSibling).Handle).DangerousGetHandle());
+            Gtk.Internal.Accessible.UpdateNextAccessibleSibling((this.Handle).DangerousGetHandle(), newSibling is null ? IntPtr.Zero : (((GObject.Object) newSibling).Handle).DangerousGetHandle());
         }
 
         [Version("4.18")]
         public void UpdatePlatformState(Gtk.AccessiblePlatformState state)
         {
-            Gtk.Internal.Accessible.UpdatePlatformState((((GObject.Object) this).Handle).DangerousGetHandle(), state);
+            Gtk.Internal.Accessible.UpdatePlatformState((this.Handle).DangerousGetHandle(), state);
         }
 
         public string? GetBuildableId()
         {
-            var result = Gtk.Internal.Buildable.GetBuildableId((((GObject.Object) this).Handle).DangerousGetHandle());
+            var result = Gtk.Internal.Buildable.GetBuildableId((this.Handle).DangerousGetHandle());
             // A null native string becomes a null managed string, so an object without an id
             // returns null.
             return result.ConvertToString();
@@ -181,7 +181,7 @@ namespace Gtk
 
         public Gsk.Renderer? GetRenderer()
         {
-            var result = Gtk.Internal.Native.GetRenderer((((GObject.Object) this).Handle).DangerousGetHandle());
+            var result = Gtk.Internal.Native.GetRenderer((this.Handle).DangerousGetHandle());
             // Ownership false: the renderer belongs to the native object, and the value is null
             // while it is unrealized.
             return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gsk.Renderer>(result, false);
@@ -189,28 +189,28 @@ namespace Gtk
 
         public Gdk.Surface? GetSurface()
         {
-            var result = Gtk.Internal.Native.GetSurface((((GObject.Object) this).Handle).DangerousGetHandle());
+            var result = Gtk.Internal.Native.GetSurface((this.Handle).DangerousGetHandle());
             return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gdk.Surface>(result, false);
         }
 
         public void GetSurfaceTransform(out double x, out double y)
         {
-            Gtk.Internal.Native.GetSurfaceTransform((((GObject.Object) this).Handle).DangerousGetHandle(), out x, out y);
+            Gtk.Internal.Native.GetSurfaceTransform((this.Handle).DangerousGetHandle(), out x, out y);
         }
 
         public void Realize()
         {
-            Gtk.Internal.Native.Realize((((GObject.Object) this).Handle).DangerousGetHandle());
+            Gtk.Internal.Native.Realize((this.Handle).DangerousGetHandle());
         }
 
         public void Unrealize()
         {
-            Gtk.Internal.Native.Unrealize((((GObject.Object) this).Handle).DangerousGetHandle());
+            Gtk.Internal.Native.Unrealize((this.Handle).DangerousGetHandle());
         }
 
         public Gdk.Display GetDisplay()
         {
-            var result = Gtk.Internal.Root.GetDisplay((((GObject.Object) this).Handle).DangerousGetHandle());
+            var result = Gtk.Internal.Root.GetDisplay((this.Handle).DangerousGetHandle());
             return GObject.Internal.InstanceWrapper.WrapHandle<Gdk.Display>(result, false);
         }
 
@@ -219,13 +219,13 @@ namespace Gtk
         /// </summary>
         Gtk.Widget? Gtk.Root.GetFocus()
         {
-            var result = Gtk.Internal.Root.GetFocus((((GObject.Object) this).Handle).DangerousGetHandle());
+            var result = Gtk.Internal.Root.GetFocus((this.Handle).DangerousGetHandle());
             return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.Widget>(result, false);
         }
 
         void Gtk.Root.SetFocus(Gtk.Widget? focus)
         {
-            Gtk.Internal.Root.SetFocus((((GObject.Object) this).Handle).DangerousGetHandle(), focus is null ? IntPtr.Zero : (((GObject.Object) focus).Handle).DangerousGetHandle());
+            Gtk.Internal.Root.SetFocus((this.Handle).DangerousGetHandle(), focus is null ? IntPtr.Zero : (focus.Handle).DangerousGetHandle());
         }
 
         /// <summary>
@@ -236,14 +236,14 @@ namespace Gtk
 
         public Gtk.Widget? GetChild()
         {
-            var result = Gtk.Internal.DragIcon.GetChild((((GObject.Object) this).Handle).DangerousGetHandle());
+            var result = Gtk.Internal.DragIcon.GetChild((this.Handle).DangerousGetHandle());
             return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.Widget>(result, false);
         }
 
         public void SetChild(Gtk.Widget? child)
         {
             // Passing null clears the child.
-            Gtk.Internal.DragIcon.SetChild((((GObject.Object) this).Handle).DangerousGetHandle(), child is null ? IntPtr.Zero : (((GObject.Object) child).Handle).DangerousGetHandle());
+            Gtk.Internal.DragIcon.SetChild((this.Handle).DangerousGetHandle(), child is null ? IntPtr.Zero : (child.Handle).DangerousGetHandle());
         }
 
         public Gtk.Widget? Child { get => ChildPropertyDefinition.Get(this); set => ChildPropertyDefinition.Set(this, value); }

@@ -40,18 +40,18 @@ namespace Gtk
 
         public void DragCancel()
         {
-            Gtk.Internal.DragSource.DragCancel((((GObject.Object) this).Handle).DangerousGetHandle());
+            Gtk.Internal.DragSource.DragCancel((this.Handle).DangerousGetHandle());
         }
 
         public Gdk.DragAction GetActions()
         {
-            var result = Gtk.Internal.DragSource.GetActions((((GObject.Object) this).Handle).DangerousGetHandle());
+            var result = Gtk.Internal.DragSource.GetActions((this.Handle).DangerousGetHandle());
             return result;
         }
 
         public Gdk.ContentProvider GetContent()
         {
-            var result = Gtk.Internal.DragSource.GetContent((((GObject.Object) this).Handle).DangerousGetHandle());
+            var result = Gtk.Internal.DragSource.GetContent((this.Handle).DangerousGetHandle());
             // Declared non-nullable, but the result is wrapped as nullable, so null is returned
             // when no content has been set.
             return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gdk.ContentProvider>(result, false);
@@ -59,27 +59,27 @@ namespace Gtk
 
         public Gdk.Drag GetDrag()
         {
-            var result = Gtk.Internal.DragSource.GetDrag((((GObject.Object) this).Handle).DangerousGetHandle());
+            var result = Gtk.Internal.DragSource.GetDrag((this.Handle).DangerousGetHandle());
             // Null while no drag is in progress.
             return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gdk.Drag>(result, false);
         }
 
         public void SetActions(Gdk.DragAction actions)
         {
-            Gtk.Internal.DragSource.SetActions((((GObject.Object) this).Handle).DangerousGetHandle(), actions);
+            Gtk.Internal.DragSource.SetActions((this.Handle).DangerousGetHandle(), actions);
         }
 
         public void SetContent(Gdk.ContentProvider content)
         {
             // A null content is passed as IntPtr.Zero even though the parameter is declared
             // non-nullable.
-            Gtk.Internal.DragSource.SetContent((((GObject.Object) this).Handle).DangerousGetHandle(), content is null ? IntPtr.Zero : (((GObject.Object) content).Handle).DangerousGetHandle());
+            Gtk.Internal.DragSource.SetContent((this.Handle).DangerousGetHandle(), content is null ? IntPtr.Zero : (content.Handle).DangerousGetHandle());
         }
 
         public void SetIcon(Gdk.Paintable? paintable, int hotX, int hotY)
         {
             // A null paintable is sent as IntPtr.Zero.
-            Gtk.Internal.DragSource.SetIcon((((GObject.Object) this).Handle).DangerousGetHandle(), paintable is null ? IntPtr.Zero : (((GObject.Object) paintable).Handle).DangerousGetHandle(), hotX, hotY);
+            Gtk.Internal.DragSource.SetIcon((this.Handle).DangerousGetHandle(), paintable is null ? IntPtr.Zero : (((GObject.Object) paintable).Handle).DangerousGetHandle(), hotX, hotY);
         }
         public Gdk.DragAction Actions { get => GetActions(); set => SetActions(value); }
 

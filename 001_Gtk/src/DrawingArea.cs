@@ -46,27 +46,27 @@ namespace Gtk
         {
             // The UTF-8 copy of the message lives only for the duration of the call.
             using var messageNative = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(message);
-            Gtk.Internal.Accessible.Announce((((GObject.Object) this).Handle).DangerousGetHandle(), messageNative, priority);
+            Gtk.Internal.Accessible.Announce((this.Handle).DangerousGetHandle(), messageNative, priority);
         }
 
         [Version("4.10")]
         public Gtk.Accessible? GetAccessibleParent()
         {
-            var result = Gtk.Internal.Accessible.GetAccessibleParent((((GObject.Object) this).Handle).DangerousGetHandle());
+            var result = Gtk.Internal.Accessible.GetAccessibleParent((this.Handle).DangerousGetHandle());
             // Returned as the Accessible interface from the generic helper wrapper.
             return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(result, true);
         }
 
         public Gtk.AccessibleRole GetAccessibleRole()
         {
-            var result = Gtk.Internal.Accessible.GetAccessibleRole((((GObject.Object) this).Handle).DangerousGetHandle());
+            var result = Gtk.Internal.Accessible.GetAccessibleRole((this.Handle).DangerousGetHandle());
             return result;
         }
 
         [Version("4.10")]
         public Gtk.ATContext GetAtContext()
         {
-            var result = Gtk.Internal.Accessible.GetAtContext((((GObject.Object) this).Handle).DangerousGetHandle());
+            var result = Gtk.Internal.Accessible.GetAtContext((this.Handle).DangerousGetHandle());
             // Expects a non-null context and takes ownership of it.
             return GObject.Internal.InstanceWrapper.WrapHandle<Gtk.ATContext>(result, true);
         }
@@ -75,68 +75,68 @@ namespace Gtk
         public bool GetBounds(out int x, out int y, out int width, out int height)
         {
             // The out values are meaningful only when the result is true.
-            var result = Gtk.Internal.Accessible.GetBounds((((GObject.Object) this).Handle).DangerousGetHandle(), out x, out y, out width, out height);
+            var result = Gtk.Internal.Accessible.GetBounds((this.Handle).DangerousGetHandle(), out x, out y, out width, out height);
             return result;
         }
 
         [Version("4.10")]
         public Gtk.Accessible? GetFirstAccessibleChild()
         {
-            var result = Gtk.Internal.Accessible.GetFirstAccessibleChild((((GObject.Object) this).Handle).DangerousGetHandle());
+            var result = Gtk.Internal.Accessible.GetFirstAccessibleChild((this.Handle).DangerousGetHandle());
             return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(result, true);
         }
 
         [Version("4.10")]
         public Gtk.Accessible? GetNextAccessibleSibling()
         {
-            var result = Gtk.Internal.Accessible.GetNextAccessibleSibling((((GObject.Object) this).Handle).DangerousGetHandle());
+            var result = Gtk.Internal.Accessible.GetNextAccessibleSibling((this.Handle).DangerousGetHandle());
             return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(result, true);
         }
 
         [Version("4.10")]
         public bool GetPlatformState(Gtk.AccessiblePlatformState state)
         {
-            var result = Gtk.Internal.Accessible.GetPlatformState((((GObject.Object) this).Handle).DangerousGetHandle(), state);
+            var result = Gtk.Internal.Accessible.GetPlatformState((this.Handle).DangerousGetHandle(), state);
             return result;
         }
 
         public void ResetProperty(Gtk.AccessibleProperty property)
         {
-            Gtk.Internal.Accessible.ResetProperty((((GObject.Object) this).Handle).DangerousGetHandle(), property);
+            Gtk.Internal.Accessible.ResetProperty((this.Handle).DangerousGetHandle(), property);
         }
 
         public void ResetRelation(Gtk.AccessibleRelation relation)
         {
-            Gtk.Internal.Accessible.ResetRelation((((GObject.Object) this).Handle).DangerousGetHandle(), relation);
+            Gtk.Internal.Accessible.ResetRelation((this.Handle).DangerousGetHandle(), relation);
         }
 
         public void ResetState(Gtk.AccessibleState state)
         {
-            Gtk.Internal.Accessible.ResetState((((GObject.Object) this).Handle).DangerousGetHandle(), state);
+            Gtk.Internal.Accessible.ResetState((this.Handle).DangerousGetHandle(), state);
         }
 
         [Version("4.10")]
         public void SetAccessibleParent(Gtk.Accessible? parent, Gtk.Accessible? nextSibling)
         {
             // Null arguments map to IntPtr.Zero.
-            Gtk.Internal.Accessible.SetAccessibleParent((((GObject.Object) this).Handle).DangerousGetHandle(), parent is null ? IntPtr.Zero : (((GObject.Object) parent).Handle).DangerousGetHandle(), nextSibling is null ? IntPtr.Zero : (((GObject.Object) nextSibling).Handle).DangerousGetHandle());
+            Gtk.Internal.Accessible.SetAccessibleParent((this.Handle).DangerousGetHandle(), parent is null ? IntPtr.Zero : (((GObject.Object) parent).Handle).DangerousGetHandle(), nextSibling is null ? IntPtr.Zero : (((GObject.Object) nextSibling).Handle).DangerousGetHandle());
         }
 
         [Version("4.10")]
         public void UpdateNextAccessibleSibling(Gtk.Accessible? newSibling)
         {
-            Gtk.Internal.Accessible.UpdateNextAccessibleSibling((((GObject.Object) this).Handle).DangerousGetHandle(), newSibling is null ? IntPtr.Zero : (((GObject.Object) newSibling).Handle).DangerousGetHandle());
+            Gtk.Internal.Accessible.UpdateNextAccessibleSibling((this.Handle).DangerousGetHandle(), newSibling is null ? IntPtr.Zero : (((GObject.Object) newSibling).Handle).DangerousGetHandle());
         }
 
         [Version("4.18")]
         public void UpdatePlatformState(Gtk.AccessiblePlatformState state)
         {
-            Gtk.Internal.Accessible.UpdatePlatformState((((GObject.Object) this).Handle).DangerousGetHandle(), state);
+            Gtk.Internal.Accessible.UpdatePlatformState((this.Handle).DangerousGetHandle(), state);
         }
 
         public string? GetBuildableId()
         {
-            var result = Gtk.Internal.Buildable.GetBuildableId((((GObject.Object) this).Handle).DangerousGetHandle());
+            var result = Gtk.Internal.Buildable.GetBuildableId((this.Handle).DangerousGetHandle());
             // Returns null when no id is set.
             return result.ConvertToString();
         }
@@ -156,24 +156,24 @@ namespace Gtk
 
         public int GetContentHeight()
         {
-            var result = Gtk.Internal.DrawingArea.GetContentHeight((((GObject.Object) this).Handle).DangerousGetHandle());
+            var result = Gtk.Internal.DrawingArea.GetContentHeight((this.Handle).DangerousGetHandle());
             return result;
         }
 
         public int GetContentWidth()
         {
-            return Gtk.Internal.DrawingArea.GetContentWidth((((GObject.Object) this).Handle).DangerousGetHandle());
+            return Gtk.Internal.DrawingArea.GetContentWidth((this.Handle).DangerousGetHandle());
         }
 
         public void SetContentHeight(int height)
         {
             // The value is forwarded without any range check in this method.
-            Gtk.Internal.DrawingArea.SetContentHeight((((GObject.Object) this).Handle).DangerousGetHandle(), height);
+            Gtk.Internal.DrawingArea.SetContentHeight((this.Handle).DangerousGetHandle(), height);
         }
 
         public void SetContentWidth(int width)
         {
-            Gtk.Internal.DrawingArea.SetContentWidth((((GObject.Object) this).Handle).DangerousGetHandle(), width);
+            Gtk.Internal.DrawingArea.SetContentWidth((this.Handle).DangerousGetHandle(), width);
         }
 
         public void SetDrawFunc(Gtk.DrawingAreaDrawFunc? drawFunc)
@@ -184,7 +184,7 @@ namespace Gtk
             var drawFuncWrapper = new Gtk.Internal.DrawingAreaDrawFuncNotifiedHandler(drawFunc);
             // Passing a null drawFunc still builds a wrapper, but its callback and destroy notify
             // are then null, so the native call unsets the draw function.
-            Gtk.Internal.DrawingArea.SetDrawFunc((((GObject.Object) this).Handle).DangerousGetHandle(), drawFuncWrapper.NativeCallback, IntPtr.Zero, drawFuncWrapper.DestroyNotify);
+            Gtk.Internal.DrawingArea.SetDrawFunc((this.Handle).DangerousGetHandle(), drawFuncWrapper.NativeCallback, IntPtr.Zero, drawFuncWrapper.DestroyNotify);
         }
 
         public event GObject.SignalHandler<Gtk.DrawingArea, ResizeSignalArgs>? OnResize { add => ResizeSignal.Connect(this, value); remove => ResizeSignal.Disconnect(this, value); }

@@ -16,7 +16,7 @@ namespace Gtk
 		/// </summary>
 		public static Gtk.FontChooserDialog New(System.String title, Gtk.Window parent)
 		{using var native_title = GLib.Internal.NullableUtf8StringOwnedHandle.Create (title);
-			var __result = Gtk.Internal.FontChooserDialog.New(native_title, parent is null ? IntPtr.Zero : (parent as GObject.Object).Handle.DangerousGetHandle ());
+			var __result = Gtk.Internal.FontChooserDialog.New(native_title, parent is null ? IntPtr.Zero : parent.Handle.DangerousGetHandle ());
 			// false: the returned object is not owned by this wrapper, as no reference is taken
 			// over from the constructor call.
 			return CreateIntern(__result, false);}
@@ -223,7 +223,7 @@ namespace Gtk
 
 		public void SetFontMap(Pango.FontMap fontmap){
 			// Null passes a zero pointer, letting the chooser fall back to its default font map.
-			Gtk.Internal.FontChooser.SetFontMap(Handle.DangerousGetHandle (), fontmap is null ? IntPtr.Zero : (fontmap as GObject.Object).Handle.DangerousGetHandle ());
+			Gtk.Internal.FontChooser.SetFontMap(Handle.DangerousGetHandle (), fontmap is null ? IntPtr.Zero : fontmap.Handle.DangerousGetHandle ());
 		}
 
 		public void SetLanguage(System.String language){
@@ -277,7 +277,7 @@ namespace Gtk
 		}
 
 		void Gtk.Root.SetFocus(Gtk.Widget? focus){
-			Gtk.Internal.Root.SetFocus(Handle.DangerousGetHandle (), (focus is null) ? IntPtr.Zero : (focus as GObject.Object).Handle.DangerousGetHandle ());
+			Gtk.Internal.Root.SetFocus(Handle.DangerousGetHandle (), (focus is null) ? IntPtr.Zero : focus.Handle.DangerousGetHandle ());
 		}
 
 		public Gtk.AccessibleRole AccessibleRole { 

@@ -115,7 +115,7 @@ namespace Gtk
 		}
 
 		public void SetFontMap(Pango.FontMap fontmap){
-			Gtk.Internal.FontChooser.SetFontMap(Handle.DangerousGetHandle (), fontmap is null ? IntPtr.Zero : (fontmap as GObject.Object).Handle.DangerousGetHandle ());
+			Gtk.Internal.FontChooser.SetFontMap(Handle.DangerousGetHandle (), fontmap is null ? IntPtr.Zero : fontmap.Handle.DangerousGetHandle ());
 		}
 
 		public void SetLanguage(System.String language){

@@ -440,7 +440,7 @@ namespace Gtk {
 		/// <param name="child">the child widget</param>
 		public void SetChild(Gtk.Widget child) {
 			// Passing null becomes a zero pointer, which removes the current child.
-			Gtk.Internal.ScrolledWindow.SetChild(Handle.DangerousGetHandle(), (child == null) ? IntPtr.Zero : ((GObject.Object) child).Handle.DangerousGetHandle());
+			Gtk.Internal.ScrolledWindow.SetChild(Handle.DangerousGetHandle(), (child == null) ? IntPtr.Zero : child.Handle.DangerousGetHandle());
 		}
 		/// <summary>
 		/// Sets the <see cref="Gtk.Adjustment" /> for the horizontal scrollbar.
@@ -449,7 +449,7 @@ namespace Gtk {
 		public void SetHadjustment(Gtk.Adjustment hadjustment) {
 			// A null adjustment becomes a zero pointer; the native side then creates its own
 			// default adjustment.
-			Gtk.Internal.ScrolledWindow.SetHadjustment(Handle.DangerousGetHandle(), (hadjustment == null) ? IntPtr.Zero : ((GObject.Object) hadjustment).Handle.DangerousGetHandle());
+			Gtk.Internal.ScrolledWindow.SetHadjustment(Handle.DangerousGetHandle(), (hadjustment == null) ? IntPtr.Zero : hadjustment.Handle.DangerousGetHandle());
 		}
 		/// <summary>
 		/// Changes the frame drawn around the contents of <c>self</c>.
@@ -548,7 +548,7 @@ namespace Gtk {
 		/// </summary>
 		/// <param name="vadjustment">vertical scroll adjustment</param>
 		public void SetVadjustment(Gtk.Adjustment vadjustment) {
-			Gtk.Internal.ScrolledWindow.SetVadjustment(Handle.DangerousGetHandle(), (vadjustment == null) ? IntPtr.Zero : ((GObject.Object) vadjustment).Handle.DangerousGetHandle());
+			Gtk.Internal.ScrolledWindow.SetVadjustment(Handle.DangerousGetHandle(), (vadjustment == null) ? IntPtr.Zero : vadjustment.Handle.DangerousGetHandle());
 		}
 		/// <summary>
 		/// Unsets the placement of the contents with respect to the scrollbars.

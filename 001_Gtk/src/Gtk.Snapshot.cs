@@ -597,7 +597,7 @@ namespace Gtk
             var result = Internal.Snapshot.FreeToPaintable(Handle.DangerousGetHandle(), sizeHandle);
             // The nullable wrap is forced to non-null and cast to Gdk.Paintable, so any null
             // result reaches the caller unchanged.
-            return (Gdk.Paintable) GObject.Internal.InstanceWrapper.WrapNullableHandle<Gdk.PaintableHelper>(result, true)!;
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gdk.PaintableHelper>(result, true)!;
         }
 
         /// <summary>
@@ -1192,7 +1192,7 @@ namespace Gtk
             }
             // Resets the recorded content. Later appends start an empty recording.
             var result = Internal.Snapshot.ToPaintable(Handle.DangerousGetHandle(), sizeHandle);
-            return (Gdk.Paintable) GObject.Internal.InstanceWrapper.WrapNullableHandle<Gdk.PaintableHelper>(result, true)!;
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gdk.PaintableHelper>(result, true)!;
         }
 
         /// <summary>

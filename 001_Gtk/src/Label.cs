@@ -32,7 +32,7 @@ namespace Gtk
 		}
 
 		/// <param name="handle">A <see cref="global::Gtk.Internal.LabelHandle" /> to construct from.</param>
-		public Label(global::Gtk.Internal.LabelHandle handle) : base((global::Gtk.Internal.WidgetHandle) handle) {}
+		public Label(global::Gtk.Internal.LabelHandle handle) : base(handle) {}
 
 		/// <summary>
 		/// The arguments set GObject properties at construction through LabelHandle.For.
@@ -72,7 +72,7 @@ namespace Gtk
 			var retValue = GObject.Internal.InstanceWrapper.WrapNullableHandle<global::Gtk.AccessibleHelper>(global::Gtk.Internal.Accessible.GetAccessibleParent(this.Handle.DangerousGetHandle()), true);
 			// The helper type is returned behind the Accessible interface, and the cast passes a
 			// null result through unchanged.
-			return (Accessible) retValue;
+			return retValue;
 		}
 
 		public global::Gtk.AccessibleRole GetAccessibleRole()
@@ -98,14 +98,14 @@ namespace Gtk
 		public global::Gtk.Accessible GetFirstAccessibleChild()
 		{
 			var retValue = GObject.Internal.InstanceWrapper.WrapNullableHandle<global::Gtk.AccessibleHelper>(global::Gtk.Internal.Accessible.GetFirstAccessibleChild(this.Handle.DangerousGetHandle()), true);
-			return (Accessible) retValue;
+			return retValue;
 		}
 
 		[Version("4.10")]
 		public global::Gtk.Accessible GetNextAccessibleSibling()
 		{
 			var retValue = GObject.Internal.InstanceWrapper.WrapNullableHandle<global::Gtk.AccessibleHelper>(global::Gtk.Internal.Accessible.GetNextAccessibleSibling(this.Handle.DangerousGetHandle()), true);
-			return (Accessible) retValue;
+			return retValue;
 		}
 
 		[Version("4.10")]
@@ -170,7 +170,7 @@ namespace Gtk
 		public string GetBuildableId()
 		{
 			// The buildable ID may be absent, so the result can be null.
-			return ((GLib.Internal.NullableUtf8StringHandle) global::Gtk.Internal.Buildable.GetBuildableId(this.Handle.DangerousGetHandle())).ConvertToString();
+			return global::Gtk.Internal.Buildable.GetBuildableId(this.Handle.DangerousGetHandle()).ConvertToString();
 		}
 		/// <summary>
 		/// The getter calls the native accessor directly, while the setter goes through the
@@ -439,7 +439,7 @@ namespace Gtk
 		{
 			// This yields null when no link is current, for example when the pointer is not over a
 			// link.
-			return ((GLib.Internal.NullableUtf8StringHandle) global::Gtk.Internal.Label.GetCurrentUri(this.Handle.DangerousGetHandle())).ConvertToString();
+			return global::Gtk.Internal.Label.GetCurrentUri(this.Handle.DangerousGetHandle()).ConvertToString();
 		}
 
 		public new global::Pango.EllipsizeMode GetEllipsize()
@@ -463,7 +463,7 @@ namespace Gtk
 		{
 			// The label text is never null, so a NonNullable conversion is used here, unlike
 			// GetCurrentUri.
-			return ((GLib.Internal.NonNullableUtf8StringHandle) global::Gtk.Internal.Label.GetLabel(this.Handle.DangerousGetHandle())).ConvertToString();
+			return global::Gtk.Internal.Label.GetLabel(this.Handle.DangerousGetHandle()).ConvertToString();
 		}
 
 		public global::Pango.Layout GetLayout()
@@ -540,7 +540,7 @@ namespace Gtk
 
 		public string GetText()
 		{
-			return ((GLib.Internal.NonNullableUtf8StringHandle) global::Gtk.Internal.Label.GetText(this.Handle.DangerousGetHandle())).ConvertToString();
+			return global::Gtk.Internal.Label.GetText(this.Handle.DangerousGetHandle()).ConvertToString();
 		}
 
 		public bool GetUseMarkup()
@@ -599,7 +599,7 @@ namespace Gtk
 		{
 			// A null model is passed as IntPtr.Zero, which removes the extra menu. Otherwise the
 			// cast requires a GObject.Object instance.
-			global::Gtk.Internal.Label.SetExtraMenu(this.Handle.DangerousGetHandle(), model == null ? IntPtr.Zero : ((global::GObject.Object) model).Handle.DangerousGetHandle());
+			global::Gtk.Internal.Label.SetExtraMenu(this.Handle.DangerousGetHandle(), model == null ? IntPtr.Zero : model.Handle.DangerousGetHandle());
 		}
 
 		public new void SetJustify(global::Gtk.Justification jtype)
@@ -648,7 +648,7 @@ namespace Gtk
 		public void SetMnemonicWidget(global::Gtk.Widget? widget)
 		{
 			// Passing null sends IntPtr.Zero, which unsets the mnemonic target.
-			global::Gtk.Internal.Label.SetMnemonicWidget(this.Handle.DangerousGetHandle(), widget == null ? IntPtr.Zero : ((global::GObject.Object) widget).Handle.DangerousGetHandle());
+			global::Gtk.Internal.Label.SetMnemonicWidget(this.Handle.DangerousGetHandle(), widget == null ? IntPtr.Zero : widget.Handle.DangerousGetHandle());
 		}
 
 		[Version("4.6")]

@@ -131,7 +131,7 @@ namespace Gtk {
 			set {
 				// The setter goes through the GObject property system, while the getter reads
 				// through the native accessor. Both refer to the same accessible role.
-				Gtk.Accessible.AccessibleRolePropertyDefinition.Set((Gtk.Accessible)this, value);
+				Gtk.Accessible.AccessibleRolePropertyDefinition.Set(this, value);
 			}
 		}
 		#endregion
@@ -193,7 +193,7 @@ namespace Gtk {
 		}
 
 		public unsafe void SetHadjustment(Gtk.Adjustment? hadjustment) {
-			Gtk.Internal.Scrollable.SetHadjustment(this.Handle.DangerousGetHandle(), hadjustment != null ? ((GObject.Object) hadjustment).Handle.DangerousGetHandle() : IntPtr.Zero);
+			Gtk.Internal.Scrollable.SetHadjustment(this.Handle.DangerousGetHandle(), hadjustment != null ? hadjustment.Handle.DangerousGetHandle() : IntPtr.Zero);
 		}
 
 		public unsafe void SetHscrollPolicy(Gtk.ScrollablePolicy policy) {
@@ -201,7 +201,7 @@ namespace Gtk {
 		}
 
 		public unsafe void SetVadjustment(Gtk.Adjustment? vadjustment) {
-			Gtk.Internal.Scrollable.SetVadjustment(this.Handle.DangerousGetHandle(), vadjustment != null ? ((GObject.Object) vadjustment).Handle.DangerousGetHandle() : IntPtr.Zero);
+			Gtk.Internal.Scrollable.SetVadjustment(this.Handle.DangerousGetHandle(), vadjustment != null ? vadjustment.Handle.DangerousGetHandle() : IntPtr.Zero);
 		}
 
 		public unsafe void SetVscrollPolicy(Gtk.ScrollablePolicy policy) {
@@ -212,10 +212,10 @@ namespace Gtk {
 			get {
 				// Goes through the "hadjustment" GObject property, so property notifications fire
 				// the same way as when it is set natively.
-				return Gtk.Scrollable.HadjustmentPropertyDefinition.Get((Gtk.Scrollable)this);
+				return Gtk.Scrollable.HadjustmentPropertyDefinition.Get(this);
 			}
 			set {
-				Gtk.Scrollable.HadjustmentPropertyDefinition.Set((Gtk.Scrollable)this, value);
+				Gtk.Scrollable.HadjustmentPropertyDefinition.Set(this, value);
 			}
 		}
 
@@ -230,10 +230,10 @@ namespace Gtk {
 
 		public Gtk.Adjustment Vadjustment { 
 			get {
-				return Gtk.Scrollable.VadjustmentPropertyDefinition.Get((Gtk.Scrollable)this);
+				return Gtk.Scrollable.VadjustmentPropertyDefinition.Get(this);
 			}
 			set {
-				Gtk.Scrollable.VadjustmentPropertyDefinition.Set((Gtk.Scrollable)this, value);
+				Gtk.Scrollable.VadjustmentPropertyDefinition.Set(this, value);
 			}
 		}
 
@@ -265,7 +265,7 @@ namespace Gtk {
 		public unsafe Gtk.SelectionModel GetModel() {
 			// The model is wrapped through the helper type because SelectionModel is an interface.
 			// The result is null when the list has no model.
-			return (Gtk.SelectionModel)GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.SelectionModelHelper>(Gtk.Internal.ListView.GetModel(this.Handle.DangerousGetHandle()), false);
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.SelectionModelHelper>(Gtk.Internal.ListView.GetModel(this.Handle.DangerousGetHandle()), false);
 		}
 
 		public unsafe bool GetShowSeparators() {

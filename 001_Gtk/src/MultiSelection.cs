@@ -442,7 +442,7 @@ namespace Gtk
         {
             // Passing false means the wrapper takes no ownership, so no reference is released when
             // it goes away.
-            return (Gio.ListModel) GObject.Internal.InstanceWrapper.WrapNullableHandle<Gio.ListModelHelper>(Gtk.Internal.MultiSelection.GetModel(Handle.DangerousGetHandle()), false);
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gio.ListModelHelper>(Gtk.Internal.MultiSelection.GetModel(Handle.DangerousGetHandle()), false);
         }
 
         /// <summary>

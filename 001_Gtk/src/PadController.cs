@@ -32,7 +32,7 @@ namespace Gtk
             // A null group or pad is passed to the native constructor as a zero pointer rather
             // than being rejected here; the cast to GObject.Object reaches the handle of an
             // interface-typed group.
-            var result = Gtk.Internal.PadController.New((((GObject.Object)group) is null) ? IntPtr.Zero : ((GObject.Object)group).Handle.DangerousGetHandle(), (pad is null) ? IntPtr.Zero : ((GObject.Object)pad).Handle.DangerousGetHandle());
+            var result = Gtk.Internal.PadController.New((((GObject.Object)group) is null) ? IntPtr.Zero : ((GObject.Object)group).Handle.DangerousGetHandle(), (pad is null) ? IntPtr.Zero : pad.Handle.DangerousGetHandle());
             // The native constructor returns a new reference, so the wrapper is created owning it
             // and releases it when disposed.
             return CreateIntern(result, true);

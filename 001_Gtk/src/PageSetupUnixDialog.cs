@@ -37,7 +37,7 @@ namespace Gtk
             // A null title is allowed and passed as a null pointer; the parent may also be null
             // and becomes a zero pointer.
             using var titleOwnedHandle = GLib.Internal.NullableUtf8StringOwnedHandle.Create(title);
-            var result = Gtk.Internal.PageSetupUnixDialog.New(titleOwnedHandle, (parent is null) ? IntPtr.Zero : ((GObject.Object)parent).Handle.DangerousGetHandle());
+            var result = Gtk.Internal.PageSetupUnixDialog.New(titleOwnedHandle, (parent is null) ? IntPtr.Zero : parent.Handle.DangerousGetHandle());
             // Created with ownsHandle false because a new toplevel window is held by the toolkit's
             // own window list instead of being a plain reference returned to the caller.
             return CreateIntern(result, false);
@@ -403,7 +403,7 @@ namespace Gtk
         void Root.SetFocus(Widget focus)
         {
             // Passing null clears the focus by sending a zero pointer.
-            Gtk.Internal.Root.SetFocus(Handle.DangerousGetHandle(), (focus is null) ? IntPtr.Zero : ((GObject.Object)focus).Handle.DangerousGetHandle());
+            Gtk.Internal.Root.SetFocus(Handle.DangerousGetHandle(), (focus is null) ? IntPtr.Zero : focus.Handle.DangerousGetHandle());
         }
         
         public new Gtk.AccessibleRole AccessibleRole

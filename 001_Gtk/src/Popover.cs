@@ -352,12 +352,12 @@ namespace Gtk
 
 		public void SetChild(Gtk.Widget? child)
 		{
-			Gtk.Internal.Popover.SetChild(Handle.DangerousGetHandle(), child is null ? IntPtr.Zero : ((GObject.Object) child).Handle.DangerousGetHandle());
+			Gtk.Internal.Popover.SetChild(Handle.DangerousGetHandle(), child is null ? IntPtr.Zero : child.Handle.DangerousGetHandle());
 		}
 
 		public void SetDefaultWidget(Gtk.Widget? widget)
 		{
-			Gtk.Internal.Popover.SetDefaultWidget(Handle.DangerousGetHandle(), widget is null ? IntPtr.Zero : ((GObject.Object) widget).Handle.DangerousGetHandle());
+			Gtk.Internal.Popover.SetDefaultWidget(Handle.DangerousGetHandle(), widget is null ? IntPtr.Zero : widget.Handle.DangerousGetHandle());
 		}
 
 		public void SetHasArrow(bool hasArrow)

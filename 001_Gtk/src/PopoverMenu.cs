@@ -26,7 +26,7 @@ namespace Gtk
 		/// </summary>
 		public static Gtk.PopoverMenu NewFromModel(Gio.MenuModel? model)
 		{
-			var __result = Gtk.Internal.PopoverMenu.NewFromModel(model is null ? IntPtr.Zero : ((GObject.Object) model).Handle.DangerousGetHandle());
+			var __result = Gtk.Internal.PopoverMenu.NewFromModel(model is null ? IntPtr.Zero : model.Handle.DangerousGetHandle());
 			return CreateIntern(__result, false);
 		}
 
@@ -36,7 +36,7 @@ namespace Gtk
 		/// </summary>
 		public static Gtk.PopoverMenu NewFromModelFull(Gio.MenuModel model, Gtk.PopoverMenuFlags flags)
 		{
-			var __result = Gtk.Internal.PopoverMenu.NewFromModelFull(((GObject.Object) model).Handle.DangerousGetHandle(), flags);
+			var __result = Gtk.Internal.PopoverMenu.NewFromModelFull(model.Handle.DangerousGetHandle(), flags);
 			return CreateIntern(__result, false);
 		}
 
@@ -216,7 +216,7 @@ namespace Gtk
 		public bool AddChild(Gtk.Widget child, string id)
 		{
 			using var id_NativeString = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(id);
-			return Gtk.Internal.PopoverMenu.AddChild(Handle.DangerousGetHandle(), ((GObject.Object) child).Handle.DangerousGetHandle(), id_NativeString);
+			return Gtk.Internal.PopoverMenu.AddChild(Handle.DangerousGetHandle(), child.Handle.DangerousGetHandle(), id_NativeString);
 		}
 
 		[Version ("4.14")]
@@ -239,7 +239,7 @@ namespace Gtk
 		/// </summary>
 		public bool RemoveChild(Gtk.Widget child)
 		{
-			return Gtk.Internal.PopoverMenu.RemoveChild(Handle.DangerousGetHandle(), ((GObject.Object) child).Handle.DangerousGetHandle());
+			return Gtk.Internal.PopoverMenu.RemoveChild(Handle.DangerousGetHandle(), child.Handle.DangerousGetHandle());
 		}
 
 		[Version ("4.14")]
@@ -251,7 +251,7 @@ namespace Gtk
 		public void SetMenuModel(Gio.MenuModel? model)
 		{
 			// A null model is sent as a zero pointer.
-			Gtk.Internal.PopoverMenu.SetMenuModel(Handle.DangerousGetHandle(), model is null ? IntPtr.Zero : ((GObject.Object) model).Handle.DangerousGetHandle());
+			Gtk.Internal.PopoverMenu.SetMenuModel(Handle.DangerousGetHandle(), model is null ? IntPtr.Zero : model.Handle.DangerousGetHandle());
 		}
 		#endregion
 	}

@@ -184,7 +184,7 @@ namespace Gtk
 			var native = global::Gtk.Internal.Accessible.GetAccessibleParent(Handle.DangerousGetHandle());
 			// The true flag gives the returned reference to the wrapper. The nullable wrap means a
 			// root object gives null even though the return type is not marked nullable.
-			return (global::Gtk.Accessible) global::GObject.Internal.InstanceWrapper.WrapNullableHandle<global::Gtk.AccessibleHelper>(native, true);
+			return global::GObject.Internal.InstanceWrapper.WrapNullableHandle<global::Gtk.AccessibleHelper>(native, true);
 		}
 
 		/// <summary>
@@ -267,7 +267,7 @@ namespace Gtk
 		{
 			var native = global::Gtk.Internal.Accessible.GetFirstAccessibleChild(Handle.DangerousGetHandle());
 			// Null when there is no accessible child.
-			return (global::Gtk.Accessible) global::GObject.Internal.InstanceWrapper.WrapNullableHandle<global::Gtk.AccessibleHelper>(native, true);
+			return global::GObject.Internal.InstanceWrapper.WrapNullableHandle<global::Gtk.AccessibleHelper>(native, true);
 		}
 
 		/// <summary>
@@ -284,7 +284,7 @@ namespace Gtk
 		{
 			var native = global::Gtk.Internal.Accessible.GetNextAccessibleSibling(Handle.DangerousGetHandle());
 			// Null for the last child of its parent.
-			return (global::Gtk.Accessible) global::GObject.Internal.InstanceWrapper.WrapNullableHandle<global::Gtk.AccessibleHelper>(native, true);
+			return global::GObject.Internal.InstanceWrapper.WrapNullableHandle<global::Gtk.AccessibleHelper>(native, true);
 		}
 
 		/// <summary>

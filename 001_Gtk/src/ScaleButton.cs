@@ -164,7 +164,7 @@ namespace Gtk
 		{
 			var native = global::Gtk.Internal.Accessible.GetAccessibleParent(Handle.DangerousGetHandle());
 			// Takes over the returned reference. Gives null at the root of the accessibility tree.
-			return (global::Gtk.Accessible) global::GObject.Internal.InstanceWrapper.WrapNullableHandle<global::Gtk.AccessibleHelper>(native, true);
+			return global::GObject.Internal.InstanceWrapper.WrapNullableHandle<global::Gtk.AccessibleHelper>(native, true);
 		}
 
 		/// <summary>
@@ -246,7 +246,7 @@ namespace Gtk
 		public global::Gtk.Accessible GetFirstAccessibleChild()
 		{
 			var native = global::Gtk.Internal.Accessible.GetFirstAccessibleChild(Handle.DangerousGetHandle());
-			return (global::Gtk.Accessible) global::GObject.Internal.InstanceWrapper.WrapNullableHandle<global::Gtk.AccessibleHelper>(native, true);
+			return global::GObject.Internal.InstanceWrapper.WrapNullableHandle<global::Gtk.AccessibleHelper>(native, true);
 		}
 
 		/// <summary>
@@ -262,7 +262,7 @@ namespace Gtk
 		public global::Gtk.Accessible GetNextAccessibleSibling()
 		{
 			var native = global::Gtk.Internal.Accessible.GetNextAccessibleSibling(Handle.DangerousGetHandle());
-			return (global::Gtk.Accessible) global::GObject.Internal.InstanceWrapper.WrapNullableHandle<global::Gtk.AccessibleHelper>(native, true);
+			return global::GObject.Internal.InstanceWrapper.WrapNullableHandle<global::Gtk.AccessibleHelper>(native, true);
 		}
 
 		/// <summary>

@@ -11,7 +11,7 @@ namespace Gtk {
 			// A null table is passed as a zero pointer so the native side creates its own table.
 			// The wrapper takes ownership of the returned reference (ownsHandle true), so
 			// disposing it releases the native store.
-			return TextBuffer.CreateIntern((global::Gtk.Internal.TextBuffer.New(table is null ? IntPtr.Zero : ((global::System.Runtime.InteropServices.SafeHandle)table.Handle).DangerousGetHandle())), true);
+			return TextBuffer.CreateIntern((global::Gtk.Internal.TextBuffer.New(table is null ? IntPtr.Zero : table.Handle.DangerousGetHandle())), true);
 		}
 
 		public TextBuffer (global::Gtk.Internal.TextBufferHandle handle) : base (handle)
@@ -45,24 +45,24 @@ namespace Gtk {
 			// The native delegate wrapper is handed both its callback and its destroy notifier, so
 			// the native side decides when the managed delegate may be released; the user-data
 			// slot is always zero because the closure travels inside the delegate.
-			return global::Gtk.Internal.TextBuffer.AddCommitNotify(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), flags, commitNotifyNativeDelegate.NativeCallback, IntPtr.Zero, commitNotifyNativeDelegate.DestroyNotify);
+			return global::Gtk.Internal.TextBuffer.AddCommitNotify(Handle.DangerousGetHandle(), flags, commitNotifyNativeDelegate.NativeCallback, IntPtr.Zero, commitNotifyNativeDelegate.DestroyNotify);
 		}
 
 		public void AddMark(global::Gtk.TextMark mark, global::Gtk.TextIter @where) {
-			global::Gtk.Internal.TextBuffer.AddMark(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), ((global::System.Runtime.InteropServices.SafeHandle)mark.Handle).DangerousGetHandle(), @where.Handle);
+			global::Gtk.Internal.TextBuffer.AddMark(Handle.DangerousGetHandle(), mark.Handle.DangerousGetHandle(), @where.Handle);
 		}
 
 		public void AddSelectionClipboard(global::Gdk.Clipboard clipboard) {
-			global::Gtk.Internal.TextBuffer.AddSelectionClipboard(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), ((global::System.Runtime.InteropServices.SafeHandle)clipboard.Handle).DangerousGetHandle());
+			global::Gtk.Internal.TextBuffer.AddSelectionClipboard(Handle.DangerousGetHandle(), clipboard.Handle.DangerousGetHandle());
 		}
 
 		public void ApplyTag(global::Gtk.TextTag tag, global::Gtk.TextIter start, global::Gtk.TextIter end) {
-			global::Gtk.Internal.TextBuffer.ApplyTag(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), ((global::System.Runtime.InteropServices.SafeHandle)tag.Handle).DangerousGetHandle(), start.Handle, end.Handle);
+			global::Gtk.Internal.TextBuffer.ApplyTag(Handle.DangerousGetHandle(), tag.Handle.DangerousGetHandle(), start.Handle, end.Handle);
 		}
 
 		public void ApplyTagByName(string name, global::Gtk.TextIter start, global::Gtk.TextIter end) {
 			using var nameOwnedHandle = global::GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(name);
-			global::Gtk.Internal.TextBuffer.ApplyTagByName(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), nameOwnedHandle, start.Handle, end.Handle);
+			global::Gtk.Internal.TextBuffer.ApplyTagByName(Handle.DangerousGetHandle(), nameOwnedHandle, start.Handle, end.Handle);
 		}
 
 		/// <summary>
@@ -70,7 +70,7 @@ namespace Gtk {
 		/// non-editable text during an interactive call.
 		/// </summary>
 		public bool Backspace(global::Gtk.TextIter iter, bool interactive, bool defaultEditable) {
-			return global::Gtk.Internal.TextBuffer.Backspace(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), iter.Handle, interactive, defaultEditable);
+			return global::Gtk.Internal.TextBuffer.Backspace(Handle.DangerousGetHandle(), iter.Handle, interactive, defaultEditable);
 		}
 
 		/// <summary>
@@ -78,7 +78,7 @@ namespace Gtk {
 		/// between them are not recorded for undo.
 		/// </summary>
 		public void BeginIrreversibleAction() {
-			global::Gtk.Internal.TextBuffer.BeginIrreversibleAction(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
+			global::Gtk.Internal.TextBuffer.BeginIrreversibleAction(Handle.DangerousGetHandle());
 		}
 
 		/// <summary>
@@ -86,17 +86,17 @@ namespace Gtk {
 		/// grouped as one undo step.
 		/// </summary>
 		public void BeginUserAction() {
-			global::Gtk.Internal.TextBuffer.BeginUserAction(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
+			global::Gtk.Internal.TextBuffer.BeginUserAction(Handle.DangerousGetHandle());
 		}
 
 		public void CopyClipboard(global::Gdk.Clipboard clipboard) {
-			global::Gtk.Internal.TextBuffer.CopyClipboard(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), ((global::System.Runtime.InteropServices.SafeHandle)clipboard.Handle).DangerousGetHandle());
+			global::Gtk.Internal.TextBuffer.CopyClipboard(Handle.DangerousGetHandle(), clipboard.Handle.DangerousGetHandle());
 		}
 
 		public global::Gtk.TextChildAnchor CreateChildAnchor(global::Gtk.TextIter iter) {
 			// Wrapped without ownership: the anchor belongs to the buffer, and the wrapper only
 			// adds its own reference.
-			return global::GObject.Internal.InstanceWrapper.WrapHandle<global::Gtk.TextChildAnchor>(global::Gtk.Internal.TextBuffer.CreateChildAnchor(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), iter.Handle), false);
+			return global::GObject.Internal.InstanceWrapper.WrapHandle<global::Gtk.TextChildAnchor>(global::Gtk.Internal.TextBuffer.CreateChildAnchor(Handle.DangerousGetHandle(), iter.Handle), false);
 		}
 
 		public global::Gtk.TextMark CreateMark(string? markName, global::Gtk.TextIter @where, bool leftGravity) {
@@ -106,46 +106,46 @@ namespace Gtk {
 			// A null mark name creates an anonymous mark, which is why a nullable string handle is
 			// used here while every other name parameter rejects null. The returned mark is owned
 			// by the buffer, so the wrapper does not take ownership.
-			return global::GObject.Internal.InstanceWrapper.WrapHandle<global::Gtk.TextMark>(global::Gtk.Internal.TextBuffer.CreateMark(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), markNameOwnedHandle, @where.Handle, leftGravity), false);
+			return global::GObject.Internal.InstanceWrapper.WrapHandle<global::Gtk.TextMark>(global::Gtk.Internal.TextBuffer.CreateMark(Handle.DangerousGetHandle(), markNameOwnedHandle, @where.Handle, leftGravity), false);
 		}
 
 		public void CutClipboard(global::Gdk.Clipboard clipboard, bool defaultEditable) {
-			global::Gtk.Internal.TextBuffer.CutClipboard(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), ((global::System.Runtime.InteropServices.SafeHandle)clipboard.Handle).DangerousGetHandle(), defaultEditable);
+			global::Gtk.Internal.TextBuffer.CutClipboard(Handle.DangerousGetHandle(), clipboard.Handle.DangerousGetHandle(), defaultEditable);
 		}
 
 		public void Delete(global::Gtk.TextIter start, global::Gtk.TextIter end) {
-			global::Gtk.Internal.TextBuffer.Delete(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), start.Handle, end.Handle);
+			global::Gtk.Internal.TextBuffer.Delete(Handle.DangerousGetHandle(), start.Handle, end.Handle);
 		}
 
 		/// <summary>
 		/// Deletes only the editable parts of the range and returns whether anything was removed.
 		/// </summary>
 		public bool DeleteInteractive(global::Gtk.TextIter startIter, global::Gtk.TextIter endIter, bool defaultEditable) {
-			return global::Gtk.Internal.TextBuffer.DeleteInteractive(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), startIter.Handle, endIter.Handle, defaultEditable);
+			return global::Gtk.Internal.TextBuffer.DeleteInteractive(Handle.DangerousGetHandle(), startIter.Handle, endIter.Handle, defaultEditable);
 		}
 
 		public void DeleteMark(global::Gtk.TextMark mark) {
-			global::Gtk.Internal.TextBuffer.DeleteMark(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), ((global::System.Runtime.InteropServices.SafeHandle)mark.Handle).DangerousGetHandle());
+			global::Gtk.Internal.TextBuffer.DeleteMark(Handle.DangerousGetHandle(), mark.Handle.DangerousGetHandle());
 		}
 
 		public void DeleteMarkByName(string name) {
 			using var nameOwnedHandle = global::GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(name);
-			global::Gtk.Internal.TextBuffer.DeleteMarkByName(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), nameOwnedHandle);
+			global::Gtk.Internal.TextBuffer.DeleteMarkByName(Handle.DangerousGetHandle(), nameOwnedHandle);
 		}
 
 		/// <summary>
 		/// Returns false when there is no selection, so this is safe to call unconditionally.
 		/// </summary>
 		public bool DeleteSelection(bool interactive, bool defaultEditable) {
-			return global::Gtk.Internal.TextBuffer.DeleteSelection(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), interactive, defaultEditable);
+			return global::Gtk.Internal.TextBuffer.DeleteSelection(Handle.DangerousGetHandle(), interactive, defaultEditable);
 		}
 
 		public void EndIrreversibleAction() {
-			global::Gtk.Internal.TextBuffer.EndIrreversibleAction(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
+			global::Gtk.Internal.TextBuffer.EndIrreversibleAction(Handle.DangerousGetHandle());
 		}
 
 		public void EndUserAction() {
-			global::Gtk.Internal.TextBuffer.EndUserAction(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
+			global::Gtk.Internal.TextBuffer.EndUserAction(Handle.DangerousGetHandle());
 		}
 
 		public void GetBounds(out global::Gtk.TextIter start, out global::Gtk.TextIter end) {
@@ -153,43 +153,43 @@ namespace Gtk {
 			// storage it is given rather than returning a new iterator.
 			start = new global::Gtk.TextIter();
 			end = new global::Gtk.TextIter();
-			global::Gtk.Internal.TextBuffer.GetBounds(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), start.Handle, end.Handle);
+			global::Gtk.Internal.TextBuffer.GetBounds(Handle.DangerousGetHandle(), start.Handle, end.Handle);
 		}
 
 		public bool GetCanRedo() {
-			return global::Gtk.Internal.TextBuffer.GetCanRedo(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
+			return global::Gtk.Internal.TextBuffer.GetCanRedo(Handle.DangerousGetHandle());
 		}
 
 		public bool GetCanUndo() {
-			return global::Gtk.Internal.TextBuffer.GetCanUndo(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
+			return global::Gtk.Internal.TextBuffer.GetCanUndo(Handle.DangerousGetHandle());
 		}
 
 		public int GetCharCount() {
-			return global::Gtk.Internal.TextBuffer.GetCharCount(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
+			return global::Gtk.Internal.TextBuffer.GetCharCount(Handle.DangerousGetHandle());
 		}
 
 		public bool GetEnableUndo() {
-			return global::Gtk.Internal.TextBuffer.GetEnableUndo(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
+			return global::Gtk.Internal.TextBuffer.GetEnableUndo(Handle.DangerousGetHandle());
 		}
 
 		public void GetEndIter(out global::Gtk.TextIter iter) {
 			iter = new global::Gtk.TextIter();
-			global::Gtk.Internal.TextBuffer.GetEndIter(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), iter.Handle);
+			global::Gtk.Internal.TextBuffer.GetEndIter(Handle.DangerousGetHandle(), iter.Handle);
 		}
 
 		public bool GetHasSelection() {
-			return global::Gtk.Internal.TextBuffer.GetHasSelection(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
+			return global::Gtk.Internal.TextBuffer.GetHasSelection(Handle.DangerousGetHandle());
 		}
 
 		public global::Gtk.TextMark GetInsert() {
 			// The insert and selection-bound marks always exist, so these wrap a non-nullable
 			// handle without taking ownership.
-			return global::GObject.Internal.InstanceWrapper.WrapHandle<global::Gtk.TextMark>(global::Gtk.Internal.TextBuffer.GetInsert(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle()), false);
+			return global::GObject.Internal.InstanceWrapper.WrapHandle<global::Gtk.TextMark>(global::Gtk.Internal.TextBuffer.GetInsert(Handle.DangerousGetHandle()), false);
 		}
 
 		public void GetIterAtChildAnchor(out global::Gtk.TextIter iter, global::Gtk.TextChildAnchor anchor) {
 			iter = new global::Gtk.TextIter();
-			global::Gtk.Internal.TextBuffer.GetIterAtChildAnchor(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), iter.Handle, ((global::System.Runtime.InteropServices.SafeHandle)anchor.Handle).DangerousGetHandle());
+			global::Gtk.Internal.TextBuffer.GetIterAtChildAnchor(Handle.DangerousGetHandle(), iter.Handle, anchor.Handle.DangerousGetHandle());
 		}
 
 		/// <summary>
@@ -199,7 +199,7 @@ namespace Gtk {
 		/// </summary>
 		public bool GetIterAtLine(out global::Gtk.TextIter iter, int lineNumber) {
 			iter = new global::Gtk.TextIter();
-			return global::Gtk.Internal.TextBuffer.GetIterAtLine(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), iter.Handle, lineNumber);
+			return global::Gtk.Internal.TextBuffer.GetIterAtLine(Handle.DangerousGetHandle(), iter.Handle, lineNumber);
 		}
 
 		/// <summary>
@@ -208,7 +208,7 @@ namespace Gtk {
 		/// </summary>
 		public bool GetIterAtLineIndex(out global::Gtk.TextIter iter, int lineNumber, int byteIndex) {
 			iter = new global::Gtk.TextIter();
-			return global::Gtk.Internal.TextBuffer.GetIterAtLineIndex(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), iter.Handle, lineNumber, byteIndex);
+			return global::Gtk.Internal.TextBuffer.GetIterAtLineIndex(Handle.DangerousGetHandle(), iter.Handle, lineNumber, byteIndex);
 		}
 
 		/// <summary>
@@ -216,12 +216,12 @@ namespace Gtk {
 		/// </summary>
 		public bool GetIterAtLineOffset(out global::Gtk.TextIter iter, int lineNumber, int charOffset) {
 			iter = new global::Gtk.TextIter();
-			return global::Gtk.Internal.TextBuffer.GetIterAtLineOffset(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), iter.Handle, lineNumber, charOffset);
+			return global::Gtk.Internal.TextBuffer.GetIterAtLineOffset(Handle.DangerousGetHandle(), iter.Handle, lineNumber, charOffset);
 		}
 
 		public void GetIterAtMark(out global::Gtk.TextIter iter, global::Gtk.TextMark mark) {
 			iter = new global::Gtk.TextIter();
-			global::Gtk.Internal.TextBuffer.GetIterAtMark(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), iter.Handle, ((global::System.Runtime.InteropServices.SafeHandle)mark.Handle).DangerousGetHandle());
+			global::Gtk.Internal.TextBuffer.GetIterAtMark(Handle.DangerousGetHandle(), iter.Handle, mark.Handle.DangerousGetHandle());
 		}
 
 		/// <summary>
@@ -229,30 +229,30 @@ namespace Gtk {
 		/// </summary>
 		public void GetIterAtOffset(out global::Gtk.TextIter iter, int charOffset) {
 			iter = new global::Gtk.TextIter();
-			global::Gtk.Internal.TextBuffer.GetIterAtOffset(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), iter.Handle, charOffset);
+			global::Gtk.Internal.TextBuffer.GetIterAtOffset(Handle.DangerousGetHandle(), iter.Handle, charOffset);
 		}
 
 		public int GetLineCount() {
-			return global::Gtk.Internal.TextBuffer.GetLineCount(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
+			return global::Gtk.Internal.TextBuffer.GetLineCount(Handle.DangerousGetHandle());
 		}
 
 		public global::Gtk.TextMark? GetMark(string name) {
 			using var nameOwnedHandle = global::GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(name);
 			// Returns null when no mark of that name exists; the wrapper is created only for a
 			// non-zero pointer.
-			return global::GObject.Internal.InstanceWrapper.WrapNullableHandle<global::Gtk.TextMark>(global::Gtk.Internal.TextBuffer.GetMark(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), nameOwnedHandle), false);
+			return global::GObject.Internal.InstanceWrapper.WrapNullableHandle<global::Gtk.TextMark>(global::Gtk.Internal.TextBuffer.GetMark(Handle.DangerousGetHandle(), nameOwnedHandle), false);
 		}
 
 		public uint GetMaxUndoLevels() {
-			return global::Gtk.Internal.TextBuffer.GetMaxUndoLevels(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
+			return global::Gtk.Internal.TextBuffer.GetMaxUndoLevels(Handle.DangerousGetHandle());
 		}
 
 		public bool GetModified() {
-			return global::Gtk.Internal.TextBuffer.GetModified(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
+			return global::Gtk.Internal.TextBuffer.GetModified(Handle.DangerousGetHandle());
 		}
 
 		public global::Gtk.TextMark GetSelectionBound() {
-			return global::GObject.Internal.InstanceWrapper.WrapHandle<global::Gtk.TextMark>(global::Gtk.Internal.TextBuffer.GetSelectionBound(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle()), false);
+			return global::GObject.Internal.InstanceWrapper.WrapHandle<global::Gtk.TextMark>(global::Gtk.Internal.TextBuffer.GetSelectionBound(Handle.DangerousGetHandle()), false);
 		}
 
 		/// <summary>
@@ -262,13 +262,13 @@ namespace Gtk {
 		public bool GetSelectionBounds(out global::Gtk.TextIter start, out global::Gtk.TextIter end) {
 			start = new global::Gtk.TextIter();
 			end = new global::Gtk.TextIter();
-			return global::Gtk.Internal.TextBuffer.GetSelectionBounds(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), start.Handle, end.Handle);
+			return global::Gtk.Internal.TextBuffer.GetSelectionBounds(Handle.DangerousGetHandle(), start.Handle, end.Handle);
 		}
 
 		public global::Gdk.ContentProvider GetSelectionContent() {
 			// Unlike the other object getters, this wraps with ownership true, because the content
 			// provider is a new reference the caller now owns.
-			return global::GObject.Internal.InstanceWrapper.WrapHandle<global::Gdk.ContentProvider>(global::Gtk.Internal.TextBuffer.GetSelectionContent(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle()), true);
+			return global::GObject.Internal.InstanceWrapper.WrapHandle<global::Gdk.ContentProvider>(global::Gtk.Internal.TextBuffer.GetSelectionContent(Handle.DangerousGetHandle()), true);
 		}
 
 		public string GetSlice(global::Gtk.TextIter start, global::Gtk.TextIter end, bool includeHiddenChars) {
@@ -276,23 +276,23 @@ namespace Gtk {
 			// released; ConvertToString only copies it. Unlike GetText, a slice keeps placeholder
 			// characters for embedded images and child widgets, so its offsets stay in step with
 			// the buffer.
-			var __result = (global::GLib.Internal.NonNullableUtf8StringHandle)global::Gtk.Internal.TextBuffer.GetSlice(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), start.Handle, end.Handle, includeHiddenChars);
+			var __result = (global::GLib.Internal.NonNullableUtf8StringHandle)global::Gtk.Internal.TextBuffer.GetSlice(Handle.DangerousGetHandle(), start.Handle, end.Handle, includeHiddenChars);
 			return __result.ConvertToString();
 		}
 
 		public void GetStartIter(out global::Gtk.TextIter iter) {
 			iter = new global::Gtk.TextIter();
-			global::Gtk.Internal.TextBuffer.GetStartIter(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), iter.Handle);
+			global::Gtk.Internal.TextBuffer.GetStartIter(Handle.DangerousGetHandle(), iter.Handle);
 		}
 
 		public global::Gtk.TextTagTable GetTagTable() {
-			return global::GObject.Internal.InstanceWrapper.WrapHandle<global::Gtk.TextTagTable>(global::Gtk.Internal.TextBuffer.GetTagTable(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle()), false);
+			return global::GObject.Internal.InstanceWrapper.WrapHandle<global::Gtk.TextTagTable>(global::Gtk.Internal.TextBuffer.GetTagTable(Handle.DangerousGetHandle()), false);
 		}
 
 		public string GetText(global::Gtk.TextIter start, global::Gtk.TextIter end, bool includeHiddenChars) {
 			// Returns only text; embedded images and widgets are skipped, so character offsets in
 			// the result can differ from buffer offsets.
-			var __result = (global::GLib.Internal.NonNullableUtf8StringHandle)global::Gtk.Internal.TextBuffer.GetText(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), start.Handle, end.Handle, includeHiddenChars);
+			var __result = (global::GLib.Internal.NonNullableUtf8StringHandle)global::Gtk.Internal.TextBuffer.GetText(Handle.DangerousGetHandle(), start.Handle, end.Handle, includeHiddenChars);
 			return __result.ConvertToString();
 		}
 
@@ -302,7 +302,7 @@ namespace Gtk {
 		/// </summary>
 		public void Insert(global::Gtk.TextIter iter, string text, int len) {
 			using var textOwnedHandle = global::GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(text);
-			global::Gtk.Internal.TextBuffer.Insert(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), iter.Handle, textOwnedHandle, len);
+			global::Gtk.Internal.TextBuffer.Insert(Handle.DangerousGetHandle(), iter.Handle, textOwnedHandle, len);
 		}
 
 		/// <summary>
@@ -310,11 +310,11 @@ namespace Gtk {
 		/// </summary>
 		public void InsertAtCursor(string text, int len) {
 			using var textOwnedHandle = global::GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(text);
-			global::Gtk.Internal.TextBuffer.InsertAtCursor(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), textOwnedHandle, len);
+			global::Gtk.Internal.TextBuffer.InsertAtCursor(Handle.DangerousGetHandle(), textOwnedHandle, len);
 		}
 
 		public void InsertChildAnchor(global::Gtk.TextIter iter, global::Gtk.TextChildAnchor anchor) {
-			global::Gtk.Internal.TextBuffer.InsertChildAnchor(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), iter.Handle, ((global::System.Runtime.InteropServices.SafeHandle)anchor.Handle).DangerousGetHandle());
+			global::Gtk.Internal.TextBuffer.InsertChildAnchor(Handle.DangerousGetHandle(), iter.Handle, anchor.Handle.DangerousGetHandle());
 		}
 
 		/// <summary>
@@ -323,12 +323,12 @@ namespace Gtk {
 		/// </summary>
 		public bool InsertInteractive(global::Gtk.TextIter iter, string text, int len, bool defaultEditable) {
 			using var textOwnedHandle = global::GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(text);
-			return global::Gtk.Internal.TextBuffer.InsertInteractive(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), iter.Handle, textOwnedHandle, len, defaultEditable);
+			return global::Gtk.Internal.TextBuffer.InsertInteractive(Handle.DangerousGetHandle(), iter.Handle, textOwnedHandle, len, defaultEditable);
 		}
 
 		public bool InsertInteractiveAtCursor(string text, int len, bool defaultEditable) {
 			using var textOwnedHandle = global::GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(text);
-			return global::Gtk.Internal.TextBuffer.InsertInteractiveAtCursor(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), textOwnedHandle, len, defaultEditable);
+			return global::Gtk.Internal.TextBuffer.InsertInteractiveAtCursor(Handle.DangerousGetHandle(), textOwnedHandle, len, defaultEditable);
 		}
 
 		/// <summary>
@@ -336,46 +336,46 @@ namespace Gtk {
 		/// </summary>
 		public void InsertMarkup(global::Gtk.TextIter iter, string markup, int len) {
 			using var markupOwnedHandle = global::GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(markup);
-			global::Gtk.Internal.TextBuffer.InsertMarkup(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), iter.Handle, markupOwnedHandle, len);
+			global::Gtk.Internal.TextBuffer.InsertMarkup(Handle.DangerousGetHandle(), iter.Handle, markupOwnedHandle, len);
 		}
 
 		public void InsertPaintable(global::Gtk.TextIter iter, global::Gdk.Paintable paintable) {
-			global::Gtk.Internal.TextBuffer.InsertPaintable(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), iter.Handle, ((global::System.Runtime.InteropServices.SafeHandle)paintable.Handle).DangerousGetHandle());
+			global::Gtk.Internal.TextBuffer.InsertPaintable(Handle.DangerousGetHandle(), iter.Handle, paintable.Handle.DangerousGetHandle());
 		}
 
 		public void InsertRange(global::Gtk.TextIter iter, global::Gtk.TextIter start, global::Gtk.TextIter end) {
-			global::Gtk.Internal.TextBuffer.InsertRange(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), iter.Handle, start.Handle, end.Handle);
+			global::Gtk.Internal.TextBuffer.InsertRange(Handle.DangerousGetHandle(), iter.Handle, start.Handle, end.Handle);
 		}
 
 		public bool InsertRangeInteractive(global::Gtk.TextIter iter, global::Gtk.TextIter start, global::Gtk.TextIter end, bool defaultEditable) {
-			return global::Gtk.Internal.TextBuffer.InsertRangeInteractive(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), iter.Handle, start.Handle, end.Handle, defaultEditable);
+			return global::Gtk.Internal.TextBuffer.InsertRangeInteractive(Handle.DangerousGetHandle(), iter.Handle, start.Handle, end.Handle, defaultEditable);
 		}
 
 		public void MoveMark(global::Gtk.TextMark mark, global::Gtk.TextIter @where) {
-			global::Gtk.Internal.TextBuffer.MoveMark(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), ((global::System.Runtime.InteropServices.SafeHandle)mark.Handle).DangerousGetHandle(), @where.Handle);
+			global::Gtk.Internal.TextBuffer.MoveMark(Handle.DangerousGetHandle(), mark.Handle.DangerousGetHandle(), @where.Handle);
 		}
 
 		public void MoveMarkByName(string name, global::Gtk.TextIter @where) {
 			using var nameOwnedHandle = global::GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(name);
-			global::Gtk.Internal.TextBuffer.MoveMarkByName(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), nameOwnedHandle, @where.Handle);
+			global::Gtk.Internal.TextBuffer.MoveMarkByName(Handle.DangerousGetHandle(), nameOwnedHandle, @where.Handle);
 		}
 
 		public void PasteClipboard(global::Gdk.Clipboard clipboard, global::Gtk.TextIter? overrideLocation, bool defaultEditable) {
 			// A null location pastes at the cursor; the nullable iterator is mapped to a null
 			// unowned handle rather than an allocated empty iterator.
-			global::Gtk.Internal.TextBuffer.PasteClipboard(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), ((global::System.Runtime.InteropServices.SafeHandle)clipboard.Handle).DangerousGetHandle(), overrideLocation?.Handle ?? global::Gtk.Internal.TextIterUnownedHandle.NullHandle, defaultEditable);
+			global::Gtk.Internal.TextBuffer.PasteClipboard(Handle.DangerousGetHandle(), clipboard.Handle.DangerousGetHandle(), overrideLocation?.Handle ?? global::Gtk.Internal.TextIterUnownedHandle.NullHandle, defaultEditable);
 		}
 
 		public void PlaceCursor(global::Gtk.TextIter @where) {
-			global::Gtk.Internal.TextBuffer.PlaceCursor(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), @where.Handle);
+			global::Gtk.Internal.TextBuffer.PlaceCursor(Handle.DangerousGetHandle(), @where.Handle);
 		}
 
 		public void Redo() {
-			global::Gtk.Internal.TextBuffer.Redo(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
+			global::Gtk.Internal.TextBuffer.Redo(Handle.DangerousGetHandle());
 		}
 
 		public void RemoveAllTags(global::Gtk.TextIter start, global::Gtk.TextIter end) {
-			global::Gtk.Internal.TextBuffer.RemoveAllTags(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), start.Handle, end.Handle);
+			global::Gtk.Internal.TextBuffer.RemoveAllTags(Handle.DangerousGetHandle(), start.Handle, end.Handle);
 		}
 
 		/// <summary>
@@ -384,20 +384,20 @@ namespace Gtk {
 		/// </summary>
 		[Version("4.16")]
 		public void RemoveCommitNotify(uint commitNotifyHandler) {
-			global::Gtk.Internal.TextBuffer.RemoveCommitNotify(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), commitNotifyHandler);
+			global::Gtk.Internal.TextBuffer.RemoveCommitNotify(Handle.DangerousGetHandle(), commitNotifyHandler);
 		}
 
 		public void RemoveSelectionClipboard(global::Gdk.Clipboard clipboard) {
-			global::Gtk.Internal.TextBuffer.RemoveSelectionClipboard(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), ((global::System.Runtime.InteropServices.SafeHandle)clipboard.Handle).DangerousGetHandle());
+			global::Gtk.Internal.TextBuffer.RemoveSelectionClipboard(Handle.DangerousGetHandle(), clipboard.Handle.DangerousGetHandle());
 		}
 
 		public void RemoveTag(global::Gtk.TextTag tag, global::Gtk.TextIter start, global::Gtk.TextIter end) {
-			global::Gtk.Internal.TextBuffer.RemoveTag(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), ((global::System.Runtime.InteropServices.SafeHandle)tag.Handle).DangerousGetHandle(), start.Handle, end.Handle);
+			global::Gtk.Internal.TextBuffer.RemoveTag(Handle.DangerousGetHandle(), tag.Handle.DangerousGetHandle(), start.Handle, end.Handle);
 		}
 
 		public void RemoveTagByName(string name, global::Gtk.TextIter start, global::Gtk.TextIter end) {
 			using var nameOwnedHandle = global::GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(name);
-			global::Gtk.Internal.TextBuffer.RemoveTagByName(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), nameOwnedHandle, start.Handle, end.Handle);
+			global::Gtk.Internal.TextBuffer.RemoveTagByName(Handle.DangerousGetHandle(), nameOwnedHandle, start.Handle, end.Handle);
 		}
 
 		/// <summary>
@@ -405,18 +405,18 @@ namespace Gtk {
 		/// would if the cursor and bound were moved one after the other.
 		/// </summary>
 		public void SelectRange(global::Gtk.TextIter ins, global::Gtk.TextIter bound) {
-			global::Gtk.Internal.TextBuffer.SelectRange(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), ins.Handle, bound.Handle);
+			global::Gtk.Internal.TextBuffer.SelectRange(Handle.DangerousGetHandle(), ins.Handle, bound.Handle);
 		}
 
 		public void SetEnableUndo(bool enableUndo) {
-			global::Gtk.Internal.TextBuffer.SetEnableUndo(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), enableUndo);
+			global::Gtk.Internal.TextBuffer.SetEnableUndo(Handle.DangerousGetHandle(), enableUndo);
 		}
 
 		/// <summary>
 		/// Zero means no limit on undo levels.
 		/// </summary>
 		public void SetMaxUndoLevels(uint maxUndoLevels) {
-			global::Gtk.Internal.TextBuffer.SetMaxUndoLevels(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), maxUndoLevels);
+			global::Gtk.Internal.TextBuffer.SetMaxUndoLevels(Handle.DangerousGetHandle(), maxUndoLevels);
 		}
 
 		/// <summary>
@@ -424,7 +424,7 @@ namespace Gtk {
 		/// edit.
 		/// </summary>
 		public void SetModified(bool setting) {
-			global::Gtk.Internal.TextBuffer.SetModified(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), setting);
+			global::Gtk.Internal.TextBuffer.SetModified(Handle.DangerousGetHandle(), setting);
 		}
 
 		/// <summary>
@@ -432,11 +432,11 @@ namespace Gtk {
 		/// </summary>
 		public void SetText(string text, int len) {
 			using var textOwnedHandle = global::GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(text);
-			global::Gtk.Internal.TextBuffer.SetText(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), textOwnedHandle, len);
+			global::Gtk.Internal.TextBuffer.SetText(Handle.DangerousGetHandle(), textOwnedHandle, len);
 		}
 
 		public void Undo() {
-			global::Gtk.Internal.TextBuffer.Undo(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
+			global::Gtk.Internal.TextBuffer.Undo(Handle.DangerousGetHandle());
 		}
 
 		public static readonly global::GObject.Property<bool, TextBuffer> CanRedoPropertyDefinition = new global::GObject.Property<bool, TextBuffer> ("can-redo", "CanRedo");
@@ -447,7 +447,7 @@ namespace Gtk {
 		/// </summary>
 		public bool CanRedo {
 			get {
-				return global::Gtk.Internal.TextBuffer.GetCanRedo(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
+				return global::Gtk.Internal.TextBuffer.GetCanRedo(Handle.DangerousGetHandle());
 			}
 		}
 
@@ -455,7 +455,7 @@ namespace Gtk {
 
 		public bool CanUndo {
 			get {
-				return global::Gtk.Internal.TextBuffer.GetCanUndo(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
+				return global::Gtk.Internal.TextBuffer.GetCanUndo(Handle.DangerousGetHandle());
 			}
 		}
 
@@ -474,10 +474,10 @@ namespace Gtk {
 
 		public bool EnableUndo {
 			get {
-				return global::Gtk.Internal.TextBuffer.GetEnableUndo(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
+				return global::Gtk.Internal.TextBuffer.GetEnableUndo(Handle.DangerousGetHandle());
 			}
 			set {
-				global::Gtk.Internal.TextBuffer.SetEnableUndo(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle(), value);
+				global::Gtk.Internal.TextBuffer.SetEnableUndo(Handle.DangerousGetHandle(), value);
 			}
 		}
 
@@ -485,7 +485,7 @@ namespace Gtk {
 
 		public bool HasSelection {
 			get {
-				return global::Gtk.Internal.TextBuffer.GetHasSelection(((global::System.Runtime.InteropServices.SafeHandle)this.Handle).DangerousGetHandle());
+				return global::Gtk.Internal.TextBuffer.GetHasSelection(Handle.DangerousGetHandle());
 			}
 		}
 

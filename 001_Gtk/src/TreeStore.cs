@@ -132,7 +132,7 @@ namespace Gtk {
 		{
 			// A null root passes a null path handle, which makes the filter cover the whole model
 			// rather than a subtree.
-			Gtk.Internal.TreePathHandle rootHandle = root?.Handle ?? (Gtk.Internal.TreePathHandle) Gtk.Internal.TreePathUnownedHandle.NullHandle;
+			Gtk.Internal.TreePathHandle rootHandle = root?.Handle ?? Internal.TreePathUnownedHandle.NullHandle;
 			var result = Gtk.Internal.TreeModel.FilterNew(base.Handle.DangerousGetHandle(), rootHandle);
 			// The result is wrapped with ownership taken, so the caller's wrapper owns the new
 			// filter model's reference.
@@ -211,7 +211,7 @@ namespace Gtk {
 			iter = new TreeIter();
 			// A null parent passes a null handle and yields the first top-level row instead of a
 			// child's first row.
-			Gtk.Internal.TreeIterHandle parentHandle = parent?.Handle ?? (Gtk.Internal.TreeIterHandle) Gtk.Internal.TreeIterUnownedHandle.NullHandle;
+			Gtk.Internal.TreeIterHandle parentHandle = parent?.Handle ?? Internal.TreeIterUnownedHandle.NullHandle;
 			return Gtk.Internal.TreeModel.IterChildren(base.Handle.DangerousGetHandle(), iter.Handle, parentHandle);
 		}
 
@@ -223,7 +223,7 @@ namespace Gtk {
 		public int IterNChildren(TreeIter iter)
 		{
 			// A null iter asks for the number of top-level rows rather than the children of a row.
-			Gtk.Internal.TreeIterHandle iterHandle = iter?.Handle ?? (Gtk.Internal.TreeIterHandle) Gtk.Internal.TreeIterUnownedHandle.NullHandle;
+			Gtk.Internal.TreeIterHandle iterHandle = iter?.Handle ?? Internal.TreeIterUnownedHandle.NullHandle;
 			return Gtk.Internal.TreeModel.IterNChildren(base.Handle.DangerousGetHandle(), iterHandle);
 		}
 
@@ -237,7 +237,7 @@ namespace Gtk {
 			iter = new TreeIter();
 			// With a null parent, n indexes the top-level rows; the result is false when n is out
 			// of range.
-			Gtk.Internal.TreeIterHandle parentHandle = parent?.Handle ?? (Gtk.Internal.TreeIterHandle) Gtk.Internal.TreeIterUnownedHandle.NullHandle;
+			Gtk.Internal.TreeIterHandle parentHandle = parent?.Handle ?? Internal.TreeIterUnownedHandle.NullHandle;
 			return Gtk.Internal.TreeModel.IterNthChild(base.Handle.DangerousGetHandle(), iter.Handle, parentHandle, n);
 		}
 
@@ -284,7 +284,7 @@ namespace Gtk {
 
 		public void RowsReordered(TreePath path, TreeIter iter, Span<int> newOrder)
 		{
-			Gtk.Internal.TreeIterHandle iterHandle = iter?.Handle ?? (Gtk.Internal.TreeIterHandle) Gtk.Internal.TreeIterUnownedHandle.NullHandle;
+			Gtk.Internal.TreeIterHandle iterHandle = iter?.Handle ?? Internal.TreeIterUnownedHandle.NullHandle;
 			// Passing a null iter sends a null handle; the native call receives the span's first
 			// element by reference together with its length, so an empty span still passes its
 			// length of zero.
@@ -337,7 +337,7 @@ namespace Gtk {
 		{
 			iter = new TreeIter();
 			// A null parent appends the row at the top level.
-			Gtk.Internal.TreeIterHandle parentHandle = parent?.Handle ?? (Gtk.Internal.TreeIterHandle) Gtk.Internal.TreeIterUnownedHandle.NullHandle;
+			Gtk.Internal.TreeIterHandle parentHandle = parent?.Handle ?? Internal.TreeIterUnownedHandle.NullHandle;
 			Gtk.Internal.TreeStore.Append(base.Handle.DangerousGetHandle(), iter.Handle, parentHandle);
 		}
 
@@ -351,25 +351,25 @@ namespace Gtk {
 			iter = new TreeIter();
 			// A null parent inserts at the top level; a position past the end, or a negative one,
 			// places the row last.
-			Gtk.Internal.TreeIterHandle parentHandle = parent?.Handle ?? (Gtk.Internal.TreeIterHandle) Gtk.Internal.TreeIterUnownedHandle.NullHandle;
+			Gtk.Internal.TreeIterHandle parentHandle = parent?.Handle ?? Internal.TreeIterUnownedHandle.NullHandle;
 			Gtk.Internal.TreeStore.Insert(base.Handle.DangerousGetHandle(), iter.Handle, parentHandle, position);
 		}
 
 		public void InsertAfter(out TreeIter iter, TreeIter parent, TreeIter sibling)
 		{
 			iter = new TreeIter();
-			Gtk.Internal.TreeIterHandle parentHandle = parent?.Handle ?? (Gtk.Internal.TreeIterHandle) Gtk.Internal.TreeIterUnownedHandle.NullHandle;
+			Gtk.Internal.TreeIterHandle parentHandle = parent?.Handle ?? Internal.TreeIterUnownedHandle.NullHandle;
 			// When the sibling is non-null, parent may be null; the sibling then decides where the
 			// row goes.
-			Gtk.Internal.TreeIterHandle siblingHandle = sibling?.Handle ?? (Gtk.Internal.TreeIterHandle) Gtk.Internal.TreeIterUnownedHandle.NullHandle;
+			Gtk.Internal.TreeIterHandle siblingHandle = sibling?.Handle ?? Internal.TreeIterUnownedHandle.NullHandle;
 			Gtk.Internal.TreeStore.InsertAfter(base.Handle.DangerousGetHandle(), iter.Handle, parentHandle, siblingHandle);
 		}
 
 		public void InsertBefore(out TreeIter iter, TreeIter parent, TreeIter sibling)
 		{
 			iter = new TreeIter();
-			Gtk.Internal.TreeIterHandle parentHandle = parent?.Handle ?? (Gtk.Internal.TreeIterHandle) Gtk.Internal.TreeIterUnownedHandle.NullHandle;
-			Gtk.Internal.TreeIterHandle siblingHandle = sibling?.Handle ?? (Gtk.Internal.TreeIterHandle) Gtk.Internal.TreeIterUnownedHandle.NullHandle;
+			Gtk.Internal.TreeIterHandle parentHandle = parent?.Handle ?? Internal.TreeIterUnownedHandle.NullHandle;
+			Gtk.Internal.TreeIterHandle siblingHandle = sibling?.Handle ?? Internal.TreeIterUnownedHandle.NullHandle;
 			Gtk.Internal.TreeStore.InsertBefore(base.Handle.DangerousGetHandle(), iter.Handle, parentHandle, siblingHandle);
 		}
 
@@ -380,7 +380,7 @@ namespace Gtk {
 			// it is created before the parent handle is resolved, so a null values array throws
 			// here, before any row is inserted.
 			var valuesHandle = GObject.Internal.ValueArray2OwnedHandle.Create(values);
-			Gtk.Internal.TreeIterHandle parentHandle = parent?.Handle ?? (Gtk.Internal.TreeIterHandle) Gtk.Internal.TreeIterUnownedHandle.NullHandle;
+			Gtk.Internal.TreeIterHandle parentHandle = parent?.Handle ?? Internal.TreeIterUnownedHandle.NullHandle;
 			// The native call takes the column count from values.Length, not from columns.Length,
 			// so columns must hold at least as many entries as values; each columns[i] names the
 			// column that receives values[i].
@@ -406,21 +406,21 @@ namespace Gtk {
 		public void MoveAfter(TreeIter iter, TreeIter position)
 		{
 			// A null position moves the row to the start of its level.
-			Gtk.Internal.TreeIterHandle positionHandle = position?.Handle ?? (Gtk.Internal.TreeIterHandle) Gtk.Internal.TreeIterUnownedHandle.NullHandle;
+			Gtk.Internal.TreeIterHandle positionHandle = position?.Handle ?? Internal.TreeIterUnownedHandle.NullHandle;
 			Gtk.Internal.TreeStore.MoveAfter(base.Handle.DangerousGetHandle(), iter.Handle, positionHandle);
 		}
 
 		public void MoveBefore(TreeIter iter, TreeIter position)
 		{
 			// A null position moves the row to the end of its level.
-			Gtk.Internal.TreeIterHandle positionHandle = position?.Handle ?? (Gtk.Internal.TreeIterHandle) Gtk.Internal.TreeIterUnownedHandle.NullHandle;
+			Gtk.Internal.TreeIterHandle positionHandle = position?.Handle ?? Internal.TreeIterUnownedHandle.NullHandle;
 			Gtk.Internal.TreeStore.MoveBefore(base.Handle.DangerousGetHandle(), iter.Handle, positionHandle);
 		}
 
 		public void Prepend(out TreeIter iter, TreeIter parent)
 		{
 			iter = new TreeIter();
-			Gtk.Internal.TreeIterHandle parentHandle = parent?.Handle ?? (Gtk.Internal.TreeIterHandle) Gtk.Internal.TreeIterUnownedHandle.NullHandle;
+			Gtk.Internal.TreeIterHandle parentHandle = parent?.Handle ?? Internal.TreeIterUnownedHandle.NullHandle;
 			Gtk.Internal.TreeStore.Prepend(base.Handle.DangerousGetHandle(), iter.Handle, parentHandle);
 		}
 
