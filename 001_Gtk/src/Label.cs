@@ -69,10 +69,9 @@ namespace Gtk
 		{
 			// Unlike the label's own getters, this passes true, so the wrapper takes over the
 			// reference the call returns. The result is null when there is no accessible parent.
-			var retValue = GObject.Internal.InstanceWrapper.WrapNullableHandle<global::Gtk.AccessibleHelper>(global::Gtk.Internal.Accessible.GetAccessibleParent(this.Handle.DangerousGetHandle()), true);
-			// The helper type is returned behind the Accessible interface, and the cast passes a
-			// null result through unchanged.
-			return retValue;
+			// The helper type is returned behind the Accessible interface, and a null result passes
+			// through unchanged.
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<global::Gtk.AccessibleHelper>(global::Gtk.Internal.Accessible.GetAccessibleParent(this.Handle.DangerousGetHandle()), true);
 		}
 
 		public global::Gtk.AccessibleRole GetAccessibleRole()
@@ -97,15 +96,13 @@ namespace Gtk
 		[Version("4.10")]
 		public global::Gtk.Accessible GetFirstAccessibleChild()
 		{
-			var retValue = GObject.Internal.InstanceWrapper.WrapNullableHandle<global::Gtk.AccessibleHelper>(global::Gtk.Internal.Accessible.GetFirstAccessibleChild(this.Handle.DangerousGetHandle()), true);
-			return retValue;
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<global::Gtk.AccessibleHelper>(global::Gtk.Internal.Accessible.GetFirstAccessibleChild(this.Handle.DangerousGetHandle()), true);
 		}
 
 		[Version("4.10")]
 		public global::Gtk.Accessible GetNextAccessibleSibling()
 		{
-			var retValue = GObject.Internal.InstanceWrapper.WrapNullableHandle<global::Gtk.AccessibleHelper>(global::Gtk.Internal.Accessible.GetNextAccessibleSibling(this.Handle.DangerousGetHandle()), true);
-			return retValue;
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<global::Gtk.AccessibleHelper>(global::Gtk.Internal.Accessible.GetNextAccessibleSibling(this.Handle.DangerousGetHandle()), true);
 		}
 
 		[Version("4.10")]
@@ -597,8 +594,7 @@ namespace Gtk
 
 		public new void SetExtraMenu(global::Gio.MenuModel? model)
 		{
-			// A null model is passed as IntPtr.Zero, which removes the extra menu. Otherwise the
-			// cast requires a GObject.Object instance.
+			// A null model is passed as IntPtr.Zero, which removes the extra menu.
 			global::Gtk.Internal.Label.SetExtraMenu(this.Handle.DangerousGetHandle(), model == null ? IntPtr.Zero : model.Handle.DangerousGetHandle());
 		}
 

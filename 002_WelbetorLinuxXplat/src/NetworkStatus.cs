@@ -106,9 +106,7 @@ namespace Welbetor.Linux.Xplat
                     string output = await process.StandardOutput.ReadToEndAsync();
                     // The exit code is not checked. This is a plain text match for "3," or "4,"
                     // anywhere in stdout, so empty output gives false.
-                    bool hasInternet = output.Contains("3,") || output.Contains("4,");
-            
-                    return hasInternet;
+                    return output.Contains("3,") || output.Contains("4,");
                 }
             }
             catch (Exception ex)
