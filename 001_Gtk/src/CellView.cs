@@ -57,7 +57,7 @@ namespace Gtk
 		/// <param name="context">the CellAreaContext the cellview will use</param>
 		public static CellView NewWithContext(Gtk.CellArea area, Gtk.CellAreaContext context)
 		{
-			// The handles are read through casts, so a null area or context throws before the
+			// The handles are read here, so a null area or context throws before the
 			// native call. DangerousGetHandle adds no reference, so area and context must stay
 			// alive until the call returns.
 			var result = Gtk.Internal.CellView.NewWithContext(area.Handle.DangerousGetHandle(), context.Handle.DangerousGetHandle());
@@ -92,7 +92,7 @@ namespace Gtk
 		/// <param name="texture">the picture to display</param>
 		public static CellView NewWithTexture(Gdk.Texture texture)
 		{
-			// A null texture throws on the cast before the native call. DangerousGetHandle adds no
+			// A null texture throws when its handle is read, before the native call. DangerousGetHandle adds no
 			// reference to the texture.
 			var result = Gtk.Internal.CellView.NewWithTexture(texture.Handle.DangerousGetHandle());
 			return CreateInstance(result);
@@ -300,7 +300,7 @@ namespace Gtk
 		/// <param name="expand">`TRUE` if `cell` is to be given extra space allocated to `cell_layout`</param>
 		void CellLayout.PackEnd(Gtk.CellRenderer cell, bool expand)
 		{
-			// The cell is read through a cast, so a null renderer throws before the native call.
+			// The cell's handle is read here, so a null renderer throws before the native call.
 			Gtk.Internal.CellLayout.PackEnd(Handle.DangerousGetHandle(), cell.Handle.DangerousGetHandle(), expand); 
 		}
 		/// <summary>Packs the `cell` into the beginning of `cell_layout`.</summary>
@@ -308,7 +308,7 @@ namespace Gtk
 		/// <param name="expand">`TRUE` if `cell` is to be given extra space allocated to `cell_layout`</param>
 		void CellLayout.PackStart(Gtk.CellRenderer cell, bool expand)
 		{
-			// Same null behaviour as PackEnd: a null renderer throws on the cast.
+			// Same null behaviour as PackEnd: a null renderer throws when its handle is read.
 			Gtk.Internal.CellLayout.PackStart(Handle.DangerousGetHandle(), cell.Handle.DangerousGetHandle(), expand); 
 		}
 		/// <summary>Re-inserts `cell` at `position`.</summary>

@@ -22,8 +22,6 @@ namespace Gtk {
 		/// </summary>
 		public static new ColorChooserDialog New(string title, Gtk.Window parent) {
 			using var title_native = GLib.Internal.NullableUtf8StringOwnedHandle.Create (title);
-			// The parent is cast to GObject.Object to reach its handle, so any Gtk.Window passed
-			// here must be backed by a GObject wrapper.
 			return CreateIntern (Gtk.Internal.ColorChooserDialog.New(title_native, parent == null ? IntPtr.Zero : parent.Handle.DangerousGetHandle ()), false);
 		}
 

@@ -595,7 +595,7 @@ namespace Gtk
             // This frees the native snapshot. Any later call through this wrapper would act on a
             // freed object.
             var result = Internal.Snapshot.FreeToPaintable(Handle.DangerousGetHandle(), sizeHandle);
-            // The nullable wrap is forced to non-null and cast to Gdk.Paintable, so any null
+            // The nullable wrap is forced to non-null and returned as Gdk.Paintable, so any null
             // result reaches the caller unchanged.
             return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gdk.PaintableHelper>(result, true)!;
         }

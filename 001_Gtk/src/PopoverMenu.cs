@@ -234,7 +234,7 @@ namespace Gtk
 		}
 
 		/// <summary>
-		/// child must be non-null, because the cast dereferences its handle. The result is what the
+		/// child must be non-null, because its handle is read. The result is what the
 		/// native call reports.
 		/// </summary>
 		public bool RemoveChild(Gtk.Widget child)

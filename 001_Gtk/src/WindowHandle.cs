@@ -47,7 +47,7 @@ namespace Gtk
             return CreateInstance(ptr);
         }
         /// <summary>
-        /// Creates a new Gtk.WindowHandle object and casts the result of the native method to it.
+        /// Wraps the native pointer in a Gtk.WindowHandle object.
         /// </summary>
         /// <param name="ptr">The native pointer of the object.</param>
         /// <param name="ownsHandle">True if the C#-object owns the handle and thus is responsible to unref it. Otherwise false.</param>
